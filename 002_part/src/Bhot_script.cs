@@ -1,0 +1,58 @@
+/*
+ * A toggle button shown only while the FLIR view flag is set. Each tap on it flips the static bhot
+ * flag. It shows B_tex while bhot is false and W_tex while it is true.
+ */
+using UnityEngine;
+
+public class Bhot_script : MonoBehaviour
+{
+    public Texture2D B_tex;
+    public Texture2D W_tex;
+    [System.NonSerialized]
+    public static bool bhot;
+    // Use this for initialization
+    void Start()
+    {
+        // Starts hidden; Update enables it once inFlir is true.
+        guiTexture.texture = B_tex;
+        guiTexture.enabled = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        bool on_off = true;
+        if (Flir_script.inFlir == on_off)
+        {
+            guiTexture.enabled = true;
+            // Only one branch runs per frame, so a tap flips bhot once and the texture swaps on
+            // the next frame.
+            if (!bhot)
+            {
+                guiTexture.texture = B_tex;
+                if (Input.GetMouseButtonDown(0))
+                {
+                    if ((guiTexture.HitTest(Input.mousePosition)))
+                    {
+                        bhot = true;
+                    }
+                }
+            }
+            else
+            {
+                guiTexture.texture = W_tex;
+                if (Input.GetMouseButtonDown(0))
+                {
+                    if ((guiTexture.HitTest(Input.mousePosition)))
+                    {
+                        bhot = false;
+                    }
+                }
+            }
+        }
+        else
+        {
+            guiTexture.enabled = false;
+        }
+    }
+}

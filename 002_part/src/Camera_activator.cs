@@ -1,0 +1,35 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Camera_activator : MonoBehaviour
+{
+    public GameObject mainCamera_sky;
+    public GameObject cockpitCamera_sky;
+    public GameObject cockpitCamera_sky_GUI;
+
+    // Update is called once per frame
+    public void Update()
+    {
+        var _yes = true;
+        if (Flir_script.inThird == _yes)
+        {
+            mainCamera_sky.active = true;
+            cockpitCamera_sky.active = false;
+            cockpitCamera_sky_GUI.active = false;
+        }
+        if (Flir_script.inCockpit == _yes)
+        {
+            cockpitCamera_sky.active = true;
+            cockpitCamera_sky_GUI.active = true;
+            mainCamera_sky.active = false;
+        }
+        if (Flir_script.inFlir == _yes)
+        {
+            cockpitCamera_sky.active = false;
+            mainCamera_sky.active = false;
+            cockpitCamera_sky_GUI.active = false;
+        }
+
+
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Chinook_changeCam : MonoBehaviour
+{
+	public bool clicked = false;
+
+	public GameObject origPosition;
+
+	public float speed = 0.5f;
+
+	public GameObject gun_cam_point;
+
+	public virtual void Awake()
+	{
+		origPosition.transform.position = ((Component)this).gameObject.transform.position;
+		((Component)this).gameObject.transform.position = Vector3.Lerp(((Component)this).gameObject.transform.position, origPosition.transform.position, Time.deltaTime * speed);
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inFlir == flag && GUI_flir_change.click == flag)
+		{
+			if (!clicked)
+			{
+				((Component)this).transform.position = gun_cam_point.transform.position;
+				StartCoroutine_Auto(goForward());
+			}
+			else
+			{
+				((Component)this).transform.position = origPosition.transform.position;
+				StartCoroutine_Auto(goBackward());
+			}
+		}
+	}
+
+	public virtual System.Collections.IEnumerator goForward()
+	{
+		yield return (object)new WaitForSeconds(0.1f);
+		clicked = true;
+		yield return null;
+	}
+
+	public virtual System.Collections.IEnumerator goBackward()
+	{
+		yield return (object)new WaitForSeconds(0.1f);
+		clicked = false;
+		yield return null;
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Chinook_marines : MonoBehaviour
+{
+	public GameObject Marines_sit;
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inThird == flag && (target_waypoint.missionNr == 15 || target_waypoint.missionNr == 21))
+		{
+			if (trigger_landing_in_21.splneno == flag)
+			{
+				if (!trigger_landing_21.splneno)
+				{
+					Marines_sit.active = true;
+				}
+				else
+				{
+					Marines_sit.active = false;
+				}
+			}
+			else if (trigger_landing_in.splneno == flag)
+			{
+				if (!trigger_landing.splneno)
+				{
+					Marines_sit.active = true;
+				}
+				else
+				{
+					Marines_sit.active = false;
+				}
+			}
+			else
+			{
+				Marines_sit.active = false;
+			}
+		}
+	}
+}

@@ -1,0 +1,203 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[AddComponentMenu("Camera-Control/Mouse Look")]
+public class Cockpit_Look : MonoBehaviour
+{
+	public RotationAxes axes = RotationAxes.MouseXAndY;
+
+	public float sensitivityX = 55f;
+
+	public float sensitivityY = 55f;
+
+	private float default_sensX;
+
+	private float default_sensY;
+
+	public float minimumX = -360f;
+
+	public float maximumX = 360f;
+
+	public float minimumY = -60f;
+
+	public float maximumY = 60f;
+
+	[NonSerialized]
+	public static float rotationX;
+
+	[NonSerialized]
+	public static float rotationY;
+
+	private Quaternion originalRotation;
+
+	public float x;
+
+	public float y;
+
+	public float z;
+
+	[NonSerialized]
+	public static bool vycentrovat = false;
+
+	public Vector3 myCamPos;
+
+	public Vector3 restPosition = new Vector3(0f, 0f, -1f);
+
+	public Quaternion calibrationRotation;
+
+	[NonSerialized]
+	public static bool calibrateFlir = false;
+
+	[NonSerialized]
+	public static bool moving;
+
+	public float ButtonCooler = 0.5f;
+
+	public int ButtonCount;
+
+	public virtual void Awake()
+	{
+		rotationX = helicopter_script.xHeli;
+		rotationY = helicopter_script.yHeli;
+		if (Screen.width == 1024)
+		{
+			sensitivityX = 7f;
+			sensitivityY = 7f;
+			default_sensX = sensitivityX;
+			default_sensY = sensitivityY;
+		}
+		else
+		{
+			sensitivityX = 3.5f;
+			sensitivityY = 3.5f;
+			default_sensX = sensitivityX;
+			default_sensY = sensitivityY;
+		}
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (vycentrovat == flag)
+		{
+			x = 0f;
+			y = 0f;
+			((Component)this).transform.localRotation = originalRotation;
+			vycentrovat = false;
+		}
+		if (Flir_script.inCockpit == flag || Flir_script.inFlir == flag)
+		{
+			Vector3 accelerometer = Input.acceleration;
+			if (!Pause_script.pauseValue)
+			{
+				if (calibrateFlir == flag)
+				{
+					Calibrate();
+					calibrateFlir = false;
+				}
+				int num = 0;
+				Touch[] touches = Input.touches;
+				int num2 = ((Array)touches).Length;
+				Quaternion quaternion;
+				Quaternion quaternion2;
+				while (num < num2)
+				{
+					if (Input.touchCount > 0 && Input.touchCount < 3)
+					{
+						if (Input.touchCount > 1 && Input.GetTouch(1).phase == TouchPhase.Moved)
+						{
+							if (touches[num].position.x <= (float)Screen.width / 5f || touches[num].position.x >= (float)Screen.width - (float)Screen.width / 5f || touches[num].position.y <= (float)Screen.height / 5f)
+							{
+								moving = false;
+							}
+							else
+							{
+								x += Input.GetTouch(1).deltaPosition.x / 10f;
+								y += Input.GetTouch(1).deltaPosition.y / 10f;
+								y = ClampAngle(y, minimumY, maximumY);
+								x = ClampAngle(x, minimumX, maximumX);
+								rotationX -= x / sensitivityY;
+								rotationY -= y / sensitivityX;
+								rotationX = ClampAngle(rotationX, minimumX, maximumX);
+								rotationY = ClampAngle(rotationY, minimumY, maximumY);
+								moving = true;
+							}
+						}
+						else if (touches[num].position.x <= (float)Screen.width / 5f || touches[num].position.x >= (float)Screen.width - (float)Screen.width / 5f || touches[num].position.y <= (float)Screen.height / 5f)
+						{
+							moving = false;
+						}
+						else
+						{
+							x += Input.GetTouch(0).deltaPosition.x / 10f;
+							y += Input.GetTouch(0).deltaPosition.y / 10f;
+							y = ClampAngle(y, minimumY, maximumY);
+							x = ClampAngle(x, minimumX, maximumX);
+							rotationX -= x / sensitivityY;
+							rotationY -= y / sensitivityX;
+							rotationX = ClampAngle(rotationX, minimumX, maximumX);
+							rotationY = ClampAngle(rotationY, minimumY, maximumY);
+							moving = true;
+						}
+						quaternion = Quaternion.AngleAxis(x, Vector3.up);
+						quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
+						((Component)this).transform.localRotation = originalRotation * quaternion * quaternion2;
+					}
+					num++;
+				}
+			}
+		}
+		if (Input.GetMouseButtonDown(0) && Input.mousePosition.x > (float)Screen.width / 5f && Input.mousePosition.x < (float)Screen.width - (float)Screen.width / 5f && Input.mousePosition.y > (float)Screen.height / 5f)
+		{
+			if (ButtonCooler > 0f && ButtonCount == 1)
+			{
+				vycentrovat = flag;
+				MonoBehaviour.print((object)"Double tap");
+			}
+			else
+			{
+				ButtonCooler = 0.5f;
+				ButtonCount++;
+			}
+		}
+		if (ButtonCooler > 0f)
+		{
+			ButtonCooler -= 1f * Time.deltaTime;
+		}
+		else
+		{
+			ButtonCount = 0;
+		}
+	}
+
+	public virtual void Start()
+	{
+		myCamPos = ((Component)this).transform.position;
+		if ((bool)(UnityEngine.Object)((Component)this).rigidbody)
+		{
+			((Component)this).rigidbody.freezeRotation = true;
+		}
+		originalRotation = ((Component)this).transform.localRotation;
+	}
+
+	public static float ClampAngle(float angle, float min, float max)
+	{
+		if (angle < -360f)
+		{
+			angle += 360f;
+		}
+		if (angle > 360f)
+		{
+			angle -= 360f;
+		}
+		return Mathf.Clamp(angle, min, max);
+	}
+
+	public virtual void Calibrate()
+	{
+		((Component)this).transform.position = myCamPos;
+		rotationX = 0f;
+		rotationY = 0f;
+	}
+}

@@ -1,0 +1,138 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[AddComponentMenu("Camera-Control/Mouse Look")]
+public class Cockpit_Look_HUD : MonoBehaviour
+{
+	public RotationAxes axes = RotationAxes.MouseXAndY;
+
+	public float sensitivityX = 55f;
+
+	public float sensitivityY = 55f;
+
+	public float minimumX = -360f;
+
+	public float maximumX = 360f;
+
+	public float minimumY = -60f;
+
+	public float maximumY = 60f;
+
+	[NonSerialized]
+	public static float rotationX;
+
+	[NonSerialized]
+	public static float rotationY;
+
+	private Quaternion originalRotation;
+
+	public float x;
+
+	public float y;
+
+	public float z;
+
+	[NonSerialized]
+	public static bool vycentrovat = false;
+
+	public Vector3 myCamPos;
+
+	public Vector3 restPosition = new Vector3(0f, 0f, -1f);
+
+	public Quaternion calibrationRotation;
+
+	[NonSerialized]
+	public static bool calibrateFlir = false;
+
+	[NonSerialized]
+	public static bool doKokpitu = false;
+
+	public virtual void Awake()
+	{
+		rotationX = helicopter_script.xHeli;
+		rotationY = helicopter_script.yHeli;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		sensitivityX = 5.5f;
+		sensitivityY = 5.5f;
+		if (vycentrovat == flag)
+		{
+			x = 0f;
+			y = 0f;
+			vycentrovat = false;
+		}
+		if (Flir_script.inCockpit == flag)
+		{
+			if (doKokpitu == flag)
+			{
+				x = 0f;
+				y = 0f;
+				((Component)this).transform.localRotation = originalRotation;
+				doKokpitu = false;
+			}
+			if (!Pause_script.pauseValue)
+			{
+				if (calibrateFlir == flag)
+				{
+					Calibrate();
+					calibrateFlir = false;
+				}
+				int num = 0;
+				Touch[] touches = Input.touches;
+				int num2 = ((Array)touches).Length;
+				while (num < num2)
+				{
+					if (Input.touchCount > 0 && Input.touchCount < 2 && Input.GetTouch(0).phase == TouchPhase.Moved && touches[num].position.x > (float)Screen.width / 5f && touches[num].position.x < (float)Screen.width - (float)Screen.width / 5f && touches[num].position.y > (float)Screen.height / 5f)
+					{
+						x += Input.GetTouch(0).deltaPosition.x / 10f;
+						y += Input.GetTouch(0).deltaPosition.y / 10f;
+						y = ClampAngle(y, minimumY, maximumY);
+						x = ClampAngle(x, minimumX, maximumX);
+						rotationX -= x / sensitivityY;
+						rotationY -= y / sensitivityX;
+						rotationX = ClampAngle(rotationX, minimumX, maximumX);
+						rotationY = ClampAngle(rotationY, minimumY, maximumY);
+					}
+					num++;
+				}
+				Quaternion quaternion = Quaternion.AngleAxis(x, Vector3.up);
+				Quaternion quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
+				((Component)this).transform.localRotation = originalRotation * quaternion * quaternion2;
+			}
+		}
+	}
+
+	public virtual void Start()
+	{
+		myCamPos = ((Component)this).transform.position;
+		if ((bool)(UnityEngine.Object)((Component)this).rigidbody)
+		{
+			((Component)this).rigidbody.freezeRotation = true;
+		}
+		originalRotation = ((Component)this).transform.localRotation;
+	}
+
+	public static float ClampAngle(float angle, float min, float max)
+	{
+		if (angle < -360f)
+		{
+			angle += 360f;
+		}
+		if (angle > 360f)
+		{
+			angle -= 360f;
+		}
+		return Mathf.Clamp(angle, min, max);
+	}
+
+	public virtual void Calibrate()
+	{
+		((Component)this).transform.position = myCamPos;
+		rotationX = 0f;
+		rotationY = 0f;
+	}
+}

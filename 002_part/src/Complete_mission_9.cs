@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_9 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    public GameObject[] enemy;
+    [NonSerialized]
+    public static bool splneno;
+
+    public Complete_mission_9()
+    {
+    }
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno)
+        {
+            if (Rescue_trigger.rescued == true)
+            {
+                splneno = true;
+                target_waypoint.waypoint1_reached = true;
+                target_waypoint.waypoint_nr = 2;
+            }
+            else
+            {
+                splneno = false;
+            }
+        }
+
+        bool flag = true;
+        if (splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GUI_OtherSims_briefing : MonoBehaviour
+{
+    public Texture2D tex;
+    public virtual void Start ()
+    {
+        guiTexture.texture = tex;
+        guiTexture.enabled = false;
+    }
+    public virtual void Update () 
+    {
+        bool yesDoIt = true;
+        if(OtherSims.otherSims == yesDoIt)
+        {
+        guiTexture.enabled = true;
+        }
+        else
+        {
+        guiTexture.enabled = false;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Gun_orbitView_enable : MonoBehaviour
+{
+	public GameObject gunOrbitView_model;
+
+	public void Update () {
+
+		bool thirdSetupOn = true;
+
+		if (Flir_script.inThird == thirdSetupOn) {
+			gunOrbitView_model.active = true; 
+				} else {
+				gunOrbitView_model.active = false;
+			}
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Gun_rotation : MonoBehaviour
+{
+	public GameObject gunCam;
+		
+	public int i;
+	
+	public void Update ()
+	{
+		bool mouseBtn = true;
+		    		
+		if (GUI_gun_UH60.shooting == mouseBtn) {		
+			transform.Rotate (0, 0, 90);
+			i = 50;
+		} else if (i > 0) {
+			i--;
+			transform.Rotate (0, 0, i);
+		}
+	}
+
+}

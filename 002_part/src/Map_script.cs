@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Map_script : MonoBehaviour {
+    public GameObject camera_map;
+    public GameObject camera_map_MFD;
+
+    public static bool showMap;
+    public Map_script() {
+    }
+    public override void Awake() {
+        camera_map = GameObject.Find("minimap");
+        camera_map_MFD = GameObject.Find("minimapMFD");
+        camera_map.active = false;
+        showMap = false;
+    }
+    // Update is called once per frame
+    public override void Update() {
+        bool isTrue = true;
+        if ((bool)camera_map_MFD) {
+            if (!Flir_script.inThird) { camera_map_MFD.active = true; }
+            else { camera_map_MFD.active = true; }
+        }
+        if (showMap == isTrue && !(bool)Pause_script.pauseValue && Flir_script.inThird == isTrue) {
+            camera_map.active = true;
+        }
+        else { camera_map.active = false; }
+    }
+    public override void Main() {
+    }
+}

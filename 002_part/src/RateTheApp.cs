@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class RateTheApp : MonoBehaviour {
+	
+//Rate the Game Icon
+public Texture2D rateIcon;
+public Texture2D rateIconTapped;
+	//Rate the Game Icon
+	private bool show_rate;
+	
+	// Use this for initialization 
+	void Start () 
+	{
+		float pixelInsetOne;
+		pixelInsetOne = 0;
+
+		float pixelInsetTwo;
+		pixelInsetTwo = 0;
+	
+		pixelInsetOne = guiTexture.pixelInset.width;
+    	pixelInsetTwo = guiTexture.pixelInset.height;
+		Rect inset = guiTexture.pixelInset;
+		
+		// retina iPads
+		if(Screen.width > 2000)
+		{
+		inset.width = pixelInsetOne * 2;
+		inset.height = pixelInsetTwo  * 2;
+		}
+		// 5.5in iphone
+		if(Screen.width == 1920)
+		{
+		inset.width = pixelInsetOne * 1.69f;
+		inset.height = pixelInsetTwo  * 1.69f;
+		}
+		guiTexture.pixelInset = inset;
+		show_rate = true;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		if(Input.GetMouseButtonDown(0))
+		{ //screen coordinates
+			if(guiTexture.HitTest(Input.mousePosition)) 
+			{
+			 	GameObject.Find("KTAppRater").SendMessage("ShowRaterPopupJS",SendMessageOptions.DontRequireReceiver);
+			}
+		}//if
+	}//update
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Rescue_rope_windDown : MonoBehaviour
+{	
+	public GameObject[] chains;
+	// Use this for initialization
+	public virtual void  Start (){
+}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		bool isTrue = true;
+		
+		if(Rescue_trigger.rescuing == isTrue){
+			transform.Translate(-Vector3.up * Time.deltaTime * 10);
+		}
+	}
+} 

@@ -1,0 +1,51 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Rescue_trigger : MonoBehaviour
+{
+	public GameObject player_collider, rescue_target;
+	public static bool rescued, rescuing;
+	public float t;
+	public virtual void  Start (){
+		rescued = false;
+		rescuing = false;
+	}
+
+	public virtual void  Update (){
+		bool isTrue = true;
+		if(rescuing == isTrue){
+			Destroy(rescue_target);
+		}
+	}
+    
+	public virtual void  OnTriggerEnter ( Collider other   ){
+		if(other.gameObject == player_collider)
+			t = 0;
+	}
+	
+	public virtual IEnumerator  OnTriggerStay ( Collider other   ){
+		if(other.gameObject == player_collider){
+			rescuing = true;
+			t += Time.deltaTime;
+	
+			if(t <= 10){
+				if(!audio.isPlaying){
+					yield return new WaitForSeconds(audio.clip.length);
+					audio.Play();
+				}
+			}
+			else{
+				rescued = true;
+				rescuing = false;
+			}
+		}
+  	}
+	
+	public virtual void  OnTriggerExit ( Collider other   ){
+		if(other.gameObject == player_collider){
+			t = 0;
+			rescuing = false;
+		}
+  	}
+}

@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Sniper_gun : MonoBehaviour
+{
+	[NonSerialized]
+	public static RaycastHit hit;
+
+	public GameObject sniper_gun_icon;
+
+	[NonSerialized]
+	public static bool shoot;
+
+	[NonSerialized]
+	public static bool reload;
+
+	public override void Start()
+	{
+		shoot = false;
+		reload = false;
+	}
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (
+			sniper_gun_icon.active == flag &&
+			Input.GetMouseButtonDown(0) &&
+			sniper_gun_icon.guiTexture.HitTest(Input.mousePosition)
+		)
+		{
+			shoot = true;
+			sniper_gun_icon.active = false;
+			Reload();
+		}
+		if (shoot == flag)
+		{
+			Physics.Raycast(base.transform.position, base.transform.forward, out hit);
+		}
+	}
+
+	public override void Reload()
+	{
+		sniper_gun_icon.active = true;
+	}
+
+	public override void Main()
+	{
+	}
+}

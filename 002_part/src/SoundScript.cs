@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SoundScript : MonoBehaviour
+{
+	public AudioSource helicopterSound;
+
+	private float currentSoundTime;
+
+	public override void OnApplicationPause(bool tempBool)
+	{
+		if (tempBool)
+		{
+			currentSoundTime = helicopterSound.time;
+		}
+		else
+		{
+			helicopterSound.Play();
+			helicopterSound.time = currentSoundTime;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+[Serializable]
+public class Stall : UnityEngine.MonoBehaviour
+{
+	public override void Update()
+	{
+		bool flag = true;
+		if (Rotor_angle.angle_value > 0.4f && Dashboard_Gauges_Script.groundHit.distance > 30 && !helicopter_script.crashedHelicopter)
+		{
+			if (helicopter_script.stalling == flag)
+			{
+				base.audio.Play();
+			}
+			else
+			{
+				base.audio.Stop();
+			}
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

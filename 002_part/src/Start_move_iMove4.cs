@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Start_move_iMove4 : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool spustit;
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (spustit == flag)
+		{
+			base.gameObject.SendMessage("StartMove");
+			spustit = false;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

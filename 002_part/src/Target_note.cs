@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class Target_note : MonoBehaviour
+{
+	public Texture2D target_note;
+
+	public bool target_note_show;
+
+	[NonSerialized]
+	public static bool target_note_gone;
+
+	public override void Awake()
+	{
+		base.guiTexture.enabled = false;
+		target_note_show = false;
+		target_note_gone = false;
+	}
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inThird == flag)
+		{
+			base.guiTexture.enabled = false;
+		}
+		if (Target_view_note.target_view_note_gone == flag)
+		{
+			StartCoroutine(Delay());
+			if (target_note_show == flag)
+			{
+				StartCoroutine(TargetNoteTurnOff());
+			}
+		}
+	}
+
+	public override IEnumerator Delay()
+	{
+		if (!target_note_show)
+		{
+			if (!Flir_script.inThird)
+			{
+				yield return new WaitForSeconds(1.5f);
+				base.guiTexture.enabled = true;
+				base.guiTexture.texture = target_note;
+				yield return null;
+				target_note_show = true;
+			}
+			else
+			{
+				base.guiTexture.enabled = false;
+			}
+		}
+	}
+
+	public override IEnumerator TargetNoteTurnOff()
+	{
+		yield return new WaitForSeconds(7f);
+		base.guiTexture.enabled = false;
+		yield return null;
+		target_note_gone = true;
+	}
+
+	public override void Main()
+	{
+	}
+}

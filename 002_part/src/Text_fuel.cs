@@ -1,0 +1,74 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Text_fuel : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string gunCount;
+
+	public override void Start()
+	{
+		float y = base.transform.position.y - 2;
+		Vector3 position = base.transform.position;
+		float y2 = y;
+		position.y = y2;
+		base.transform.position = position;
+		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+		}
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+		}
+	}
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inCockpit == flag)
+		{
+			if (Flir_script.Apache == flag)
+			{
+				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1f;
+			}
+			if (!helicopter_script.crashedHelicopter)
+			{
+				base.renderer.enabled = true;
+				if (HUD_color.hudColor == 1)
+				{
+					base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
+				}
+				if (HUD_color.hudColor == 2)
+				{
+					base.renderer.material.color = new Color(1f, 0f, 0f, 1f);
+				}
+				if (HUD_color.hudColor == 3)
+				{
+					base.renderer.material.color = Color.yellow;
+				}
+				gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+				Text.text = gunCount;
+			}
+			else
+			{
+				base.renderer.enabled = false;
+			}
+		}
+		else if (Flir_script.inThird == flag)
+		{
+			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
+			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+			Text.text = gunCount;
+			base.renderer.enabled = true;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

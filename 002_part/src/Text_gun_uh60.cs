@@ -1,0 +1,43 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Text_gun_uh60 : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string gunCount;
+
+	public override void Start()
+	{
+		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+		}
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+		}
+	}
+
+	public override void Update()
+	{
+		if (!helicopter_script.crashedHelicopter)
+		{
+			base.renderer.enabled = true;
+			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
+			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), uh60_gun.bullet_amount);
+			Text.text = gunCount;
+		}
+		else
+		{
+			base.renderer.enabled = false;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Text_hellfire : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string gunCount;
+
+	[NonSerialized]
+	public static bool apache;
+
+	private string napis_velky;
+
+	private string napis;
+
+	public override void Start()
+	{
+		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+		}
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
+		{
+			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+		}
+	}
+
+	public override void Awake()
+	{
+		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "cobra" || PlayerPrefs.GetString("vehicle") == "kiowa")
+		{
+			apache = true;
+			napis_velky = "HELL";
+			napis = "Hellfire";
+		}
+		else
+		{
+			apache = false;
+			napis = "Missiles";
+		}
+		base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
+	}
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inCockpit == flag)
+		{
+			if (!helicopter_script.crashedHelicopter)
+			{
+				if (base.renderer.enabled != flag)
+				{
+					base.renderer.enabled = true;
+				}
+				if (apache == flag)
+				{
+					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), Create_missile.helfire_number);
+				}
+				else
+				{
+					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+				}
+				Text.text = gunCount;
+			}
+			else if (base.renderer.enabled == flag)
+			{
+				base.renderer.enabled = false;
+			}
+		}
+		else
+		{
+			if (base.renderer.enabled != flag)
+			{
+				base.renderer.enabled = true;
+			}
+			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+			Text.text = gunCount;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

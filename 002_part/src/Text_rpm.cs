@@ -1,0 +1,42 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Text_rpm : MonoBehaviour
+{
+	public TextMesh Text;
+
+	[NonSerialized]
+	public static string rpms;
+
+	public override void Update()
+	{
+		bool flag = true;
+		if (Flir_script.inCockpit == flag)
+		{
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
+			{
+				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1.5f;
+			}
+			if (!helicopter_script.crashedHelicopter)
+			{
+				base.renderer.enabled = true;
+				rpms = RuntimeServices.op_Addition(RuntimeServices.op_Addition("RPM:  ", Dashboard_Gauges_Script.rpmInt), " %");
+				Text.text = rpms;
+			}
+			else
+			{
+				base.renderer.enabled = false;
+			}
+		}
+		else
+		{
+			base.renderer.enabled = false;
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

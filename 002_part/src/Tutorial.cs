@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Tutorial : MonoBehaviour {
+	
+	public static bool tutorialOn;
+	
+	public virtual void Awake () {
+		( guiTexture as GUITexture ).texture = tutorialOntex;
+		tutorialOn = true;
+	}
+	
+	
+	
+	public Texture2D tutorialOfftex;
+	public Texture2D tutorialOntex;
+	
+	public virtual void Update () {
+		
+		bool boolTrue = true;
+		
+		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+			
+			audio.Play();
+			
+			if (tutorialOn == boolTrue){
+				tutorialOn = false;
+				( guiTexture as GUITexture ).texture = tutorialOfftex;
+			}
+			
+			else {
+				tutorialOn = true;
+				( guiTexture as GUITexture ).texture = tutorialOntex;
+			}
+		}
+	}
+}

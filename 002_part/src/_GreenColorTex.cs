@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class _GreenColorTex : MonoBehaviour {
+	
+	public Color color;
+}

@@ -1,0 +1,148 @@
+using Boo.Lang.Runtime;
+
+using UnityEngine;
+
+using System;
+
+
+
+
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+[Serializable]
+public class engine_button : MonoBehaviour
+{
+	public Texture2D Off_texture;
+	public Texture2D On_texture;
+	[NonSerialized]
+	public static bool engineOff;
+	[NonSerialized]
+	public static bool starting;
+	[NonSerialized]
+	public static bool rotationTurningOff;
+	public AudioSource startUp_sound;
+	public virtual void Awake()
+	{
+		useGUILayout = false;
+		GetComponent<GUITexture>().enabled = true;
+		GetComponent<GUITexture>().texture = On_texture;
+		engineOff = false;
+		starting = false;
+		rotationTurningOff = false;
+		helicopter_script.crashedHelicopter = false;
+		GUI_GameOver.gameOver = false;
+		Flir_script.inFlir = false;
+		paka.hodnota = 0.33f;
+	}
+	public virtual void Start()
+	{
+		if (Screen.width > 2000 || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad3Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad4Gen))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.8f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 160f;
+			inset.height = 160f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6Plus) || RuntimeServices.EqualityOperator(Screen.width, 1920))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.8f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 120f;
+			inset.height = 120f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6) || RuntimeServices.EqualityOperator(Screen.width, 1334))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.82f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 93.6f;
+			inset.height = 93.6f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+		else if (RuntimeServices.EqualityOperator(Screen.width, 1024) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad2Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPadMini1Gen))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.8f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 80f;
+			inset.height = 80f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone5) || RuntimeServices.EqualityOperator(Screen.width, 1136))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.82f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 80f;
+			inset.height = 80f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4S) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch4Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch5Gen) || RuntimeServices.EqualityOperator(Screen.width, 960))
+		{
+			Vector3 position = transform.position;
+			position.y = 0.82f;
+			transform.position = position;
+			Rect inset = GetComponent<GUITexture>().pixelInset;
+			inset.width = 80f;
+			inset.height = 80f;
+			GetComponent<GUITexture>().pixelInset = inset;
+		}
+	}
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (!GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter)
+		{
+			if (!(paka.hodnota >= 0.35f) && Dashboard_Gauges_Script.vyskaInt < 10)
+			{
+				if (!Flir_script.inFlir)
+				{
+					GetComponent<GUITexture>().enabled = true;
+				}
+				else
+				{
+					GetComponent<GUITexture>().enabled = false;
+				}
+				if (RuntimeServices.EqualityOperator(engineOff, flag))
+				{
+					GetComponent<GUITexture>().texture = Off_texture;
+					if (Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !Flir_script.inFlir)
+					{
+						engineOff = false;
+						GetComponent<AudioSource>().Play();
+						starting = true;
+						startUp_sound.Play();
+					}
+				}
+				else
+				{
+					GetComponent<GUITexture>().texture = On_texture;
+					if (Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !Flir_script.inFlir)
+					{
+						engineOff = true;
+						GetComponent<AudioSource>().Play();
+						starting = false;
+						rotationTurningOff = true;
+						startUp_sound.Stop();
+					}
+				}
+			}
+			else
+			{
+				GetComponent<GUITexture>().enabled = false;
+			}
+		}
+		else
+		{
+			GetComponent<GUITexture>().enabled = false;
+		}
+	}
+}

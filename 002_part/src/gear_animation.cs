@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class gear_animation : MonoBehaviour
+{
+	public AudioSource sound_GearUp;
+
+	public AudioSource sound_GearDown;
+
+	public virtual void Awake()
+	{
+		animation["vysunuti"].layer = 0;
+		animation["zasunuti"].layer = 1;
+		animation["godown"].layer = 2;
+		animation["goup"].layer = 3;
+		animation.wrapMode = WrapMode.Once;
+		gameObject.animation.Play("wheel_forward");
+		gameObject.animation.Stop();
+	}
+
+	public virtual void Update()
+	{
+		if (Convert.ToBoolean(gear.goDown))
+		{
+			Vysunout();
+		}
+		else
+		{
+			if (Convert.ToBoolean(gear.goUp))
+			{
+				Zasunout();
+			}
+		}
+	}
+
+	public virtual void Vysunout()
+	{
+		gameObject.animation.Play();
+		sound_GearDown.Play();
+		gear.goDown = false;
+	}
+
+	public virtual void Zasunout()
+	{
+		gameObject.animation.Play();
+		sound_GearUp.Play();
+		gear.goUp = false;
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class hud_compass : MonoBehaviour
+{
+	public float scrollSpeed;
+
+	public float offset;
+
+	public Vector3 rotation;
+
+	public float prevOffset;
+
+	public float stupne;
+
+	public Camera cockpitCam;
+
+	public float camAngle;
+
+	public hud_compass()
+	{
+		scrollSpeed = 0.003f;
+	}
+
+	public virtual void Awake()
+	{
+		helicopter_script.crashedHelicopter = false;
+		renderer.enabled = true;
+	}
+
+	public virtual void Update()
+	{
+		bool boolean;
+		boolean = true;
+		stupne = transform.eulerAngles.y;
+		if (Flir_script.inCockpit == boolean)
+		{
+			if (!helicopter_script.crashedHelicopter)
+			{
+				renderer.enabled = true;
+				if (HUD_color.hudColor == 1)
+				{
+					renderer.material.color = Color.green;
+				}
+				if (HUD_color.hudColor == 2)
+				{
+					renderer.material.color = Color.red;
+				}
+				if (HUD_color.hudColor == 3)
+				{
+					renderer.material.color = Color.yellow;
+				}
+				float num;
+				renderer.material.SetTextureScale("_MainTex", new Vector2(0.1f, (float)1));
+				num = stupne;
+				if (!(num >= 360) && !(num <= 180))
+				{
+					stupne = num - 180;
+				}
+				else if (!(num >= 180) && !(num <= 0))
+				{
+					stupne = num + 180;
+				}
+				offset = stupne * scrollSpeed;
+				renderer.material.SetTextureOffset("_MainTex", new Vector2(offset, (float)0));
+			}
+			else
+			{
+				renderer.enabled = false;
+			}
+		}
+		else
+		{
+			renderer.enabled = false;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ladder_rotation : MonoBehaviour
+{
+	public GameObject player;
+
+	public bool night;
+
+	public virtual void Awake()
+	{
+		helicopter_script.crashedHelicopter = false;
+		renderer.enabled = true;
+	}
+
+	public virtual void Update()
+	{
+		bool boolean;
+		boolean = true;
+		if (Flir_script.inCockpit == boolean)
+		{
+			float f;
+			f = -player.transform.eulerAngles.z;
+			Vector3 vector;
+			vector = transform.eulerAngles;
+			vector.z = f;
+			transform.eulerAngles = vector;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class radar_trigger : MonoBehaviour {
+	
+	public Collider player;
+	
+    static public bool spotted;
+	static public bool inTrigger;
+
+    public void Start() {
+        spotted = false;
+        inTrigger = false;
+    }
+
+    public void Update() {
+
+        bool active = true;
+
+        if (inTrigger == active && Dashboard_Gauges_Script.vyskaInt > 120)
+        {
+
+            spotted = true;
+        }
+
+    }
+
+    public void OnTriggerStay(Collider other) {
+
+        if (other.gameObject.name == "Collider") {
+
+            inTrigger = true;
+			print( "IN TRIGGER" );
+
+        }
+
+    }
+
+    public void OnTriggerExit(Collider other) {
+
+        if (other.gameObject.name == "Collider") {
+            
+            inTrigger = false;
+            print ("OUT OF TRIGGER");
+
+        }
+
+    }
+}

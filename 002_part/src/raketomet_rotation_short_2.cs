@@ -1,0 +1,69 @@
+using UnityEngine;
+using System.Collections;
+
+public class raketomet_rotation_short_2 : MonoBehaviour {
+	public float damp = 1;
+	public Transform rocketPrefab;
+	public int savedTime;
+	public static bool fired;
+	public Transform target;
+	public static Transform rocket_target;
+	public GameObject [] mytargets;
+	public int curtarget;
+
+	void Awake(){
+		rocket_radius_short_2.inRadius = false;
+		helicopter_script.crashedHelicopter = false;
+		fired = false;
+		
+		rocket_target = target;
+	}
+	
+
+	void Update () {
+		bool helicopter = true;
+		Quaternion rot = new Quaternion();
+		
+		if(rocket_radius_short_2.inRadius == helicopter) {
+			
+			if(helicopter_script.crashedHelicopter == false) {
+				
+			}
+			
+			if(rocket_target) {
+				transform.LookAt(rocket_target);
+
+				Shoot();
+			}
+			
+		}
+		
+	}
+	
+	IEnumerator  Delay (){
+		bool helicopter = true;
+		
+		
+		if(fired == helicopter) {
+			yield return new WaitForSeconds(30);
+			fired = false;
+		}
+		
+		
+		yield return null;
+	}
+	
+	
+	
+	void Shoot (){
+		if(!fired) {
+			Instantiate(rocketPrefab,transform.Find("spawnPoint_short_2").transform.position,transform.Find("spawnPoint_short_2").transform.rotation);
+			incoming_missile.showNote = true;
+			fired = true;
+			StartCoroutine(Delay());
+		}
+		
+		
+		
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class rocket_radius_short : MonoBehaviour {
+	public static bool inRadius;
+	public GameObject player;
+	public GameObject wingman;
+	
+	// Use this for initialization
+	void Awake ()
+	{
+		inRadius = false;
+	}
+	
+	void OnTriggerEnter(Collider other){
+		if(other.gameObject == player) {
+			inRadius = true;
+		}
+	}
+
+	void OnTriggerExit(){
+		inRadius = false;
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class vrtule_fast : MonoBehaviour {
+	
+	public virtual void  Awake (){
+		GetComponent<Renderer>().enabled = false;
+	}
+	
+	public virtual void  Update (){
+
+		if (helicopter_script.rotor_Velocity > 0.3f && helicopter_script.rotor_Velocity < 0.45f && !Flir_script.inFlir)
+		GetComponent<Renderer>().enabled = true;
+		else GetComponent<Renderer>().enabled = false;
+			
+
+		}
+	}
