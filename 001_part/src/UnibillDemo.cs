@@ -632,9 +632,8 @@ public class UnibillDemo : MonoBehaviour {
 				
 					if(Fly_control.chopper == 8)
 				{
-				// Chopper 8 shows the same cobra texture as chopper 0.
 				if(show_description)
-				GUI.DrawTexture(new Rect(Screen.width * 0.8f, Screen.height * 0.5f, Screen.width/7, Screen.width/7), cobra_description, ScaleMode.StretchToFill, true, 10f);
+				GUI.DrawTexture(new Rect(Screen.width * 0.8f, Screen.height * 0.5f, Screen.width/7, Screen.width/7), uh60_description, ScaleMode.StretchToFill, true, 10f);
 					if(Unibiller.GetPurchaseCount(items[10]) == 0)
 					{
 						chopper_available = false;
@@ -937,33 +936,33 @@ public class UnibillDemo : MonoBehaviour {
 				}
 				
 				// These run after all chopper blocks. For locations 0 to 4 they show Fly and hide
-				// Fly_unactive again on every pass, whatever the purchase check above decided.
+				// Fly_unactive again only when the chosen aircraft passed its purchase check above.
 				// Tutorial stays as the chopper block set it.
-				if(Fly_control.location == 0)
+				if(chopper_available && Fly_control.location == 0)
 				{
 					Fly_gameObject.active = true;
 					Fly_unactive_gameObject.active = false;
 				}
 				
-				if(Fly_control.location == 1)
+				if(chopper_available && Fly_control.location == 1)
 				{
 					Fly_gameObject.active = true;
 					Fly_unactive_gameObject.active = false;
 				}
 				
-				if(Fly_control.location == 2)
+				if(chopper_available && Fly_control.location == 2)
 				{
 					Fly_gameObject.active = true;
 					Fly_unactive_gameObject.active = false;
 				}
 				
-				if(Fly_control.location == 3)
+				if(chopper_available && Fly_control.location == 3)
 				{
 					Fly_gameObject.active = true;
 					Fly_unactive_gameObject.active = false;
 				}
 				
-				if(Fly_control.location == 4)
+				if(chopper_available && Fly_control.location == 4)
 				{
 					Fly_gameObject.active = true;
 					Fly_unactive_gameObject.active = false;
@@ -973,7 +972,7 @@ public class UnibillDemo : MonoBehaviour {
 			{
 				// In mission mode the purchase index depends on the mission number only, not on
 				// the selected aircraft. Missions 111, 114 and 122 have no purchase check.
-				if(Mission_control.mission == 111)
+				if(Mission1.mission == 111)
 				{
 					Fly_gameObject.active = true;
 					// Only these mission blocks test Fly_unactive for null; the purchase-checked
@@ -983,7 +982,7 @@ public class UnibillDemo : MonoBehaviour {
 					Tutorial_gameObject.active = true;
 				}
 				
-				if(Mission_control.mission == 114)
+				if(Mission1.mission == 114)
 				{
 					Fly_gameObject.active = true;
 					if(Fly_unactive_gameObject != null)
@@ -991,7 +990,7 @@ public class UnibillDemo : MonoBehaviour {
 					Tutorial_gameObject.active = true;					
 				}
 				
-				if(Mission_control.mission == 122)
+				if(Mission1.mission == 122)
 				{
 					Fly_gameObject.active = true;
 					if(Fly_unactive_gameObject != null)
@@ -1000,7 +999,7 @@ public class UnibillDemo : MonoBehaviour {
 				}
 				
 				
-			if(Mission_control.mission == 13)
+			if(Mission1.mission == 13)
 			{
 				if(Unibiller.GetPurchaseCount(items[2]) == 0)
 					{
@@ -1016,7 +1015,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 
-			if(Mission_control.mission == 14)
+			if(Mission1.mission == 14)
 			{
 				// When a mission needs two items, either one having a count of 0 locks it; both
 				// must be owned to fly.
@@ -1034,7 +1033,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 				
-			if(Mission_control.mission == 15)
+			if(Mission1.mission == 15)
 			{
 				if(Unibiller.GetPurchaseCount(items[3]) == 0)
 					{
@@ -1050,7 +1049,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 16)
+			if(Mission1.mission == 16)
 			{
 				if(Unibiller.GetPurchaseCount(items[6]) == 0)
 					{
@@ -1066,7 +1065,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 17)
+			if(Mission1.mission == 17)
 			{
 				if(Unibiller.GetPurchaseCount(items[7]) == 0)
 					{
@@ -1083,14 +1082,14 @@ public class UnibillDemo : MonoBehaviour {
 			}
 			
 			// Mission 18 is always flyable without a purchase check.
-			if(Mission_control.mission == 18)
+			if(Mission1.mission == 18)
 			{
 						Fly_gameObject.active = true;
 						Fly_unactive_gameObject.active = false;
 						Tutorial_gameObject.active = true;
 			}
 				
-			if(Mission_control.mission == 19)
+			if(Mission1.mission == 19)
 			{
 				if(Unibiller.GetPurchaseCount(items[9]) == 0)
 					{
@@ -1106,7 +1105,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 110)
+			if(Mission1.mission == 110)
 			{
 				if((Unibiller.GetPurchaseCount(items[7]) == 0) || (Unibiller.GetPurchaseCount(items[9]) == 0))
 					{
@@ -1122,7 +1121,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 112)
+			if(Mission1.mission == 112)
 			{
 				if((Unibiller.GetPurchaseCount(items[4]) == 0) || (Unibiller.GetPurchaseCount(items[9]) == 0))
 					{
@@ -1138,7 +1137,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}	
 
-			if(Mission_control.mission == 113)
+			if(Mission1.mission == 113)
 			{
 				if((Unibiller.GetPurchaseCount(items[2]) == 0) || (Unibiller.GetPurchaseCount(items[6]) == 0))
 					{
@@ -1154,7 +1153,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 
-			if(Mission_control.mission == 115)
+			if(Mission1.mission == 115)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[11]) == 0))
 					{
@@ -1170,7 +1169,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 116)
+			if(Mission1.mission == 116)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[2]) == 0))
 					{
@@ -1186,7 +1185,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}	
 			
-			if(Mission_control.mission == 117)
+			if(Mission1.mission == 117)
 			{
 				if(Unibiller.GetPurchaseCount(items[11]) == 0)
 					{
@@ -1202,7 +1201,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 118)
+			if(Mission1.mission == 118)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[11]) == 0))
 					{
@@ -1218,7 +1217,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 119)
+			if(Mission1.mission == 119)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[13]) == 0))
 					{
@@ -1234,7 +1233,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 120)
+			if(Mission1.mission == 120)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[13]) == 0))
 					{
@@ -1250,7 +1249,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 		
-			if(Mission_control.mission == 121)
+			if(Mission1.mission == 121)
 			{
 				if((Unibiller.GetPurchaseCount(items[12]) == 0) || (Unibiller.GetPurchaseCount(items[3]) == 0))
 					{
@@ -1266,7 +1265,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 123)
+			if(Mission1.mission == 123)
 			{
 				if((Unibiller.GetPurchaseCount(items[14]) == 0) || (Unibiller.GetPurchaseCount(items[9]) == 0))
 					{
@@ -1282,7 +1281,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 124)
+			if(Mission1.mission == 124)
 			{
 				if((Unibiller.GetPurchaseCount(items[14]) == 0) || (Unibiller.GetPurchaseCount(items[12]) == 0))
 					{
@@ -1298,7 +1297,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 125)
+			if(Mission1.mission == 125)
 			{
 				if((Unibiller.GetPurchaseCount(items[15]) == 0) || (Unibiller.GetPurchaseCount(items[12]) == 0))
 					{
@@ -1314,7 +1313,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 126)
+			if(Mission1.mission == 126)
 			{
 				if((Unibiller.GetPurchaseCount(items[15]) == 0) || (Unibiller.GetPurchaseCount(items[12]) == 0))
 					{
@@ -1330,7 +1329,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 127)
+			if(Mission1.mission == 127)
 			{
 				if((Unibiller.GetPurchaseCount(items[16]) == 0) || (Unibiller.GetPurchaseCount(items[6]) == 0))
 					{
@@ -1346,7 +1345,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}	
 
-			if(Mission_control.mission == 128)
+			if(Mission1.mission == 128)
 			{
 				if((Unibiller.GetPurchaseCount(items[16]) == 0) || (Unibiller.GetPurchaseCount(items[9]) == 0))
 					{
@@ -1362,7 +1361,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 
-			if(Mission_control.mission == 129)
+			if(Mission1.mission == 129)
 			{
 				if(Unibiller.GetPurchaseCount(items[17]) == 0)
 					{
@@ -1378,7 +1377,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 
-			if(Mission_control.mission == 130)
+			if(Mission1.mission == 130)
 			{
 				if((Unibiller.GetPurchaseCount(items[17]) == 0) || (Unibiller.GetPurchaseCount(items[9]) == 0))
 					{
@@ -1394,7 +1393,7 @@ public class UnibillDemo : MonoBehaviour {
 					}
 			}
 			
-			if(Mission_control.mission == 131)
+			if(Mission1.mission == 131)
 			{
 				if((Unibiller.GetPurchaseCount(items[17]) == 0) || (Unibiller.GetPurchaseCount(items[12]) == 0))
 					{
@@ -1411,7 +1410,7 @@ public class UnibillDemo : MonoBehaviour {
 			}
 			
 			// Mission 132 is always locked, whatever has been bought.
-			if(Mission_control.mission == 132)
+			if(Mission1.mission == 132)
 			{
 				Fly_gameObject.active = false;
 				Fly_unactive_gameObject.active = true;

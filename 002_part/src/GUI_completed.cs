@@ -84,8 +84,7 @@ public class GUI_completed : MonoBehaviour
 			}
 		else if (mission == 2)
 			{
-			// Mission 2 reads the level6 key, not level2.
-			if (PlayerPrefs.GetInt("level6") == 1 )
+			if (PlayerPrefs.GetInt("level2") == 1 )
 				{
 				guiTexture.enabled = true;
 				}
@@ -129,9 +128,7 @@ public class GUI_completed : MonoBehaviour
 			}
 		else if (mission == 6)
 			{
-			// Mission 6 reads level2. Together with mission 2, this swaps those two keys, while
-			// every other mission N reads levelN.
-			if (PlayerPrefs.GetInt("level2") == 1 )
+			if (PlayerPrefs.GetInt("level6") == 1 )
 				{
 				guiTexture.enabled = true;
 				}

@@ -97,12 +97,12 @@ public class Hover : MonoBehaviour
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
 		{
-			var inset = guiTexture.pixelInset;
-			inset.y = 0.82f;
-			guiTexture.pixelInset = inset;
+			var position = transform.position;
+			position.y = 0.82f;
+			transform.position = position;
 			
 			var xScale5 = 80;
-			inset = guiTexture.pixelInset;
+			var inset = guiTexture.pixelInset;
 			inset.width = xScale5;
 			guiTexture.pixelInset = inset;
 			

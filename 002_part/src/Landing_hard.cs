@@ -10,7 +10,7 @@ public class Landing_hard : MonoBehaviour {
     public Landing_hard() {
     }
     // Use this for initialization
-    public override void Awake() {
+    public virtual void Awake() {
         takeoff_done = false;
         touched = true;
         achievement_audio = GameObject.Find("_Achievements");
@@ -37,7 +37,7 @@ public class Landing_hard : MonoBehaviour {
         }
     }
 
-    public override void OnCollisionEnter(Collision collision) {
+    public virtual void OnCollisionEnter(Collision collision) {
         bool engineShutdown = true;
 
         if (collision.relativeVelocity.magnitude <= 1) { }
@@ -104,7 +104,7 @@ public class Landing_hard : MonoBehaviour {
 
 
 
-    public override void Update() {
+    public virtual void Update() {
         if (Dashboard_Gauges_Script.groundHit.distance > 10) {
             takeoff_done = true;
 
@@ -114,6 +114,6 @@ public class Landing_hard : MonoBehaviour {
 
         }
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

@@ -5,9 +5,9 @@ public class Light_Pulse_Script : MonoBehaviour {
     public Light_Pulse_Script() {
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         light.intensity = Mathf.Sin(Time.time * 2) - 0.5f;
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

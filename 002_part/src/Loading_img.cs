@@ -7,7 +7,7 @@ public class Loading_img : MonoBehaviour {
     public Loading_img() {
     }
     // Use this for initialization
-    public override void Start() {
+    public virtual void Start() {
         backPressed = false;
         Rect inset = guiTexture.pixelInset;
         inset.x = (-Screen.width / 2);
@@ -22,7 +22,7 @@ public class Loading_img : MonoBehaviour {
         else { QualitySettings.antiAliasing = 0; }
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         if (Input.GetKey(KeyCode.Escape)) { // back button
             if (!backPressed) { // check flag
                 if (Application.loadedLevelName == "Main_menu") {
@@ -34,6 +34,6 @@ public class Loading_img : MonoBehaviour {
             }
         }
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

@@ -5,12 +5,12 @@ public class Map_Icon : MonoBehaviour {
     public Texture2D mapIcon;
     public Map_Icon() {
     }
-    public override void Awake() {
+    public virtual void Awake() {
         useGUILayout = false;
         guiTexture.texture = mapIcon;
 
     }
-    public override void Start() {
+    public virtual void Start() {
         Rect inset = guiTexture.pixelInset;
         // Ipad 2048 x 1536 (retina)
         if ((Screen.width > 2000) || (iPhoneSettings.generation == iPhoneGeneration.iPad3Gen)
@@ -74,7 +74,7 @@ public class Map_Icon : MonoBehaviour {
     }
 
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         bool isTrue = true;
 
         if (Flir_script.inThird != isTrue) {
@@ -93,6 +93,6 @@ public class Map_Icon : MonoBehaviour {
             }
         }
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

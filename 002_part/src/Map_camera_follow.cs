@@ -7,14 +7,14 @@ public class Map_camera_follow : MonoBehaviour {
     public Map_camera_follow() {
     }
     // Use this for initialization
-    public override void Start() {
+    public virtual void Start() {
         float yRot = Target.eulerAngles.y;
         Vector3 targetEulerAngles = transform.eulerAngles;
         targetEulerAngles.z = yRot;
         transform.eulerAngles = targetEulerAngles;
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         transform.position = new Vector3(Target.position.x, transform.position.y, Target.position.z);
 
         // rotate Y only
@@ -23,6 +23,6 @@ public class Map_camera_follow : MonoBehaviour {
         targetEulerAngles.y = yRot;
         transform.eulerAngles = targetEulerAngles;
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

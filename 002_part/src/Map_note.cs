@@ -8,14 +8,14 @@ public class Map_note : MonoBehaviour {
     public bool map_note_show;
     public Map_note() {
     }
-    public override void Awake() {
+    public virtual void Awake() {
         guiTexture.enabled = false;
         map_note_show = false;
         map_note_gone = false;
 
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         bool isTrue = true;
 
         if (Tutorial.tutorialOn == isTrue) {
@@ -44,6 +44,6 @@ public class Map_note : MonoBehaviour {
         yield return null;
         map_note_gone = true;
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

@@ -8,7 +8,7 @@ public class Map_overlay : MonoBehaviour {
     }
 
     // Use this for initialization
-    public override void Start() {
+    public virtual void Start() {
         Rect inset = guiTexture.pixelInset;
         // Ipad 2048 x 1536 (retina)
         if ((Screen.width > 2000) || (iPhoneSettings.generation == iPhoneGeneration.iPad3Gen)
@@ -100,12 +100,12 @@ public class Map_overlay : MonoBehaviour {
         }
         guiTexture.pixelInset = inset;
     }
-    public override void Awake() {
+    public virtual void Awake() {
         useGUILayout = false;
         guiTexture.texture = mapOverlay;
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         bool isTrue = true;
         if (!(Flir_script.inThird == isTrue)) {
             guiTexture.enabled = false;
@@ -129,6 +129,6 @@ public class Map_overlay : MonoBehaviour {
             }
         }
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

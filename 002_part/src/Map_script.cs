@@ -8,14 +8,14 @@ public class Map_script : MonoBehaviour {
     public static bool showMap;
     public Map_script() {
     }
-    public override void Awake() {
+    public virtual void Awake() {
         camera_map = GameObject.Find("minimap");
         camera_map_MFD = GameObject.Find("minimapMFD");
         camera_map.active = false;
         showMap = false;
     }
     // Update is called once per frame
-    public override void Update() {
+    public virtual void Update() {
         bool isTrue = true;
         if ((bool)camera_map_MFD) {
             if (!Flir_script.inThird) { camera_map_MFD.active = true; }
@@ -26,6 +26,6 @@ public class Map_script : MonoBehaviour {
         }
         else { camera_map.active = false; }
     }
-    public override void Main() {
+    public virtual void Main() {
     }
 }

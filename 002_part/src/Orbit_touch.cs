@@ -1,7 +1,7 @@
 /*
  * Keeps the camera on a sphere of radius distance around target, facing it. Start seeds x and y
  * from the current rotation and places the camera once, Apply rebuilds rotation and position from
- * x, y and distance, and Update hooks a FingerGestures drag-move handler.
+ * x, y and distance, and Awake hooks a FingerGestures drag-move handler once.
  */
 using UnityEngine;
 using System.Collections;
@@ -34,9 +34,17 @@ public partial class Orbit_touch : MonoBehaviour
 		Apply();
     }
 		
-	public virtual void Update() 
+	public virtual void Awake() 
 	{
 		FingerGestures.OnDragMove += FingerGestures_OnDragMove;
+	}
+
+	public virtual void FingerGestures_OnDragMove(Vector2 fingerPos, Vector2 delta)
+	{
+		x += delta.x * xSpeed * 0.02f;
+		y -= delta.y * ySpeed * 0.02f;
+		y = ClampAngle(y, yMinLimit, yMaxLimit);
+		Apply();
 	}
 
 	public virtual void Apply() 

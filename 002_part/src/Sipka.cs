@@ -6,7 +6,7 @@ public class Sipka : MonoBehaviour
 {
 	public Transform Target;
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inThird == flag && Map_script.showMap == flag)
@@ -38,7 +38,7 @@ public class Sipka : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -6,12 +6,12 @@ public class Sipka_camera_follow : MonoBehaviour
 {
 	public Transform Target;
 
-	public override void LateUpdate()
+	public virtual void LateUpdate()
 	{
 		base.transform.position = new Vector3(Target.position.x, base.transform.position.y, Target.position.z);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

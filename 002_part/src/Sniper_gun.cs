@@ -15,13 +15,13 @@ public class Sniper_gun : MonoBehaviour
 	[NonSerialized]
 	public static bool reload;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		shoot = false;
 		reload = false;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (
@@ -40,12 +40,12 @@ public class Sniper_gun : MonoBehaviour
 		}
 	}
 
-	public override void Reload()
+	public virtual void Reload()
 	{
 		sniper_gun_icon.active = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -8,7 +8,7 @@ public class SoundScript : MonoBehaviour
 
 	private float currentSoundTime;
 
-	public override void OnApplicationPause(bool tempBool)
+	public virtual void OnApplicationPause(bool tempBool)
 	{
 		if (tempBool)
 		{
@@ -21,7 +21,7 @@ public class SoundScript : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -3,7 +3,7 @@ using System;
 [Serializable]
 public class Stall : UnityEngine.MonoBehaviour
 {
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Rotor_angle.angle_value > 0.4f && Dashboard_Gauges_Script.groundHit.distance > 30 && !helicopter_script.crashedHelicopter)
@@ -19,7 +19,7 @@ public class Stall : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -5,19 +5,19 @@ using UnityEngine;
 [Serializable]
 public class Start_move : MonoBehaviour
 {
-	public override void Start()
+	public virtual void Start()
 	{
 		StartCoroutine(Delay());
 	}
 
-	public override IEnumerator Delay()
+	public virtual IEnumerator Delay()
 	{
 		yield return new WaitForSeconds(3f);
 		base.gameObject.SendMessage("StartMove");
 		yield return null;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -7,7 +7,7 @@ public class Start_move_iMove2 : MonoBehaviour
 	[NonSerialized]
 	public static bool spustit;
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (spustit == flag)
@@ -17,7 +17,7 @@ public class Start_move_iMove2 : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

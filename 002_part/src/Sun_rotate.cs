@@ -6,12 +6,12 @@ public class Sun_rotate : MonoBehaviour
 {
 	public GameObject player_helicopter;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		player_helicopter = GameObject.Find("player_Helicopter");
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		float value = -player_helicopter.transform.rotation.y;
 		Quaternion rotation = base.transform.rotation;
@@ -20,7 +20,7 @@ public class Sun_rotate : MonoBehaviour
 		base.transform.rotation = rotation;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -295,7 +295,7 @@ public class SwipeControl_mission : MonoBehaviour {
 						}
 						
 						// Remember smoothValue for the last 20 frames
-						for (int i=1; i<prevSmoothValue.Length; i++) { // All the "old" values are moved one slot down
+						for (int i=prevSmoothValue.Length-1; i>0; i--) { // All the "old" values are moved one slot down
 							prevSmoothValue[i]=prevSmoothValue[i-1];
 						}
 						// Index 0 receives this frame's smoothValue, which the next average and
@@ -339,131 +339,131 @@ public class SwipeControl_mission : MonoBehaviour {
 		// the previous values.
 		if (currentValue == 0) {
 			PlayerPrefs.SetString("mission", "11");
-			Mission_control.mission = 111;
+			Mission1.mission = 111;
 		}
 		if (currentValue == 1) {
 			PlayerPrefs.SetString("mission", "14");
-			Mission_control.mission = 114;
+			Mission1.mission = 114;
 		}
 		if (currentValue == 2) {
 			PlayerPrefs.SetString("mission", "22");
-			Mission_control.mission = 122;
+			Mission1.mission = 122;
 		}
 		if (currentValue == 3) {
 			PlayerPrefs.SetString("mission", "3");
-			Mission_control.mission = 13;
+			Mission1.mission = 13;
 		}
 		if (currentValue == 4) {
 			PlayerPrefs.SetString("mission", "4");
-			Mission_control.mission = 14;
+			Mission1.mission = 14;
 		}
 		if (currentValue == 5) {
 			PlayerPrefs.SetString("mission", "5");
-			Mission_control.mission = 15;
+			Mission1.mission = 15;
 		}
 		if (currentValue == 6) {
 			PlayerPrefs.SetString("mission", "6");
-			Mission_control.mission = 16;
+			Mission1.mission = 16;
 		}
 		if (currentValue == 7) {
 			PlayerPrefs.SetString("mission", "7");
-			Mission_control.mission = 17;
+			Mission1.mission = 17;
 		}
 		if (currentValue == 8) {
 			PlayerPrefs.SetString("mission", "8");
-			Mission_control.mission = 18;
+			Mission1.mission = 18;
 		}
 		if (currentValue == 9) {
 			PlayerPrefs.SetString("mission", "9");
-			Mission_control.mission = 19;
+			Mission1.mission = 19;
 		}
 		if (currentValue == 10) {
 			PlayerPrefs.SetString("mission", "10");
-			Mission_control.mission = 110;
+			Mission1.mission = 110;
 		}
 		if (currentValue == 11) {
 			PlayerPrefs.SetString("mission", "11");
-			Mission_control.mission = 111;
+			Mission1.mission = 111;
 		}
 		if (currentValue == 12) {
 			PlayerPrefs.SetString("mission", "12");
-			Mission_control.mission = 112;
+			Mission1.mission = 112;
 		}
 		if (currentValue == 13) {
 			PlayerPrefs.SetString("mission", "13");
-			Mission_control.mission = 113;
+			Mission1.mission = 113;
 		}
 		if (currentValue == 14) {
 			PlayerPrefs.SetString("mission", "14");
-			Mission_control.mission = 114;
+			Mission1.mission = 114;
 		}
 		if (currentValue == 15) {
 			PlayerPrefs.SetString("mission", "15");
-			Mission_control.mission = 115;
+			Mission1.mission = 115;
 		}
 		if (currentValue == 16) {
 			PlayerPrefs.SetString("mission", "16");
-			Mission_control.mission = 116;
+			Mission1.mission = 116;
 		}
 		if (currentValue == 17) {
 			PlayerPrefs.SetString("mission", "17");
-			Mission_control.mission = 117;
+			Mission1.mission = 117;
 		}
 		if (currentValue == 18) {
 			PlayerPrefs.SetString("mission", "18");
-			Mission_control.mission = 118;
+			Mission1.mission = 118;
 		}
 		if (currentValue == 19) {
 			PlayerPrefs.SetString("mission", "19");
-			Mission_control.mission = 119;
+			Mission1.mission = 119;
 		}
 		if (currentValue == 20) {
 			PlayerPrefs.SetString("mission", "20");
-			Mission_control.mission = 120;
+			Mission1.mission = 120;
 		}
 		if (currentValue == 21) {
 			PlayerPrefs.SetString("mission", "21");
-			Mission_control.mission = 121;
+			Mission1.mission = 121;
 		}
 		if (currentValue == 22) {
 			PlayerPrefs.SetString("mission", "22");
-			Mission_control.mission = 122;
+			Mission1.mission = 122;
 		}
 		if (currentValue == 23) {
 			PlayerPrefs.SetString("mission", "23");
-			Mission_control.mission = 123;
+			Mission1.mission = 123;
 		}
 		if (currentValue == 24) {
 			PlayerPrefs.SetString("mission", "24");
-			Mission_control.mission = 124;
+			Mission1.mission = 124;
 		}
 		if (currentValue == 25) {
 			PlayerPrefs.SetString("mission", "25");
-			Mission_control.mission = 125;
+			Mission1.mission = 125;
 		}
 		if (currentValue == 26) {
 			PlayerPrefs.SetString("mission", "26");
-			Mission_control.mission = 126;
+			Mission1.mission = 126;
 		}
 		if (currentValue == 27) {
 			PlayerPrefs.SetString("mission", "27");
-			Mission_control.mission = 127;
+			Mission1.mission = 127;
 		}
 		if (currentValue == 28) {
 			PlayerPrefs.SetString("mission", "28");
-			Mission_control.mission = 128;
+			Mission1.mission = 128;
 		}
 		if (currentValue == 29) {
 			PlayerPrefs.SetString("mission", "29");
-			Mission_control.mission = 129;
+			Mission1.mission = 129;
 		}
 		if (currentValue == 30) {
 			PlayerPrefs.SetString("mission", "30");
-			Mission_control.mission = 130;
+			Mission1.mission = 130;
 		}
 		if (currentValue == 31) {
 			PlayerPrefs.SetString("mission", "31");
-			Mission_control.mission = 131;
+			Mission1.mission = 131;
 		}
 
 

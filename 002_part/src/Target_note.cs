@@ -12,14 +12,14 @@ public class Target_note : MonoBehaviour
 	[NonSerialized]
 	public static bool target_note_gone;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		base.guiTexture.enabled = false;
 		target_note_show = false;
 		target_note_gone = false;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inThird == flag)
@@ -36,7 +36,7 @@ public class Target_note : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator Delay()
+	public virtual IEnumerator Delay()
 	{
 		if (!target_note_show)
 		{
@@ -55,7 +55,7 @@ public class Target_note : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator TargetNoteTurnOff()
+	public virtual IEnumerator TargetNoteTurnOff()
 	{
 		yield return new WaitForSeconds(7f);
 		base.guiTexture.enabled = false;
@@ -63,7 +63,7 @@ public class Target_note : MonoBehaviour
 		target_note_gone = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -12,14 +12,14 @@ public class Target_view_note : MonoBehaviour
 	[NonSerialized]
 	public static bool target_view_note_gone;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		base.guiTexture.enabled = false;
 		target_view_note_show = false;
 		target_view_note_gone = false;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		StartCoroutine(Delay());
@@ -29,7 +29,7 @@ public class Target_view_note : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator Delay()
+	public virtual IEnumerator Delay()
 	{
 		if (!target_view_note_show)
 		{
@@ -41,7 +41,7 @@ public class Target_view_note : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator TargetViewNoteTurnOff()
+	public virtual IEnumerator TargetViewNoteTurnOff()
 	{
 		yield return new WaitForSeconds(4f);
 		base.guiTexture.enabled = false;
@@ -49,7 +49,7 @@ public class Target_view_note : MonoBehaviour
 		target_view_note_gone = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

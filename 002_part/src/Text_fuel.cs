@@ -10,7 +10,7 @@ public class Text_fuel : MonoBehaviour
 	[NonSerialized]
 	public static string gunCount;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		float y = base.transform.position.y - 2;
 		Vector3 position = base.transform.position;
@@ -27,7 +27,7 @@ public class Text_fuel : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inCockpit == flag)
@@ -68,7 +68,7 @@ public class Text_fuel : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

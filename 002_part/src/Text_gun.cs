@@ -10,7 +10,7 @@ public class Text_gun : MonoBehaviour
 	[NonSerialized]
 	public static string gunCount;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
@@ -22,7 +22,7 @@ public class Text_gun : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inCockpit == flag)
@@ -66,7 +66,7 @@ public class Text_gun : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public class Text_gun_uh60 : MonoBehaviour
 	[NonSerialized]
 	public static string gunCount;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
@@ -22,7 +22,7 @@ public class Text_gun_uh60 : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if (!helicopter_script.crashedHelicopter)
 		{
@@ -37,7 +37,7 @@ public class Text_gun_uh60 : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -17,7 +17,7 @@ public class Text_hellfire : MonoBehaviour
 
 	private string napis;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
@@ -29,7 +29,7 @@ public class Text_hellfire : MonoBehaviour
 		}
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "cobra" || PlayerPrefs.GetString("vehicle") == "kiowa")
 		{
@@ -45,7 +45,7 @@ public class Text_hellfire : MonoBehaviour
 		base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inCockpit == flag)
@@ -82,7 +82,7 @@ public class Text_hellfire : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

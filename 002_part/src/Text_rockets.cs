@@ -16,7 +16,7 @@ public class Text_rockets : MonoBehaviour
 
 	private string napis;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
@@ -28,7 +28,7 @@ public class Text_rockets : MonoBehaviour
 		}
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		if (PlayerPrefs.GetString("vehicle") == "apache" || PlayerPrefs.GetString("vehicle") == "kiowa")
 		{
@@ -43,7 +43,7 @@ public class Text_rockets : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inCockpit == flag)
@@ -87,7 +87,7 @@ public class Text_rockets : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public class Text_rpm : MonoBehaviour
 	[NonSerialized]
 	public static string rpms;
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		if (Flir_script.inCockpit == flag)
@@ -36,7 +36,7 @@ public class Text_rpm : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

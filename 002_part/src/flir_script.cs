@@ -135,7 +135,7 @@ public class Flir_script : MonoBehaviour
 	
 	public virtual void Awake()
 	{
-		if (Application.loadedLevelName != "Level_11_apache_tutorial" || Application.loadedLevelName != "LO_Level_11_apache_tutorial")
+		if (Application.loadedLevelName == "Level_11_apache_tutorial" || Application.loadedLevelName == "LO_Level_11_apache_tutorial")
 		{
 			this.flir_tutorial = true;
 		}

@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_13 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    public GameObject[] enemy;
+    public GameObject[] enemy2;
+    [NonSerialized]
+    public static bool splneno1;
+    [NonSerialized]
+    public static bool splneno2;
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno1 = false;
+        splneno2 = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno1 || !splneno2)
+        {
+            splneno1 = splneno1 || Array.TrueForAll(enemy, e => e == null);
+            splneno2 = splneno2 || Array.TrueForAll(enemy2, e => e == null);
+            if (splneno1 && splneno2)
+            {
+                target_waypoint.waypoint2_reached = true;
+                target_waypoint.waypoint_nr = 3;
+            }
+        }
+
+        bool flag = true;
+        if (splneno1 == flag && splneno2 == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

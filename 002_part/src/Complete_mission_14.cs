@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_14 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    public GameObject[] enemy;
+    [NonSerialized]
+    public static bool splneno;
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno)
+        {
+            if (Array.TrueForAll(enemy, e => e == null))
+            {
+                splneno = true;
+                target_waypoint.waypoint3_reached = true;
+                target_waypoint.waypoint_nr = 4;
+            }
+        }
+
+        bool flag = true;
+        if (splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

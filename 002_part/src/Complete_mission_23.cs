@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_23 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    public GameObject[] enemy;
+    public GameObject[] enemy2;
+    [NonSerialized]
+    public static bool splneno1;
+    [NonSerialized]
+    public static bool splneno2;
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno1 = false;
+        splneno2 = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno1)
+        {
+            if (Array.TrueForAll(enemy, e => e == null))
+            {
+                splneno1 = true;
+                target_waypoint.waypoint3_reached = true;
+                target_waypoint.waypoint_nr = 4;
+            }
+        }
+        else if (!splneno2)
+        {
+            if (Array.TrueForAll(enemy2, e => e == null))
+            {
+                splneno2 = true;
+                target_waypoint.waypoint4_reached = true;
+                target_waypoint.waypoint_nr = 5;
+            }
+        }
+
+        bool flag = true;
+        if (splneno1 == flag && splneno2 == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_26 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    [NonSerialized]
+    public static bool splneno;
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno)
+        {
+            if (trigger_final.splneno == true)
+            {
+                splneno = true;
+                target_waypoint.waypoint4_reached = true;
+                target_waypoint.waypoint_nr = 5;
+            }
+        }
+
+        bool flag = true;
+        if (splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_27 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    [NonSerialized]
+    public static bool splneno;
+
+    public virtual void Awake()
+    {
+        complete = false;
+        splneno = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!splneno)
+        {
+            if (Rope_trigger.rescued == true)
+            {
+                splneno = true;
+            }
+        }
+
+        bool flag = true;
+        if (splneno == flag && trigger_landing_vip.splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        {
+            complete = true;
+        }
+    }
+}

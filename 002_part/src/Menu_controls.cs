@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+// Loads the chosen flight through the loading scene once Fly has been tapped.
+[Serializable]
+public class Menu_controls : MonoBehaviour
+{
+	[NonSerialized]
+	public static string temp_load;
+
+	[NonSerialized]
+	public static bool stopMusic;
+
+	public virtual void Update()
+	{
+		if (simulation_btn.flySimulation)
+		{
+			string level = Mission1.mission == 1 ? "Nevada1" : "mission" + PlayerPrefs.GetString("mission");
+			if (Resolution_script.lowRes)
+				level = "LO_" + level;
+			stopMusic = true;
+			temp_load = level;
+			Application.LoadLevel("temp_scene");
+		}
+	}
+}

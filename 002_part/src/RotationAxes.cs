@@ -1,0 +1,6 @@
+public enum RotationAxes
+{
+	MouseXAndY,
+	MouseX,
+	MouseY
+}
