@@ -405,6 +405,7 @@ namespace UnityEngine
             PlayerPrefs.DeleteAll();
             Application.loadedLevelName = "";
             Physics.gravity = new Vector3(0, -9.81f, 0);
+            AudioListener.pause = false; AudioListener.volume = 1f;
             GUI.Reset();
         }
 

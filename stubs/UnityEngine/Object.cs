@@ -34,6 +34,8 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (!IsNull(obj)) Host.ScheduleDestroy(obj, Time.time + t); }
+        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
+        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
         public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) obj.DestroyNow(); }
         internal virtual void DestroyNow() { destroyed = true; }
         public static void DontDestroyOnLoad(Object obj)
@@ -81,6 +83,7 @@ namespace UnityEngine
                 var cc = (Component)c.MemberwiseClone();
                 cc.ResetForClone(go);
                 go.components.Add(cc);
+                Host.Added(cc);
                 map[c] = cc;
             }
             foreach (Transform child in src.transform.children.ToList()) CopyHierarchy(child.gameObject, go.transform, map);
@@ -317,6 +320,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        public bool useGUILayout = true;
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine, null); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

@@ -152,6 +152,7 @@ namespace UnityEngine
     {
         public static void Log(object message) { Host.Write(Convert.ToString(message)); }
         public static void LogWarning(object message) { Host.Write("Warning: " + message); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Host.Write("Error: " + message); }
         public static void LogException(Exception exception) { Host.Write("Exception: " + exception); }
         public static void DrawRay(Vector3 start, Vector3 dir) { }
