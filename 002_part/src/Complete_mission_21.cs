@@ -6,27 +6,16 @@ public class Complete_mission_21 : MonoBehaviour
 {
     [NonSerialized]
     public static bool complete;
-    [NonSerialized]
-    public static bool splneno;
 
     public virtual void Awake()
     {
         complete = false;
-        splneno = false;
     }
 
     public virtual void Update()
     {
-        if (!splneno)
-        {
-            if (trigger_landing_21.splneno == true)
-            {
-                splneno = true;
-            }
-        }
-
         bool flag = true;
-        if (splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        if (Refuel_Script.inRefuelCollider == flag && trigger_landing_21.splneno == flag && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

@@ -22,8 +22,8 @@ public class Complete_mission_26 : MonoBehaviour
             if (trigger_final.splneno == true)
             {
                 splneno = true;
-                target_waypoint.waypoint4_reached = true;
-                target_waypoint.waypoint_nr = 5;
+                target_waypoint.waypoint3_reached = true;
+                target_waypoint.waypoint_nr = 4;
             }
         }
 

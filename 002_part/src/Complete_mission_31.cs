@@ -22,8 +22,6 @@ public class Complete_mission_31 : MonoBehaviour
             if (trigger_landing_in_31.splneno == true)
             {
                 splneno = true;
-                target_waypoint.waypoint4_reached = true;
-                target_waypoint.waypoint_nr = 5;
             }
         }
 

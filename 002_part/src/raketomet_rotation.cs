@@ -2,14 +2,13 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-// The SAM launcher: while the player is inside rocket_radius it turns to rocket_target and fires
-// one homing rocket, then may fire again after 30 seconds.
+// The SAM launcher: while the player is inside rocket_radius and has not crashed, it aims at the
+// nearest object tagged Player (the helicopter or a flare it dropped) and fires one homing rocket,
+// which rocket_destroy steers at rocket_target; it may fire again 30 seconds later.
 [Serializable]
 public class raketomet_rotation : MonoBehaviour
 {
 	public Transform rocketPrefab;
-
-	public Transform target;
 
 	[NonSerialized]
 	public static bool fired;
@@ -20,15 +19,24 @@ public class raketomet_rotation : MonoBehaviour
 	public virtual void Awake()
 	{
 		fired = false;
-		rocket_target = target;
 	}
 
 	public virtual void Update()
 	{
-		if (rocket_radius.inRadius && !helicopter_script.crashedHelicopter && rocket_target)
+		if (rocket_radius.inRadius && !helicopter_script.crashedHelicopter)
 		{
-			transform.LookAt(rocket_target);
-			Shoot();
+			float distance = Mathf.Infinity;
+			foreach (GameObject target in GameObject.FindGameObjectsWithTag("Player"))
+				if (Vector3.Distance(transform.position, target.transform.position) < distance)
+				{
+					distance = Vector3.Distance(transform.position, target.transform.position);
+					rocket_target = target.transform;
+				}
+			if (rocket_target)
+			{
+				transform.LookAt(rocket_target);
+				Shoot();
+			}
 		}
 	}
 

@@ -100,7 +100,7 @@ namespace UnityEngine
                 var item = new ScreenItem { owner = c.gameObject.name };
                 if (c is GUITexture gt) { item.kind = "GUITexture"; item.rect = gt.ScreenRect(); item.texture = gt.texture != null ? gt.texture.name : null; }
                 else if (c is GUIText text) { item.kind = "GUIText"; item.rect = text.ScreenRect(); item.text = text.text; }
-                else if (c is TextMesh mesh) { item.kind = "TextMesh"; item.text = mesh.text; }
+                else if (c is TextMesh mesh && (c.renderer == null || c.renderer.enabled)) { item.kind = "TextMesh"; item.text = mesh.text; }
                 else continue;
                 drawing.Add(item);
             }

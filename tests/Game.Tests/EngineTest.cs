@@ -22,15 +22,17 @@ public abstract class EngineTest : IDisposable
 
     public void Dispose() { Host.Reset(); }
 
+    // The game's static fields with the values their initializers give, read once before any test runs the game
+    // (invoking a type initializer again does not run it on .NET).
+    static System.Collections.Generic.Dictionary<FieldInfo, object> firstValues;
+
     /// <summary>Each test starts as a fresh run of the game: its static fields take their first values again.</summary>
     static void ResetGameStatics()
     {
-        foreach (Type t in typeof(helicopter_script).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
-        {
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsInitOnly && !f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            t.TypeInitializer?.Invoke(null, null);
-        }
+        firstValues ??= typeof(helicopter_script).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+        foreach (var kv in firstValues) kv.Key.SetValue(null, kv.Value);
     }
 
     /// <summary>An object with the given components, created as a scene creates it (Awake after all exist).</summary>

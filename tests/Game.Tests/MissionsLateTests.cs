@@ -1,0 +1,233 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class MissionsLateTests : EngineTest
+{
+    // The helicopter as the mission triggers know it: an object named "Collider" with a body.
+    static GameObject Heli(Vector3 at)
+    {
+        GameObject heli = new GameObject("Collider", typeof(BoxCollider), typeof(Rigidbody));
+        heli.rigidbody.useGravity = false;
+        heli.transform.position = at;
+        return heli;
+    }
+
+    // A trigger zone 10 m wide with its script and the sound it plays.
+    static T Zone<T>(Vector3 at) where T : Component
+    {
+        GameObject zone = new GameObject(typeof(T).Name, typeof(BoxCollider), typeof(AudioSource), typeof(T));
+        zone.collider.isTrigger = true;
+        zone.transform.position = at;
+        zone.transform.localScale = Vector3.one * 10;
+        return zone.GetComponent<T>();
+    }
+
+    // New objects in the script's fields soldier1..soldierN.
+    static GameObject[] Soldiers(Component script, int n)
+    {
+        return Enumerable.Range(1, n).Select(i =>
+        {
+            var s = new GameObject("soldier" + i);
+            script.GetType().GetField("soldier" + i).SetValue(script, s);
+            return s;
+        }).ToArray();
+    }
+
+    // The mission's two messages to the player (Return_to_base).
+    static void Messages(string first, string second)
+    {
+        var m = new GameObject("messages", typeof(GUITexture), typeof(AudioSource), typeof(Return_to_base)).GetComponent<Return_to_base>();
+        m.tex = Tex(first);
+        m.tex_2 = Tex(second);
+    }
+
+    [Fact]
+    public void TroopsBoardAtThePickUpZoneAndAreSetDownAtTheDropZone()
+    {
+        target_waypoint.missionNr = 21;
+        Flir_script.inThird = true;
+        GameObject heli = null, seated = null;
+        GameObject[] waiting = null, landed = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 50, 0));
+            waiting = Soldiers(Zone<trigger_landing_in_21>(Vector3.zero), 4);
+            landed = Soldiers(Zone<trigger_landing_21>(new Vector3(100, 0, 0)), 4);
+            seated = new GameObject("Marines_sit");
+            new GameObject("chinook", typeof(Chinook_marines)).GetComponent<Chinook_marines>().Marines_sit = seated;
+            Messages("troops aboard", "troops delivered");
+        });
+
+        heli.transform.position = new Vector3(100, 0, 0); // the drop zone first: nobody aboard yet
+        Host.RunSeconds(6);
+        Assert.DoesNotContain(landed, s => s.active);
+
+        heli.transform.position = Vector3.zero;
+        Host.RunSeconds(3);
+        Assert.DoesNotContain(waiting, s => s.active);
+        Assert.True(seated.active);
+        Assert.NotNull(Shown("troops aboard"));
+
+        heli.transform.position = new Vector3(100, 0, 0);
+        Host.RunSeconds(8);
+        Assert.All(landed, s => Assert.True(s.active));
+        Assert.False(seated.active);
+        Assert.NotNull(Shown("troops delivered"));
+        Assert.Equal(3, target_waypoint.waypoint_nr);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void HoveringOverTheSurvivorLowersTheRopeAndHoistsHim()
+    {
+        target_waypoint.missionNr = 9;
+        GameObject heli = null, rope = null, survivor = null, hoist = null, onRope = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 60, 0));
+            Zone<waypoint1>(new Vector3(0, 20, 0));
+            rope = new GameObject("Rope", typeof(Rescue_rope_windDown));
+            rope.transform.position = new Vector3(0, 18, 0);
+            new GameObject("rope control", typeof(Show_rope));
+            var rescue = Zone<Rescue_trigger>(new Vector3(0, 20, 0));
+            rescue.player_collider = heli;
+            rescue.audio.clip = new AudioClip { length = 1 };
+            rescue.rescue_target = survivor = new GameObject("survivor");
+            var up = (hoist = new GameObject("hoisted", typeof(Rescue_target_moveUp))).GetComponent<Rescue_target_moveUp>();
+            up.chain = Enumerable.Range(0, 5).Select(i => new GameObject("chain" + i) { transform = { position = new Vector3(0, 10 * i, 0) } }.transform).ToArray();
+            up.vojak = onRope = new GameObject("survivor on the rope");
+            new GameObject("mission", typeof(Complete_mission_9));
+        });
+
+        heli.transform.position = new Vector3(0, 20, 0);
+        Dashboard_Gauges_Script.rychlostInt = 100; // passing over at 39 knots
+        Host.Run(5);
+        Assert.False(rope.active);
+        Assert.False(onRope.active);
+
+        Dashboard_Gauges_Script.rychlostInt = 0;
+        Host.RunSeconds(1);
+        Assert.True(rope.active);
+        Assert.True(rope.transform.position.y < 18);
+        Assert.True(onRope.active);
+        Assert.True(survivor == null);
+        Assert.True(hoist.transform.position.y > 5);
+
+        Host.RunSeconds(10);
+        Assert.False(rope.active);
+        Assert.False(onRope.active);
+        Assert.Equal(2, target_waypoint.waypoint_nr);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheHookTriggerHooksTheBoatAndTheDropZoneReleasesIt()
+    {
+        target_waypoint.missionNr = 20;
+        Complete_mission_20.hooked = true; // left so by the level played before
+        GameObject heli = null, boat = null, hanging = null, ropes = null;
+        Host.Build(() =>
+        {
+            new GameObject("ground", typeof(BoxCollider)).transform.localScale = new Vector3(1000, 1, 1000);
+            heli = Heli(new Vector3(0, 10, 0));
+            boat = new GameObject("boat");
+            hanging = new GameObject("boat_chopper", typeof(BoxCollider), typeof(Rigidbody), typeof(boat_collision));
+            hanging.rigidbody.useGravity = false;
+            hanging.transform.parent = heli.transform;
+            hanging.transform.position = new Vector3(0, 5, 0);
+            hanging.GetComponent<boat_collision>().ropes = ropes = new GameObject("ropes");
+            var hook = Zone<Boat_trigger_1>(new Vector3(0, 10, 0));
+            hook.coll = heli;
+            hook.boat1 = boat;
+            hook.boat_chopper = hanging;
+            var drop = Zone<Boat_trigger_2>(new Vector3(100, 5, 0));
+            drop.coll = hanging;
+            drop.boat2 = new GameObject("boat2");
+            drop.boat_chopper = hanging;
+            new GameObject("mission", typeof(Complete_mission_20));
+            Messages("first boat delivered", "second boat delivered");
+        });
+
+        Host.Run(2);
+        Assert.False(boat.active);
+        Assert.True(hanging.active);
+        Assert.Equal(2, target_waypoint.waypoint_nr);
+
+        heli.transform.position = new Vector3(100, 10, 0);
+        Host.Run(2);
+        Assert.Equal(3, target_waypoint.waypoint_nr);
+        Assert.Same(heli.transform, hanging.transform.parent);
+
+        hanging.rigidbody.velocity = new Vector3(0, -5, 0); // set down on the ground
+        Host.RunSeconds(4);
+        Assert.Null(hanging.transform.parent);
+        Assert.True(ropes == null);
+        Assert.NotNull(Shown("first boat delivered"));
+        AssertNoErrors();
+    }
+
+    // Each mission's goal in steps (a trigger's flag, or "enemy"/"enemy2": that group destroyed) and
+    // the waypoint its marker ends on.
+    static readonly (int n, string[] steps, int marker)[] goals =
+    {
+        (20, new[] { "Boat_trigger_2.inTrigger", "Boat_trigger_4.inTrigger" }, 0),
+        (21, new[] { "trigger_landing_21.splneno" }, 0),
+        (22, new[] { "enemy" }, 3),
+        (23, new[] { "enemy", "enemy2" }, 5),
+        (24, new[] { "GUI_target_switch.target1_marked", "GUI_target_switch.target2_marked", "GUI_target_switch.target3_marked" }, 4),
+        (25, new[] { "enemy", "enemy2" }, 5),
+        (26, new[] { "trigger_final.splneno" }, 4),
+        (27, new[] { "Rope_trigger.rescued", "trigger_landing_vip.splneno" }, 0),
+        (28, new[] { "trigger_landing_vip.splneno" }, 0),
+        (29, new[] { "target_waypoint.waypoint3_reached" }, 0),
+        (30, new[] { "trigger_landing_30.splneno" }, 0),
+        (31, new[] { "trigger_landing_in_31.splneno" }, 0),
+    };
+
+    public static TheoryData<int, int> MissionAndLastStep()
+    {
+        var data = new TheoryData<int, int>();
+        foreach (var g in goals)
+            for (int i = 0; i < g.steps.Length; i++) data.Add(g.n, i);
+        return data;
+    }
+
+    [Theory, MemberData(nameof(MissionAndLastStep))]
+    public void AMissionIsWonOnlyBackAtBaseAfterEveryStepOfItsGoal(int n, int last)
+    {
+        var (_, steps, marker) = goals.Single(g => g.n == n);
+        target_waypoint.missionNr = n;
+        Assembly game = typeof(helicopter_script).Assembly;
+        Type type = game.GetType("Complete_mission_" + n);
+        Component goal = Make("mission", typeof(GUITexture), typeof(AudioSource), typeof(Mission_complete), type).GetComponent(type);
+        foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(GameObject[])))
+            f.SetValue(goal, new[] { new GameObject("enemy"), new GameObject("enemy") });
+        Action<string> reach = s =>
+        {
+            string[] step = s.Split('.');
+            if (step.Length == 1)
+                foreach (GameObject e in (GameObject[])type.GetField(s).GetValue(goal)) UnityEngine.Object.Destroy(e);
+            else
+                game.GetType(step[0]).GetField(step[1]).SetValue(null, true);
+        };
+
+        Refuel_Script.inRefuelCollider = true;
+        foreach (string s in steps.Where((s, i) => i != last)) reach(s);
+        Host.Run(3);
+        Assert.Equal(0, PlayerPrefs.GetInt("level" + n)); // every step but one, at base
+
+        Refuel_Script.inRefuelCollider = false;
+        reach(steps[last]);
+        Host.Run(3);
+        Assert.Equal(0, PlayerPrefs.GetInt("level" + n)); // every step, away from base
+
+        Refuel_Script.inRefuelCollider = true;
+        Host.Run(2);
+        Assert.Equal(1, PlayerPrefs.GetInt("level" + n));
+        Assert.Equal(marker, target_waypoint.waypoint_nr);
+        AssertNoErrors();
+    }
+}

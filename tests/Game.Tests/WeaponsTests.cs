@@ -1,0 +1,308 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class WeaponsTests : EngineTest
+{
+    GameObject prefabs;
+
+    /// <summary>A prefab: kept out of the scene, under an inactive holder, until Instantiate copies it.</summary>
+    GameObject Prefab(string name, params Type[] components)
+    {
+        if (prefabs == null) { prefabs = new GameObject("prefabs"); prefabs.SetActive(false); }
+        var p = new GameObject(name);
+        p.transform.parent = prefabs.transform;
+        foreach (Type t in components) p.AddComponent(t);
+        return p;
+    }
+
+    /// <summary>A screen button (GUITexture at a viewport point) with its script and blank textures.</summary>
+    static T Button<T>(string name, float x, float y) where T : MonoBehaviour
+    {
+        var go = new GameObject(name, typeof(GUITexture), typeof(AudioSource), typeof(T));
+        go.transform.position = new Vector3(x, y, 0);
+        Texture2D.FillFields(go.GetComponent<T>());
+        return go.GetComponent<T>();
+    }
+
+    static void Counter(string name, Type script)
+    {
+        var go = new GameObject(name, typeof(TextMesh), typeof(MeshRenderer), script);
+        script.GetField("Text").SetValue(go.GetComponent(script), go.GetComponent<TextMesh>());
+    }
+
+    static GameObject Target(string name, GameObject explosion, GameObject wreck)
+    {
+        var go = new GameObject(name, typeof(BoxCollider), typeof(Destruct)) { tag = "Enemy" };
+        go.transform.localScale = Vector3.one * 4;
+        go.GetComponent<Destruct>().explosion_Prefab = explosion;
+        go.GetComponent<Destruct>().vrak_Prefab = wreck;
+        return go;
+    }
+
+    GameObject Missile(string name, bool startsAsTrigger)
+    {
+        GameObject m = Prefab(name, typeof(Rigidbody), typeof(BoxCollider), typeof(Homing_artillery));
+        m.rigidbody.useGravity = false;
+        m.collider.isTrigger = startsAsTrigger;
+        m.transform.localScale = new Vector3(1, 1, 4);
+        Homing_artillery h = m.GetComponent<Homing_artillery>();
+        h.Speed = 100; h.Turn = 5; h.explosionPrefab = Prefab("explosion");
+        return m;
+    }
+
+    static int Count<T>() { return UnityEngine.Object.FindObjectsOfType(typeof(T)).Length; }
+
+    [Fact]
+    public void HoldingTheGunButtonFiresFromTheSpawnPointHitsTheTargetAndStopsAtZero()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Flir_script.inThird = true;
+        GameObject bullet = Prefab("machine_gun_bullet", typeof(Rigidbody), typeof(BoxCollider));
+        bullet.transform.localScale = Vector3.one * 0.2f;
+        GameObject tank = null;
+        Host.Build(() =>
+        {
+            new GameObject("Flir_camera"); new GameObject("Cockpit_camera");
+            new GameObject("spawnPointOutFlir").transform.position = new Vector3(3, 0, 0);
+            apache_gun gun = new GameObject("gun", typeof(AudioSource), typeof(apache_gun)).GetComponent<apache_gun>();
+            gun.bulletPrefab = bullet.transform;
+            gun.machine_gun_effect = Prefab("muzzle_flash").transform;
+            gun.weapon_Fire_Delay = 0.1f;
+            Button<GUI_gun>("GUI_gun", 0.9f, 0.2f);
+            Counter("Text_gun", typeof(Text_gun));
+            tank = Target("tank", null, null);
+            tank.transform.position = new Vector3(3, 0, 8);
+        });
+        Host.Run(2);
+        Assert.NotNull(Shown("Gun: 1200"));
+
+        Host.Press(1050, 120, 30);
+        Host.Run(60);
+        int shots = Count<Rigidbody>();
+        Assert.True(shots > 1);
+        Assert.Equal(1200 - 2 * shots, apache_gun.bullet_amount);
+        Assert.NotNull(Shown("Gun: " + apache_gun.bullet_amount));
+        Assert.All(UnityEngine.Object.FindObjectsOfType(typeof(Rigidbody)), b => Assert.Equal(3f, ((Rigidbody)b).transform.position.x, 3));
+        Assert.Equal(20 - shots, tank.GetComponent<Destruct>().health);
+
+        apache_gun.bullet_amount = 2;
+        Host.Press(1050, 120, 30);
+        Host.Run(32);
+        Assert.Equal(shots + 1, Count<Rigidbody>());
+        Assert.NotNull(Shown("Gun: 0"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void EachRocketTapLaunchesAPairAndTheCounterFalls()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Flir_script.inThird = true;
+        GameObject hydra = Prefab("hydra", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(hydra_collision));
+        Host.Build(() =>
+        {
+            apache_rockets pods = new GameObject("pods", typeof(apache_rockets)).GetComponent<apache_rockets>();
+            pods.bulletPrefab = hydra.transform;
+            pods.rocket_spawnPointL = new GameObject("rocket_spawnPointL");
+            pods.rocket_spawnPointL.transform.position = new Vector3(-2, 0, 0);
+            pods.rocket_spawnPointR = new GameObject("rocket_spawnPointR");
+            pods.rocket_spawnPointR.transform.position = new Vector3(2, 0, 0);
+            Button<GUI_rockets>("GUI_rockets", 0.9f, 0.4f);
+            Counter("Text_rockets", typeof(Text_rockets));
+        });
+        Host.RunSeconds(1);
+        Assert.NotNull(Shown("Hydra: 38"));
+
+        Host.Press(1050, 270, 2);
+        Host.Run(3);
+        Assert.NotNull(Shown("Hydra: 37"));
+        Assert.Equal(2, Count<hydra_collision>());
+
+        Host.Press(1050, 270, 2);
+        Host.RunSeconds(1.1f);
+        Assert.NotNull(Shown("Hydra: 36"));
+        Assert.Equal(4, Count<hydra_collision>());
+        AssertNoErrors();
+    }
+
+    /// <summary>The player's helicopter 100 m from a target, the FLIR camera on it looking at the target, in FLIR view.</summary>
+    Camera FlirOnTarget(string targetName)
+    {
+        Flir_script.inFlir = true;
+        Camera flir = null;
+        Host.Build(() =>
+        {
+            Target(targetName, Prefab("explosion"), Prefab("wreck"));
+            new GameObject("player_Helicopter").transform.position = new Vector3(0, 20, -100);
+            flir = new GameObject("Flir_camera", typeof(Camera)).GetComponent<Camera>();
+            flir.transform.position = new Vector3(0, 20, -100);
+            flir.transform.LookAt(Vector3.zero);
+        });
+        return flir;
+    }
+
+    [Fact]
+    public void TargetUnderTheFlirCrosshairIsLockedAndAHellfireDestroysIt()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Camera flir = FlirOnTarget("tank");
+        GameObject missile = Missile("missile", false);
+        Host.Build(() =>
+        {
+            target_helfires lockOn = new GameObject("target_helfires", typeof(GUITexture), typeof(target_helfires)).GetComponent<target_helfires>();
+            lockOn.FlirCamera = flir;
+            lockOn.cTexture = Tex("lock_box");
+            Button<cross_active>("cross_active", 0.5f, 0.5f);
+            Button<GUI_target_switch>("GUI_target_switch", 0, 0);
+            Button<Create_missile>("hellfire_btn", 0.9f, 0.5f).projectile = missile;
+            Counter("Text_hellfire", typeof(Text_hellfire));
+        });
+        Host.Run(2);
+        Assert.NotNull(Shown("cross_active_tex"));
+        Assert.NotNull(Shown("Hellfire: 8"));
+
+        Host.Tap(50, 140);
+        Host.Run(3);
+        Assert.True(target_helfires.locked);
+        ScreenItem box = Shown("lock_box");
+        Assert.True(box.rect.Contains(new Vector2(580, 310)));
+
+        Host.Tap(1050, 370);
+        Host.Run(3);
+        Assert.NotNull(Shown("Hellfire: 7"));
+        Assert.Equal(1, Count<Homing_artillery>());
+        Host.RunSeconds(2);
+        Assert.Null(GameObject.Find("tank"));
+        Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void LaserMarksATargetAndTheArtilleryCallDestroysIt()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Camera flir = FlirOnTarget("target1");
+        GameObject shell = Missile("missile_artillery", true);
+        Host.Build(() =>
+        {
+            target_helfires lockOn = new GameObject("target_helfires", typeof(GUITexture), typeof(target_helfires)).GetComponent<target_helfires>();
+            lockOn.FlirCamera = flir;
+            lockOn.Laser_only = true;
+            lockOn.cTexture = Tex("lock_box");
+            target_laser_mark mark = new GameObject("target_laser_mark", typeof(target_laser_mark)).GetComponent<target_laser_mark>();
+            mark.FlirCamera = flir; mark.Laser_only = true; mark.cTexture = Tex("laser_mark");
+            mark.targetPos1 = GameObject.Find("target1").transform;
+            GUI_target_switch laser = Button<GUI_target_switch>("GUI_target_switch", 0, 0);
+            laser.Laser_only = true;
+            laser.Laser_audioSource = laser.audio;
+            Button<Create_missile_artillery>("artillery_btn", 0.9f, 0.5f).projectile = shell;
+        });
+        Host.Run(2);
+        Assert.Null(Shown("laser_mark"));
+
+        Host.Tap(50, 140);
+        Host.Run(2);
+        Assert.True(Shown("laser_mark").rect.Contains(new Vector2(600, 300)));
+
+        Host.Tap(1050, 300);
+        Host.Run(2);
+        Assert.Equal(7, Create_missile_artillery.helfire_number);
+        Host.RunSeconds(20);
+        Assert.Null(GameObject.Find("target1"));
+        Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
+    /// <summary>The views of a flight and the FLIR button (GUITexture) that steps through them: third person, cockpit, FLIR.</summary>
+    static Flir_script FlirButton()
+    {
+        Flir_script views = Button<Flir_script>("Flir_button", 0.5f, 0.8f);
+        views.ThirdPersonCamera = new GameObject("Third_camera", typeof(Camera));
+        views.CockpitCamera = new GameObject("Cockpit_camera", typeof(Camera));
+        views.CockpitCameraModel = new GameObject("cockpit_model");
+        views.FlirCamera = new GameObject("Flir_camera", typeof(Camera));
+        new GameObject("Text_camera");
+        return views;
+    }
+
+    [Fact]
+    public void FlirButtonEntersAndLeavesFlirWhereHotModeAndZoomSwitch()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Flir_script views = null;
+        Renderer ground = null;
+        Host.Build(() =>
+        {
+            views = FlirButton();
+            views.ThirdPersonCamera.AddComponent<layerCullDistances>();
+            Button<Flir_fov>("Flir_fov", 0.9f, 0.8f).flir_camera = views.FlirCamera.camera;
+            Button<Bhot_script>("Bhot", 0.1f, 0.8f).guiTexture.pixelInset = new Rect(0, 0, 100, 100);
+            new GameObject("FLIR_BHOT");
+            ground = new GameObject("terrain", typeof(MeshRenderer), typeof(Texture_change)).renderer;
+            ground.material.mainTexture = Tex("terrain_tex");
+            ground.GetComponent<Texture_change>().whiteTex = Tex("white_hot");
+        });
+        Host.Run(2);
+        Assert.NotNull(Shown("cameraBtn"));
+        Assert.Equal(500f, views.ThirdPersonCamera.camera.layerCullDistances[24]);
+        Assert.Equal(500f, views.ThirdPersonCamera.camera.layerCullDistances[29]);
+        Assert.Equal(500f, views.ThirdPersonCamera.camera.layerCullDistances[30]);
+        Assert.Equal(500f, views.ThirdPersonCamera.camera.layerCullDistances[31]);
+
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(views.CockpitCamera.active && !views.ThirdPersonCamera.active);
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inFlir && views.FlirCamera.active && !views.CockpitCamera.active);
+        Assert.NotNull(Shown("B_tex"));
+        Assert.Equal(0.1f, ground.material.color.r, 3);
+
+        Host.Tap(150, 550);
+        Host.Run(2);
+        Assert.NotNull(Shown("W_tex"));
+        Host.Tap(1070, 550);
+        Host.Run(2);
+        Assert.Equal(4f, views.FlirCamera.camera.fieldOfView);
+        Host.Tap(1070, 550);
+        Host.Run(2);
+        Assert.Equal(20f, views.FlirCamera.camera.fieldOfView);
+
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inThird && views.ThirdPersonCamera.active && !views.FlirCamera.active);
+        Assert.Null(Shown("W_tex"));
+        Assert.Equal(0.6f, ground.material.color.r, 3);
+        Assert.Equal("terrain_tex", ground.material.mainTexture.name);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void FlirTutorialHoldsTheFlirButtonInTheTutorialLevelOnly()
+    {
+        Host.Scenes["Level_11_apache_tutorial"] = () =>
+        {
+            FlirButton();
+            new GameObject("GUI_FLIR_tutorial", typeof(GUITexture), typeof(GUI_FLIR_tutorial)).GetComponent<GUI_FLIR_tutorial>().tex = Tex("flir_tutorial");
+        };
+        Host.Scenes["mission1"] = () => FlirButton();
+        Host.LoadLevel("Level_11_apache_tutorial");
+        NOTE_refuel.refuel_gone = true;
+        Host.Run(2);
+        Assert.NotNull(Shown("flir_tutorial"));
+        Assert.Null(Shown("cameraBtn"));
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inThird);
+
+        // Left while the tutorial note was up: its hold stays set, but it is the tutorial level's alone.
+        Host.LoadLevel("mission1");
+        Host.Run(1);
+        Assert.NotNull(Shown("cameraBtn"));
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inCockpit);
+        AssertNoErrors();
+    }
+}
