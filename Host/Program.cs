@@ -22,7 +22,7 @@ namespace HostProgram
                 float F(int i) { return float.Parse(a[i], CultureInfo.InvariantCulture); }
                 switch (a[0])
                 {
-                    case "tap": Host.Tap(F(1), F(2)); Host.Run(3); break;
+                    case "tap": Host.Press(F(1), F(2), 6); Host.Run(8); break; // a finger on the glass for 0.1 s
                     case "drag": Host.Drag(F(1), F(2), F(3), F(4)); Host.Run(8); break;
                     case "tilt": Host.Tilt(new Vector3(F(1), F(2), F(3))); break;
                     case "wait": Host.Run(int.Parse(a[1])); break;

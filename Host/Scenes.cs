@@ -9,6 +9,8 @@ namespace HostProgram
         /// <summary>Registers every level's builder with the engine.</summary>
         public static void Register()
         {
+            MenuScenes.Register();
+            FlightScenes.Register();
         }
 
         /// <summary>The start: an iPhone 5 screen, then the main menu (the boot stops at Application.genuine).</summary>

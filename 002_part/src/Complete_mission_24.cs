@@ -19,7 +19,7 @@ public class Complete_mission_24 : MonoBehaviour
     {
         if (!splneno)
         {
-            if (GUI_target_switch.target1_marked && GUI_target_switch.target3_marked)
+            if (GUI_target_switch.target1_marked && GUI_target_switch.target2_marked && GUI_target_switch.target3_marked)
             {
                 splneno = true;
                 target_waypoint.waypoint3_reached = true;

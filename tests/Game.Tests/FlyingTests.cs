@@ -112,41 +112,194 @@ public class FlyingTests : EngineTest
             Ground();
             heli = Helicopter(1);
             Lever();
-            GameObject hover = Button<Hover>("Hover", 0.8f, 0.82f);
-            hover.GetComponent<Hover>().hoverOn = Tex("hover_on");
-            hover.GetComponent<Hover>().hoverOff = Tex("hover_off");
-            Button<GUI_tail_rotor>("GUI_tail_rotor", 0.5f, 0.6f);
-            Button<Calibrate_Script>("Calibrate", 0.5f, 1f);
+            Button<Hover>("Hover", 0.8f, 0.82f);
+            Button<GUI_tail_rotor>("GUI_tail_rotor", 0.5f, 0.6f); // inset (220, -330, 200, 128) on this screen
+            Button<Calibrate_Script>("Calibrate", 0.5f, 1f); // inset (-30, -320, 60, 60)
         });
-        System.Console.WriteLine($"TI {typeof(helicopter_script).TypeInitializer} {helicopter_script.max_Rotor_Velocity} {helicopter_script.main_Rotor_Active}");
         Host.Run(2);
 
         MoveLever(0.6f);
         Host.RunSeconds(3);
-        System.Console.WriteLine($"active {helicopter_script.main_Rotor_Active} fd {Time.fixedDeltaTime} dist {Dashboard_Gauges_Script.groundHit.distance} rotor {helicopter_script.rotor_Velocity} c {heli.rigidbody.constraints} start {engine_button.starting} alt {Dashboard_Gauges_Script.vyskaInt} y {heli.transform.position.y} v {heli.rigidbody.velocity} rot {heli.transform.eulerAngles}");
-        Host.Tap(909, 525);
-        Host.Run(2);
-        float height = heli.transform.position.y;
+        Assert.True(Dashboard_Gauges_Script.vyskaInt > 30);
+
+        Host.Tap(909, 525); // hover
+        Host.RunSeconds(5);
+        Assert.True(Hover.hoverIsOn);
+        float height = heli.transform.position.y, heading = heli.transform.eulerAngles.y;
+
+        Host.Press(888, 118, 30); // right pedal
+        Host.RunSeconds(1);
+        Assert.True(Mathf.DeltaAngle(heading, heli.transform.eulerAngles.y) > 5);
+
+        Host.Tilt(new Vector3(0, 0.2f, -0.98f)); // forward
         Host.RunSeconds(3);
-        System.Console.WriteLine($"hover {Hover.hoverIsOn} h {height} y {heli.transform.position.y} v {heli.rigidbody.velocity} rot {heli.transform.eulerAngles}");
+        Assert.True(Vector3.Dot(heli.rigidbody.velocity, heli.transform.forward) > 10);
+        Assert.True(heli.transform.eulerAngles.x > 10); // nose down
+        Assert.InRange(heli.transform.position.y, height - 0.5f, height + 0.5f);
 
-        Host.Press(888, 118, 30);
-        Host.Run(32);
-        System.Console.WriteLine($"pedal y {heli.transform.position.y} v {heli.rigidbody.velocity} rot {heli.transform.eulerAngles}");
-        Host.RunSeconds(2);
-        System.Console.WriteLine($"pedal y {heli.transform.position.y} v {heli.rigidbody.velocity} rot {heli.transform.eulerAngles}");
+        Host.Tap(568, 350); // calibrate: the device's tilt is now level
+        Host.RunSeconds(3);
+        Assert.InRange(heli.transform.eulerAngles.x, 0f, 1f);
+        AssertNoErrors();
+    }
 
-        Host.Tilt(new Vector3(0, 0.2f, -0.98f));
-        for (int i = 0; i < 6; i++) {
+    /// <summary>An object as a prefab: under an inactive holder it runs no script; its copies are active.</summary>
+    static GameObject Prefab(string name, params System.Type[] components)
+    {
+        GameObject holder = new GameObject("prefabs");
+        holder.SetActive(false);
+        GameObject prefab = new GameObject(name, components);
+        prefab.transform.parent = holder.transform;
+        return prefab;
+    }
+
+    /// <summary>Puts the helicopter just above the ground coming down at a speed; true if it crashed.</summary>
+    static bool Land(GameObject heli, float speed)
+    {
+        heli.transform.position = new Vector3(0, 1.2f, 0);
+        heli.rigidbody.velocity = new Vector3(0, -speed, 0);
         Host.RunSeconds(0.5f);
-        System.Console.WriteLine($"tilt y {heli.transform.position.y} v {heli.rigidbody.velocity} fwd {Vector3.Dot(heli.rigidbody.velocity, heli.transform.forward)} rot {heli.transform.eulerAngles}");
-        }
-        Host.Tap(568, 350);
-        for (int i = 0; i < 6; i++) {
-        Host.RunSeconds(0.5f);
-        System.Console.WriteLine($"calib y {heli.transform.position.y} v {heli.rigidbody.velocity} fwd {Vector3.Dot(heli.rigidbody.velocity, heli.transform.forward)} rot {heli.transform.eulerAngles}");
-        }
-        foreach (var l in Host.Log) System.Console.WriteLine(l);
+        return helicopter_script.crashedHelicopter;
+    }
+
+    static GameObject CrashableHelicopter()
+    {
+        GameObject heli = Helicopter(20);
+        GameObject explosion = Prefab("explosion");
+        var script = heli.GetComponent<helicopter_script>();
+        script.explosion_Prefab = script.gearSmoke_prefab = script.low_Vrak_explosion = explosion;
+        return heli;
+    }
+
+    [Fact]
+    public void GearGoesUpAndDownAndOnlyAHardLandingCrashes()
+    {
+        GameObject heli = null, button = null;
+        Host.Build(() =>
+        {
+            Ground();
+            heli = CrashableHelicopter();
+            button = Button<gear>("Gear", 0.7f, 0.82f);
+            button.GetComponent<gear>().gearOn = Tex("gear_down");
+            button.GetComponent<gear>().gearOff = Tex("gear_up");
+            button.GetComponent<gear>().anim = new GameObject("gear_model", typeof(Animator)).GetComponent<Animator>();
+            button.GetComponent<gear>().sound_GearUp = button.GetComponent<gear>().sound_GearDown = button.GetComponent<AudioSource>();
+        });
+        heli.rigidbody.isKinematic = true; // held in the air
+        Host.Run(2);
+        Assert.NotNull(Shown("gear_down"));
+        Host.Tap(795, 525);
+        Host.Run(2);
+        Assert.NotNull(Shown("gear_up"));
+        Assert.True(button.GetComponent<gear>().anim.GetBool("gearUp"));
+        Host.Tap(795, 525);
+        Host.Run(2);
+        Assert.NotNull(Shown("gear_down"));
+        Assert.True(button.GetComponent<gear>().anim.GetBool("gearDown"));
+
+        heli.rigidbody.isKinematic = false;
+        Assert.False(Land(heli, 4));
+        Assert.True(Land(heli, 20));
+        Assert.True(engine_button.engineOff);
+        AssertNoErrors();
+    }
+
+    [Theory]
+    [InlineData(14.5f, false)]
+    [InlineData(15.5f, true)]
+    public void ALandingCrashesFromFifteenMetresASecondDown(float speed, bool crashes)
+    {
+        GameObject heli = null;
+        Host.Build(() => { Ground(); heli = CrashableHelicopter(); });
+        Assert.Equal(crashes, Land(heli, speed));
+        AssertNoErrors();
+    }
+
+    /// <summary>A flight's fuel: the tank, the gauges with their bingo note, the fuel readout (third-person view).</summary>
+    static TextMesh FuelGauges(GameObject heli)
+    {
+        Flir_script.inThird = true;
+        new GameObject("Fuel", typeof(Fuel));
+        GameObject bingo = Prefab("bingo", typeof(GUITexture), typeof(bingo_fuel));
+        bingo.GetComponent<bingo_fuel>().bingo_note = Tex("bingo_note");
+        var gauges = new GameObject("gauges", typeof(Dashboard_Gauges_Script)).GetComponent<Dashboard_Gauges_Script>();
+        gauges.player_gameobject = heli;
+        gauges.bingo_prefab = bingo;
+        return Text<Text_fuel>("Text_fuel");
+    }
+
+    static GameObject HoveringBody()
+    {
+        GameObject heli = new GameObject("player_Helicopter", typeof(Rigidbody), typeof(BoxCollider));
+        heli.rigidbody.useGravity = false;
+        return heli;
+    }
+
+    [Fact]
+    public void FuelBurnsWarnsAtBingoStopsTheLeverWhenEmptyAndRefuelsOnThePad()
+    {
+        TextMesh fuel = null;
+        Host.Build(() =>
+        {
+            GameObject heli = HoveringBody();
+            fuel = FuelGauges(heli);
+            Lever();
+            GameObject pad = new GameObject("refuel_pad", typeof(BoxCollider), typeof(Refuel_Script));
+            pad.GetComponent<BoxCollider>().isTrigger = true;
+            pad.transform.localScale = new Vector3(10, 4, 10);
+            pad.GetComponent<Refuel_Script>().body_Collider = heli;
+            Button<Refuel_button_script>("Refuel_button", 0.5f, 0.5f).GetComponent<Refuel_button_script>().refuelBtn = Tex("refuel");
+        });
+        Host.Run(2);
+        Assert.Equal("FUEL:  100 %", fuel.text);
+        Host.RunSeconds(5);
+        Assert.Equal("FUEL:  99 %", fuel.text);
+
+        Fuel.timerGui = 5003; // later in the flight, just above 20 %
+        Host.Run(2);
+        Assert.Null(Shown("bingo_note"));
+        Host.Run(2);
+        Assert.NotNull(Shown("bingo_note"));
+
+        Fuel.timerGui = 2;
+        Host.Run(3);
+        Assert.Equal("FUEL:  0 %", fuel.text);
+        float lever = paka.hodnota;
+        MoveLever(0.6f);
+        Assert.Equal(lever, paka.hodnota);
+
+        oh6_gun.bullet_amount = 0;
+        Flare_script.flare_number = 0;
+        Host.Tap(568, 450); // the refuel button (inset -50, 80, 100, 100) shows while on the pad
+        Host.Run(2);
+        Assert.Equal("FUEL:  100 %", fuel.text);
+        Assert.Equal(2000, oh6_gun.bullet_amount);
+        Assert.Equal(60, Flare_script.flare_number);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void BingoSoundsAtTwentyPerCentAndShowsAgainAtTen()
+    {
+        AudioSource warning = null;
+        Host.Build(() =>
+        {
+            FuelGauges(HoveringBody());
+            GameObject bingo = new GameObject("Bingo", typeof(AudioSource), typeof(Bingo_script));
+            warning = bingo.GetComponent<Bingo_script>().bingoSound = bingo.GetComponent<AudioSource>();
+        });
+        Fuel.timerGui = 5001;
+        Host.Run(3);
+        Assert.True(warning.isPlaying);
+        Assert.NotNull(Shown("bingo_note"));
+        Host.RunSeconds(5);
+        Assert.Null(Shown("bingo_note"));
+
+        warning.Stop();
+        Fuel.timerGui = 2501;
+        Host.Run(3);
+        Assert.NotNull(Shown("bingo_note"));
+        Assert.False(warning.isPlaying);
         AssertNoErrors();
     }
 }

@@ -31,4 +31,45 @@ public class InstrumentsTests : EngineTest
         Assert.Equal("ALT: " + Dashboard_Gauges_Script.vyskaInt + " ft", text.GetComponent<TextMesh>().text);
         AssertNoErrors();
     }
+
+    static TextMesh Text(string name, System.Type script)
+    {
+        GameObject t = new GameObject(name, typeof(TextMesh), typeof(MeshRenderer), script);
+        script.GetField("Text").SetValue(t.GetComponent(script), t.GetComponent<TextMesh>());
+        return t.GetComponent<TextMesh>();
+    }
+
+    [Fact]
+    public void CockpitReadoutsCompassAndHorizonFollowTheFlight()
+    {
+        Flir_script.inCockpit = true;
+        GameObject heli = null, compass = null, horizon = null;
+        TextMesh speed = null, rpm = null, fuel = null;
+        Host.Build(() =>
+        {
+            heli = new GameObject("player_Helicopter", typeof(Rigidbody));
+            heli.rigidbody.useGravity = false;
+            new GameObject("GUI_rotor", typeof(GUI_rotor));
+            new GameObject("Fuel", typeof(Fuel));
+            new GameObject("gauges", typeof(Dashboard_Gauges_Script)).GetComponent<Dashboard_Gauges_Script>().player_gameobject = heli;
+            speed = Text("Text_rychlost", typeof(Text_rychlost));
+            rpm = Text("Text_rpm", typeof(Text_rpm));
+            fuel = Text("Text_fuel", typeof(Text_fuel));
+            compass = new GameObject("hud_compass", typeof(MeshRenderer), typeof(hud_compass));
+            compass.transform.parent = heli.transform;
+            horizon = new GameObject("horizonLine", typeof(horizonLine));
+        });
+        heli.transform.rotation = Quaternion.Euler(0, 90, 10); // heading east, banked 10 degrees
+        heli.rigidbody.velocity = heli.transform.forward * 20; // 20 m/s
+        helicopter_script.rotor_Velocity = 0.62f;
+        Fuel.timerGui = 12345; // of 25000
+        Host.Run(2);
+
+        Assert.Equal("SPD: 24", speed.text); // 20 m/s = 60 on the gauge, shown as 60 / 2.532
+        Assert.Equal("RPM:  62 %", rpm.text);
+        Assert.Equal("FUEL:  49 %", fuel.text);
+        Assert.Equal(0.81f, compass.renderer.material.mainTextureOffset.x, 4); // (90 + 180) * 0.003
+        Assert.Equal(350f, horizon.transform.eulerAngles.z, 3); // turned against the bank
+        AssertNoErrors();
+    }
 }

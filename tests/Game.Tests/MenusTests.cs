@@ -52,12 +52,12 @@ public class MenusTests : EngineTest
     {
         Host.LoadLevel("Main_menu");
         Host.Run(2);
-        Swipe(-198);
-        // The drag also orbits the hangar camera: 198 px turn it 990 degrees, 10 m from the aircraft.
+        Swipe(-200);
+        // The drag also orbits the hangar camera, 10 m from the aircraft: 200 px turn it 1000 degrees (= 80).
         Vector3 camera = GameObject.Find("Main Camera").transform.position;
-        Assert.Equal(-10f, camera.x, 3);
-        Assert.Equal(0f, camera.z, 3);
-        Swipe(-198);
+        Assert.Equal(-9.848f, camera.x, 2);
+        Assert.Equal(-1.736f, camera.z, 2);
+        Swipe(-200);
         Assert.Equal("apache", PlayerPrefs.GetString("vehicle"));
         Assert.False(Visible("Fly"));
         Assert.True(Visible("Fly_unactive"));
@@ -77,8 +77,8 @@ public class MenusTests : EngineTest
         }
         finally { purchases.Remove("apache"); }
 
-        Swipe(198);
-        Swipe(198);
+        Swipe(200);
+        Swipe(200);
         Assert.True(Visible("Fly"));
         TapOn("Fly");
         Assert.Equal("Nevada1", Application.loadedLevelName);

@@ -198,13 +198,11 @@ public class ThreatsTests : EngineTest
         Fire("machine_gun_bullet", new Vector3(40, 0, -3));
         Fire("machine_gun_bullet", new Vector3(63, 0, -10));   // passes 3 m beside the runner
         Host.RunSeconds(0.5f);
-        foreach (var l in Host.Log) Console.WriteLine("LOG " + l);
-        Console.WriteLine("LOG health " + vehicle.GetComponent<Destruct>().health + " rig " + vehicle.GetComponent<Destruct>().rig + " pos " + GameObject.Find("missile").transform.position);
 
-        Assert.NotNull(vehicle);   // a vehicle with a rigidbody is hidden and made a trigger, to respawn
+        Assert.True(vehicle);   // a vehicle with a rigidbody is hidden and made a trigger, to respawn
         Assert.False(vehicle.renderer.enabled);
         Assert.True(vehicle.collider.isTrigger);
-        Assert.Null(building);
+        Assert.False(building);
         Assert.Equal(2, CountNamed("vrak(Clone)"));   // a wreck in place of each
         Assert.True(soldier.GetComponent<Animator>().GetBool("die"));
         Assert.False(soldier.collider.enabled);

@@ -5,8 +5,8 @@ public class ViewsTests : EngineTest
 {
     static void TapOn(string texture)
     {
-        Rect r = Shown(texture).rect;
-        Host.Tap(r.x + r.width / 2, r.y + r.height / 2);
+        Vector2 c = Shown(texture).rect.center;
+        Host.Tap(c.x, c.y);
         Host.Run(2);
     }
 
@@ -115,6 +115,48 @@ public class ViewsTests : EngineTest
         Assert.True(Seen(flir) && !cockpit.activeInHierarchy && Flir_script.inFlir);
         TapOn("camera_btn");
         Assert.True(Seen(third) && !flir.activeInHierarchy && Flir_script.inThird);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void MapButtonShowsAndHidesTheMapWhoseCameraAndArrowFollowTheHelicopter()
+    {
+        Flir_script.inThird = true;
+        GameObject heli = null, minimap = null, arrow = null;
+        Host.Build(() =>
+        {
+            heli = new GameObject("helicopter");
+            heli.transform.position = new Vector3(100, 50, 200);
+            minimap = new GameObject("minimap", typeof(Camera), typeof(Map_camera_follow));
+            minimap.transform.position = new Vector3(0, 500, 0);
+            minimap.GetComponent<Map_camera_follow>().Target = heli.transform;
+            new GameObject("map", typeof(Map_script));
+            var icon = new GameObject("map_btn", typeof(GUITexture), typeof(Map_Icon));
+            icon.transform.position = new Vector3(0.9f, 0.8f, 0);
+            icon.GetComponent<Map_Icon>().mapIcon = Tex("map_btn");
+            var overlay = new GameObject("map_overlay", typeof(GUITexture), typeof(Map_overlay));
+            overlay.transform.position = new Vector3(0.5f, 0.5f, 0);
+            overlay.GetComponent<Map_overlay>().mapOverlay = Tex("map_overlay");
+            arrow = new GameObject("sipka", typeof(MeshRenderer), typeof(Sipka));
+            arrow.GetComponent<Sipka>().Target = heli.transform;
+        });
+
+        Host.Run(2);
+        Assert.Null(Shown("map_overlay"));
+        Assert.False(minimap.activeInHierarchy || arrow.renderer.enabled);
+        TapOn("map_btn");
+        Assert.NotNull(Shown("map_overlay"));
+        Assert.True(minimap.activeInHierarchy && arrow.renderer.enabled);
+
+        heli.transform.rotation = Quaternion.Euler(0, 135, 0);
+        Host.Run(1);
+        Assert.Equal(new Vector3(100, 500, 200), minimap.transform.position);
+        Assert.Equal(135, arrow.transform.eulerAngles.y, 1);
+        Assert.Equal(135, minimap.transform.eulerAngles.y, 1);
+
+        TapOn("map_btn");
+        Assert.Null(Shown("map_overlay"));
+        Assert.False(minimap.activeInHierarchy || arrow.renderer.enabled);
         AssertNoErrors();
     }
 }
