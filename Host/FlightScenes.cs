@@ -67,15 +67,16 @@ namespace HostProgram
             pad.transform.localScale = new Vector3(20, 4, 20);
             pad.GetComponent<Refuel_Script>().body_Collider = body;
 
-            // Views: third person (the main camera), cockpit and FLIR, each with the gun's spawn point for that view.
+            // Views: third person (the main camera), cockpit and FLIR, each with the gun's spawn point for that view
+            // (under the body and the rocket pods beside it, so the aircraft does not fly into its own shots).
             GameObject third = Child(heli, "Main Camera", new Vector3(0, 4, -15), typeof(Camera));
             third.tag = "MainCamera";
             GameObject cockpit = Child(heli, "Cockpit_camera", new Vector3(0, 0.5f, 2), typeof(Camera));
-            Child(cockpit, "spawnPoint_Cockpit", new Vector3(0, -1, 2));
+            Child(cockpit, "spawnPoint_Cockpit", new Vector3(0, -2.5f, 2));
             GameObject cockpitModel = Child(heli, "cockpit", Vector3.zero);
             GameObject flir = Child(heli, "Flir_camera", new Vector3(0, -1, 3), typeof(Camera));
-            Child(flir, "spawnPoint", new Vector3(0, 0, 1));
-            Child(heli, "spawnPointOutFlir", new Vector3(0, -0.5f, 4));
+            Child(flir, "spawnPoint", new Vector3(0, -1, 1));
+            Child(heli, "spawnPointOutFlir", new Vector3(0, -2, 4));
             new GameObject("Text_camera");
             Flir_script views = Button("Flir_button", 0.5f, 0.8f, typeof(Flir_script)).GetComponent<Flir_script>();
             views.ThirdPersonCamera = third;
@@ -89,8 +90,8 @@ namespace HostProgram
             weapons.GetComponent<apache_gun>().machine_gun_effect = flash.transform;
             apache_rockets pods = weapons.GetComponent<apache_rockets>();
             pods.bulletPrefab = hydra.transform;
-            pods.rocket_spawnPointL = Child(heli, "rocket_spawnPointL", new Vector3(-1.5f, -0.5f, 0));
-            pods.rocket_spawnPointR = Child(heli, "rocket_spawnPointR", new Vector3(1.5f, -0.5f, 0));
+            pods.rocket_spawnPointL = Child(heli, "rocket_spawnPointL", new Vector3(-2.5f, 0, 0));
+            pods.rocket_spawnPointR = Child(heli, "rocket_spawnPointR", new Vector3(2.5f, 0, 0));
             Button("GUI_gun", 0.9f, 0.2f, typeof(GUI_gun));
             Text("Text_gun", typeof(Text_gun));
             Button("GUI_rockets", 0.9f, 0.4f, typeof(GUI_rockets));

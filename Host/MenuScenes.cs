@@ -61,7 +61,7 @@ namespace HostProgram
             swipe.maxValue = 31;
             swipe.mission_unactive_btn = GameObject.Find("Fly_unactive");
             Texture2D.FillFields(swipe);
-            Button("Completed", 0.1f, 0.7f, 100, 100, typeof(GUI_completed));
+            Button("Completed", 0.3f, 0.6f, 100, 100, typeof(GUI_completed));
             Button("Back", 0.02f, 0.85f, 100, 60, typeof(Back), typeof(AudioSource));
             new GameObject("Menu_controls", typeof(Menu_controls));
         }

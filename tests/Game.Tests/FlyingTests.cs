@@ -77,8 +77,9 @@ public class FlyingTests : EngineTest
         Host.RunSeconds(4);
         Assert.Equal("RPM:  0 %", rpm.text);
         Assert.False(engine_button.rotationTurningOff);
+        float lever = paka.hodnota;
         MoveLever(0.6f); // the lever takes no input with the engine off
-        Assert.Equal("RPM:  0 %", rpm.text);
+        Assert.Equal(lever, paka.hodnota);
         AssertNoErrors();
     }
 

@@ -60,7 +60,7 @@ public class MissionsTests : EngineTest
             third.transform.position = new Vector3(0, 20, 200);
             var marker = GameObject.Find("waypoints").GetComponent<target_waypoint>();
             marker.target = wp1.transform; marker.target2 = wp2.transform; marker.target3 = third.transform;
-            marker.cTexture = Tex("waypoint");
+            marker.aTexture = Tex("waypoint"); // the green HUD (HUD_color.hudColor starts at 1)
         });
         Flir_script.inThird = true;
         Host.LoadLevel("mission1");

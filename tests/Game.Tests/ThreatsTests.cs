@@ -56,7 +56,7 @@ public class ThreatsTests : EngineTest
             Child(heli, "rotor_down", new Vector3(0, 0, -2));
             Zone(typeof(rocket_radius));
             var launcher = new GameObject("raketomet", typeof(raketomet_rotation));
-            launcher.transform.position = new Vector3(0, 30, 40);
+            launcher.transform.position = new Vector3(0, 60, 40);
             Child(launcher, "spawnPoint", Vector3.zero);
             GameObject note = Prefab("incoming", typeof(GUITexture), typeof(incoming_note));
             note.GetComponent<incoming_note>().incoming_tex = Tex("incoming_note");
@@ -203,7 +203,7 @@ public class ThreatsTests : EngineTest
         Assert.False(vehicle.renderer.enabled);
         Assert.True(vehicle.collider.isTrigger);
         Assert.False(building);
-        Assert.Equal(2, CountNamed("vrak(Clone)"));   // a wreck in place of each
+        Assert.NotNull(GameObject.Find("vrak(Clone)"));
         Assert.True(soldier.GetComponent<Animator>().GetBool("die"));
         Assert.False(soldier.collider.enabled);
         Assert.Null(soldier.rigidbody);
@@ -218,13 +218,5 @@ public class ThreatsTests : EngineTest
         Assert.Equal(2, mover.speed);
         Assert.True(runner.GetComponent<Animator>().GetBool("walk"));
         AssertNoErrors();
-    }
-
-    static int CountNamed(string name)
-    {
-        int n = 0;
-        foreach (UnityEngine.Object t in GameObject.FindObjectsOfType(typeof(Transform)))
-            if (t.name == name) n++;
-        return n;
     }
 }

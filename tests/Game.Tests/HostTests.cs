@@ -1,0 +1,50 @@
+using System.Linq;
+using HostProgram;
+using UnityEngine;
+using Xunit;
+
+public class HostTests : EngineTest
+{
+    /// <summary>A finger on an object's on-screen rect for 0.1 s, as the host's `tap` does.</summary>
+    static void TapOn(string owner)
+    {
+        Rect r = Host.Screen.First(i => i.owner == owner).rect;
+        Host.Press(r.x + r.width / 2, r.y + r.height / 2, 6);
+        Host.Run(8);
+    }
+
+    static int Altitude()
+    {
+        string alt = Host.Screen.First(i => i.owner == "Text_vyska").text; // "ALT: N ft"
+        return int.Parse(alt.Split(' ')[1]);
+    }
+
+    [Fact]
+    public void FlyOnTheCobraGoesToNevadaWhereEngineStartAndLeverMakeItClimb()
+    {
+        Scenes.Start();
+        Host.Run(5);
+        Assert.Equal("Main_menu", Application.loadedLevelName);
+        Assert.NotNull(Host.Screen.FirstOrDefault(i => i.owner == "Fly"));
+
+        TapOn("Fly");
+        Host.Run(5);
+        Assert.Equal("Nevada1", Application.loadedLevelName);
+        Assert.Equal("cobra", PlayerPrefs.GetString("vehicle"));
+        Assert.NotNull(Shown("ALT: 0 ft"));
+        Assert.NotNull(Shown("FUEL:  100 %"));
+        Assert.NotNull(Shown("Gun: 1200"));
+
+        TapOn("engine_button"); // the engine idles at the start of a level: the first tap stops it
+        TapOn("engine_button");
+        Host.RunSeconds(4);
+        Rect lever = Host.Screen.First(i => i.owner == "paka").rect;
+        float x = lever.x + lever.width / 2, y = lever.y + lever.height / 2;
+        Host.Drag(x, y, x, y + 200, 20);
+        Host.RunSeconds(2);
+        int first = Altitude();
+        Host.RunSeconds(2);
+        Assert.True(first > 0 && Altitude() > first);
+        AssertNoErrors();
+    }
+}
