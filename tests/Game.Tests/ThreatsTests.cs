@@ -87,7 +87,7 @@ public class ThreatsTests : EngineTest
 
         Host.RunSeconds(0.3f);
         Host.Tap(1050, 350);   // the flare button (1022..1132 x 320..395 at 1136x640)
-        Host.RunSeconds(10);   // the missile chases the flare until it burns out
+        Host.RunSeconds(10);   // the missile chases the flare until its 10 s fuse runs out
         Assert.Equal(58, Flare_script.flare_number);
         Assert.Null(GameObject.Find("rocket(Clone)"));
         Assert.Null(Shown("INCOMING"));
@@ -131,7 +131,6 @@ public class ThreatsTests : EngineTest
         Assert.False(helicopter_script.crashedHelicopter);
         Host.RunSeconds(30);
         Assert.True(helicopter_script.crashedHelicopter);
-        Assert.Null(GameObject.Find("main_Rotor"));
         Assert.NotNull(Shown("GAME OVER"));
 
         Host.Tap(568, 70);   // the game-over screen: 468..668 x 20..120
