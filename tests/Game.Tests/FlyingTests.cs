@@ -29,10 +29,11 @@ public class FlyingTests : EngineTest
         return b;
     }
 
+    // A readout: its script writes the TextMesh in its `Text` field.
     static TextMesh Text<T>(string name) where T : Component
     {
         GameObject t = new GameObject(name, typeof(TextMesh), typeof(MeshRenderer), typeof(T));
-        t.GetComponent<T>().GetType().GetField("Text").SetValue(t.GetComponent<T>(), t.GetComponent<TextMesh>());
+        typeof(T).GetField("Text").SetValue(t.GetComponent<T>(), t.GetComponent<TextMesh>());
         return t.GetComponent<TextMesh>();
     }
 

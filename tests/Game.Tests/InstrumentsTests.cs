@@ -32,10 +32,11 @@ public class InstrumentsTests : EngineTest
         AssertNoErrors();
     }
 
-    static TextMesh Text(string name, System.Type script)
+    // A readout: its script writes the TextMesh in its `Text` field.
+    static TextMesh Text<T>(string name) where T : Component
     {
-        GameObject t = new GameObject(name, typeof(TextMesh), typeof(MeshRenderer), script);
-        script.GetField("Text").SetValue(t.GetComponent(script), t.GetComponent<TextMesh>());
+        GameObject t = new GameObject(name, typeof(TextMesh), typeof(MeshRenderer), typeof(T));
+        typeof(T).GetField("Text").SetValue(t.GetComponent<T>(), t.GetComponent<TextMesh>());
         return t.GetComponent<TextMesh>();
     }
 
@@ -52,9 +53,9 @@ public class InstrumentsTests : EngineTest
             new GameObject("GUI_rotor", typeof(GUI_rotor));
             new GameObject("Fuel", typeof(Fuel));
             new GameObject("gauges", typeof(Dashboard_Gauges_Script)).GetComponent<Dashboard_Gauges_Script>().player_gameobject = heli;
-            speed = Text("Text_rychlost", typeof(Text_rychlost));
-            rpm = Text("Text_rpm", typeof(Text_rpm));
-            fuel = Text("Text_fuel", typeof(Text_fuel));
+            speed = Text<Text_rychlost>("Text_rychlost");
+            rpm = Text<Text_rpm>("Text_rpm");
+            fuel = Text<Text_fuel>("Text_fuel");
             compass = new GameObject("hud_compass", typeof(MeshRenderer), typeof(hud_compass));
             compass.transform.parent = heli.transform;
             horizon = new GameObject("horizonLine", typeof(horizonLine));

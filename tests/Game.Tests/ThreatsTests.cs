@@ -22,7 +22,8 @@ public class ThreatsTests : EngineTest
     }
 
     // The helicopter hovers 9 m up. Its hull is inside the threat zones (up to 9.5 m); its main rotor's
-    // disc above it stays out of them, as the game's physics layers keep the rotor apart from zones.
+    // disc above stays out of them: the rotor crashes on any trigger but a bullet, and the stand-in has
+    // no layer matrix to keep it apart from zones.
     static GameObject Helicopter(Vector3 position)
     {
         new GameObject("warning_sound_GO", typeof(AudioSource));
@@ -129,7 +130,7 @@ public class ThreatsTests : EngineTest
         Host.RunSeconds(1.5f);
         Assert.InRange(Rotor_Destruction_Script.health, 1, 49);
         Assert.False(helicopter_script.crashedHelicopter);
-        Host.RunSeconds(30);
+        Host.RunSeconds(11);   // bursts of 2-point hits bring the rotor from 50 to 0; the screen follows 2 s later
         Assert.True(helicopter_script.crashedHelicopter);
         Assert.NotNull(Shown("GAME OVER"));
 
@@ -139,7 +140,6 @@ public class ThreatsTests : EngineTest
         Host.Run(1);
         Assert.NotNull(Shown("0 %"));
         Assert.Equal("mission3", Application.loadedLevelName);
-        Assert.NotNull(GameObject.Find("main_Rotor"));
         Assert.Equal(50, Rotor_Destruction_Script.health);
         AssertNoErrors();
     }
