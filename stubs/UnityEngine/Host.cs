@@ -43,7 +43,7 @@ namespace UnityEngine
     {
         public MonoBehaviour owner;
         public string method;
-        public float at, repeat;
+        public float at;
     }
 
     public static class Host
@@ -78,10 +78,6 @@ namespace UnityEngine
         internal static void Register(GameObject go) { objects.Add(go); }
         internal static IEnumerable<GameObject> AllObjects() { return objects.Where(g => !g.destroyed).ToList(); }
         internal static IEnumerable<Component> AllComponents() { return components.Where(c => !c.destroyed).ToList(); }
-        internal static Type FindType(string name)
-        {
-            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
-        }
 
         internal static void Added(Component c)
         {
@@ -245,17 +241,13 @@ namespace UnityEngine
             foreach (Routine r in routines.Where(r => r.owner == owner && r.handle == handle).ToList()) Finish(r);
         }
 
-        internal static void Invoke(MonoBehaviour owner, string method, float delay, float repeat)
+        internal static void Invoke(MonoBehaviour owner, string method, float delay)
         {
-            invocations.Add(new Invocation { owner = owner, method = method, at = Time.time + delay, repeat = repeat });
+            invocations.Add(new Invocation { owner = owner, method = method, at = Time.time + delay });
         }
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
             invocations.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-        }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return invocations.Any(i => i.owner == owner && i.method == method);
         }
 
         static void RunInvokes()
@@ -264,7 +256,7 @@ namespace UnityEngine
             {
                 if (i.owner.destroyed) { invocations.Remove(i); continue; }
                 if (!i.owner.gameObject.activeInHierarchy) continue;
-                if (i.repeat > 0) i.at += i.repeat; else invocations.Remove(i);
+                invocations.Remove(i);
                 CallMessage(i.owner, i.method);
             }
         }

@@ -56,15 +56,6 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) { return button == 0 && Host.input.mouseHeld; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && Host.input.mouseUp; }
         public static bool GetKey(KeyCode key) { return key != KeyCode.None && Host.input.key == key; }
-        public static bool GetKeyDown(KeyCode key) { return GetKey(key); }
-        public static float GetAxis(string axisName)
-        {
-            Touch[] t = Host.input.touches;
-            if (t.Length == 0) return 0f;
-            if (axisName == "Mouse X") return t[0].deltaPosition.x * 0.1f;
-            if (axisName == "Mouse Y") return t[0].deltaPosition.y * 0.1f;
-            return 0f;
-        }
     }
 
     public static class Screen
@@ -87,16 +78,12 @@ namespace UnityEngine
         public static void PlayMovie(string path, Color bgColor, iPhoneMovieControlMode controlMode) { Debug.Log("PlayMovie " + path); }
     }
 
-    public enum RuntimePlatform { IPhonePlayer, Android, OSXEditor }
-
     public static class Application
     {
         public static string loadedLevelName { get; internal set; } = "";
         public static int loadedLevel { get { return Host.Scenes.Keys.ToList().IndexOf(loadedLevelName); } }
-        public static bool isLoadingLevel { get { return Host.pendingLevel != null; } }
         /// <summary>The stand-in cannot prove the build is genuine.</summary>
         public static bool genuine { get { return false; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.IPhonePlayer; } }
         public static void LoadLevel(string name) { Host.pendingLevel = name; }
         public static AsyncOperation LoadLevelAsync(string name)
         {
