@@ -1,4 +1,4 @@
-// The menu levels: the hangar (main menu), the missions screen and the two loading scenes. Each builds
+// The menu levels: the boot level, the hangar (main menu), the missions screen and the two loading scenes. Each builds
 // its objects with the real scripts on them, named as the scripts look them up; the art is blank
 // placeholder textures named after their field (or after the object where the scene sets it).
 using System;
@@ -12,12 +12,19 @@ namespace HostProgram
         /// <summary>Puts the menu levels into Host.Scenes (the "_LO" names the scripts load are the same levels).</summary>
         public static void Register()
         {
+            Host.Scenes["boot"] = boot;
             Host.Scenes["Main_menu"] = Main_menu;
             Host.Scenes["Main_menu_LO"] = Main_menu;
             Host.Scenes["missions"] = missions;
             Host.Scenes["missions_LO"] = missions;
             Host.Scenes["temp_scene"] = temp_scene;
             Host.Scenes["temp_scene_menu"] = temp_scene_menu;
+        }
+
+        /// <summary>The first level: Resolution_script loads the main menu once Application.genuine holds.</summary>
+        public static void boot()
+        {
+            new GameObject("Resolution", typeof(Resolution_script));
         }
 
         /// <summary>The hangar: aircraft carousel and store, Fly (free flight), Tutorial, the missions

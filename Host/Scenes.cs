@@ -13,13 +13,13 @@ namespace HostProgram
             FlightScenes.Register();
         }
 
-        /// <summary>The start: an iPhone 5 screen, then the main menu (the boot stops at Application.genuine).</summary>
+        /// <summary>The start: an iPhone 5 screen, then the boot level, which stays at Application.genuine.</summary>
         public static void Start()
         {
             Host.SetScreen(1136, 640);
             Host.SetGeneration(iPhoneGeneration.iPhone5);
             Register();
-            Host.LoadLevel("Main_menu");
+            Host.LoadLevel("boot");
         }
     }
 }

@@ -20,9 +20,19 @@ public class HostTests : EngineTest
     }
 
     [Fact]
-    public void FlyOnTheCobraGoesToNevadaWhereEngineStartAndLeverMakeItClimb()
+    public void TheStartStaysAtTheBootLevelWhoseGenuineCheckFails()
     {
         Scenes.Start();
+        Host.Run(60);
+        Assert.Equal("boot", Application.loadedLevelName);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void FlyOnTheCobraGoesToNevadaWhereEngineStartAndLeverMakeItClimb()
+    {
+        Scenes.Register(); // behind the boot level's genuine check
+        Host.LoadLevel("Main_menu");
         Host.Run(5);
         Assert.Equal("Main_menu", Application.loadedLevelName);
         Assert.NotNull(Host.Screen.FirstOrDefault(i => i.owner == "Fly"));
