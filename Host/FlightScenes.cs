@@ -1,7 +1,8 @@
-// The flight levels: the free flight "Nevada1" and the missions "mission0".."mission31", each also in its
-// "LO_" form. One builder for all: a ground, the base pad with its refuel zone, the player's aircraft
-// (PlayerPrefs "vehicle") with the scripts a player touches in flight, and for a mission its goal, its
-// waypoints and its result panels. The art is blank placeholder textures named after their field.
+// The flight levels: the free flight "Nevada1", the tutorial "Level_11_apache_tutorial" and the missions
+// "mission0".."mission31", each also in its "LO_" form. One builder for all: a ground, the base pad with
+// its refuel zone, the player's aircraft (PlayerPrefs "vehicle") with the scripts a player touches in flight,
+// the tutorial's hints, and for a mission its goal, its waypoints and its result panels. The art is blank
+// placeholder textures named after their field.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -13,14 +14,14 @@ namespace HostProgram
         /// <summary>Puts every flight level into Host.Scenes.</summary>
         public static void Register()
         {
-            foreach (string level in new[] { "Nevada1" }.Concat(Enumerable.Range(0, 32).Select(n => "mission" + n)))
+            foreach (string level in new[] { "Nevada1", "Level_11_apache_tutorial" }.Concat(Enumerable.Range(0, 32).Select(n => "mission" + n)))
             {
                 Host.Scenes[level] = () => Flight(level);
                 Host.Scenes["LO_" + level] = () => Flight(level);
             }
         }
 
-        /// <summary>Builds a flight level ("Nevada1" or "missionN").</summary>
+        /// <summary>Builds a flight level ("Nevada1", "Level_11_apache_tutorial" or "missionN").</summary>
         public static void Flight(string level)
         {
             // Prefabs: kept out of the scene under an inactive holder until Instantiate copies them.
@@ -128,6 +129,7 @@ namespace HostProgram
             Button("Resume", 0.3f, 0.5f, typeof(Pause_script));
             Button("Quit", 0.6f, 0.5f, typeof(GUI_guit));
 
+            if (level == "Level_11_apache_tutorial") Tutorial();
             if (level.StartsWith("mission")) Mission(int.Parse(level.Substring("mission".Length)), cockpit.camera, explosion, wreck);
         }
 
@@ -157,6 +159,16 @@ namespace HostProgram
             if (n >= 2 && n <= 4) // missions 2-4 fail when their VIP is lost
                 failed.GetComponent<Mission_failed>().target = new GameObject("vip", typeof(MeshRenderer));
             Panel("Return_to_base", typeof(Return_to_base));
+        }
+
+        /// <summary>The tutorial's hints, each waiting on the step before it, and the calibrate and hover buttons they wait on.</summary>
+        static void Tutorial()
+        {
+            Button("Calibrate", 0.5f, 0.9f, typeof(Calibrate_Script));
+            Button("Hover", 0.05f, 0f, typeof(Hover));
+            foreach (Type note in new[] { typeof(NOTE_calibrate), typeof(NOTE_paka), typeof(NOTE_hover), typeof(NOTE_pedals),
+                typeof(NOTE_control), typeof(NOTE_views), typeof(NOTE_pan), typeof(NOTE_refuel), typeof(GUI_FLIR_tutorial) })
+                Button(note.Name, 0.5f, 0.5f, note);
         }
 
         static GameObject Enemy(Vector3 at, GameObject explosion, GameObject wreck)

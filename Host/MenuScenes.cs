@@ -50,7 +50,7 @@ namespace HostProgram
             Button("Base", 0.15f, 0.85f, 100, 60, typeof(Base));
             Button("Aircav", 0.28f, 0.85f, 100, 60, typeof(simulation_btn_Aircav));
             Button("RateTheApp", 0.41f, 0.85f, 100, 60, typeof(RateTheApp));
-            new GameObject("KTAppRater");
+            new GameObject("KTAppRater", typeof(KTAppRater));
             Button("Facebook", 0.54f, 0.85f, 100, 60, typeof(Facebook_page));
             Button("Twitter", 0.67f, 0.85f, 100, 60, typeof(Twitter));
             Button("PlayMovie", 0.8f, 0.85f, 100, 60, typeof(PlayMovie), typeof(AudioSource));

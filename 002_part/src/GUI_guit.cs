@@ -116,6 +116,8 @@ public class GUI_guit : MonoBehaviour {
 			else{
 				PlayerPrefs.SetInt("freeflight", 1);
 			}
+			Time.timeScale = 1;
+			AudioListener.pause = false;
 			if(Resolution_script.lowRes == true || Screen.width < 1000){
 				Application.LoadLevel("temp_scene_menu");
 				helicopter_script.crashedHelicopter = false;

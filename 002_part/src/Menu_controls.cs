@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-// Loads the chosen flight through the loading scene once Fly has been tapped.
+// Loads the chosen flight, or the tutorial, through the loading scene once Fly or Tutorial has been tapped.
 [Serializable]
 public class Menu_controls : MonoBehaviour
 {
@@ -13,9 +13,9 @@ public class Menu_controls : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (simulation_btn.flySimulation)
+		if (simulation_btn.flySimulation || ControlsInfo.flyTutorial)
 		{
-			string level = Mission1.mission == 1 ? "Nevada1" : "mission" + PlayerPrefs.GetString("mission");
+			string level = ControlsInfo.flyTutorial ? "Level_11_apache_tutorial" : Mission1.mission == 1 ? "Nevada1" : "mission" + PlayerPrefs.GetString("mission");
 			if (Resolution_script.lowRes)
 				level = "LO_" + level;
 			stopMusic = true;

@@ -1,7 +1,7 @@
 /*
  * Keeps the camera on a sphere of radius distance around target, facing it. Start seeds x and y
  * from the current rotation and places the camera once, Apply rebuilds rotation and position from
- * x, y and distance, and Awake hooks a FingerGestures drag-move handler once.
+ * x, y and distance, Awake hooks a FingerGestures drag-move handler once and OnDestroy unhooks it.
  */
 using UnityEngine;
 using System.Collections;
@@ -37,6 +37,11 @@ public partial class Orbit_touch : MonoBehaviour
 	public virtual void Awake() 
 	{
 		FingerGestures.OnDragMove += FingerGestures_OnDragMove;
+	}
+
+	public virtual void OnDestroy()
+	{
+		FingerGestures.OnDragMove -= FingerGestures_OnDragMove;
 	}
 
 	public virtual void FingerGestures_OnDragMove(Vector2 fingerPos, Vector2 delta)

@@ -28,6 +28,7 @@ public class Weapons_note : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
 			( GetComponent( "GUITexture" ) as GUITexture ).enabled = false;
+			StopCoroutine("Delay");
 		}
 	}
 	

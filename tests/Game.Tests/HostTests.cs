@@ -57,4 +57,43 @@ public class HostTests : EngineTest
         Assert.True(first > 0 && Altitude() > first);
         AssertNoErrors();
     }
+
+    [Fact]
+    public void TheTutorialButtonFliesTheTutorialLevelWhoseHintsFollowTheCalibrateTap()
+    {
+        Scenes.Register();
+        Host.LoadLevel("Main_menu");
+        Host.Run(5);
+        TapOn("Tutorial");
+        Host.Run(5);
+        Assert.Equal("Level_11_apache_tutorial", Application.loadedLevelName);
+        Assert.Contains(Host.Screen, i => i.owner == "NOTE_calibrate");
+        Assert.Equal(0f, GameObject.Find("NOTE_paka").guiTexture.color.a);
+
+        TapOn("Calibrate");
+        Host.RunSeconds(3);
+        Assert.True(GameObject.Find("NOTE_calibrate") == null);
+        Assert.True(GameObject.Find("NOTE_paka").guiTexture.color.a > 0.9f);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void QuittingAMissionFromPauseLeavesTheMissionsScreenRunning()
+    {
+        Scenes.Register();
+        Host.LoadLevel("mission5");
+        Host.Run(5);
+        TapOn("Pause_icon");
+        Host.Run(2);
+        Assert.Equal(0f, Time.timeScale);
+        TapOn("Quit");
+        Host.Run(5);
+        Assert.Equal("missions", Application.loadedLevelName);
+        Host.RunSeconds(0.5f);
+        int page = SwipeControl_mission.currentValue;
+        Host.Drag(700, 450, 400, 450);
+        Host.Run(40);
+        Assert.Equal(page + 1, SwipeControl_mission.currentValue);
+        AssertNoErrors();
+    }
 }

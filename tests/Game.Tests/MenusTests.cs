@@ -114,7 +114,8 @@ public class MenusTests : EngineTest
     {
         Host.LoadLevel("Main_menu");
         Host.Run(2);
-        foreach (string button in new[] { "Base", "Aircav", "Facebook", "Twitter", "OtherSims_ApacheInfo" }) TapOn(button);
+        foreach (string button in new[] { "Base", "Aircav", "Facebook", "Twitter", "OtherSims_ApacheInfo", "RateTheApp" }) TapOn(button);
+        Assert.Contains("ShowRaterPopup", Host.Log);
         Assert.Equal(new[] { "http://www.mobile-sim.example/", "https://play.google.com/store/apps/details?id=com.chinook&hl=en",
             "fb://profile/000000000000000", "https://www.facebook.com/examplegamepage", "https://twitter.com/pelriRo" }, Host.OpenedUrls);
         Assert.False(Visible("OtherSims_background"));

@@ -118,10 +118,10 @@ public class PauseTutorialTests : EngineTest
 
         Assert.Null(Shown("weapons_note"));
         Fov_note.fov_note_gone = true;
-        Host.RunSeconds(4.5f);
+        Host.RunSeconds(2.5f);
         Assert.NotNull(Shown("weapons_note"));
         Host.Tap(600, 450); // the weapons note: 200x100 from (468, 420)
-        Host.Run(30);
+        Host.RunSeconds(2.5f); // the hint's 2 s delays still pending at the tap show it no more
         Assert.Null(Shown("weapons_note"));
         AssertNoErrors();
     }
