@@ -20,11 +20,15 @@ public class Complete_mission_10 : MonoBehaviour
     {
         if (!splneno)
         {
-            if (Array.TrueForAll(enemy, e => e == null))
+            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
             {
                 splneno = true;
                 target_waypoint.waypoint3_reached = true;
                 target_waypoint.waypoint_nr = 4;
+            }
+            else
+            {
+                splneno = false;
             }
         }
 

@@ -20,11 +20,15 @@ public class Complete_mission_11 : MonoBehaviour
     {
         if (!splneno)
         {
-            if (Array.TrueForAll(enemy, e => e == null))
+            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
             {
                 splneno = true;
                 target_waypoint.waypoint1_reached = true;
                 target_waypoint.waypoint_nr = 2;
+            }
+            else
+            {
+                splneno = false;
             }
         }
 

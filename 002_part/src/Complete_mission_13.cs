@@ -24,8 +24,24 @@ public class Complete_mission_13 : MonoBehaviour
     {
         if (!splneno1 || !splneno2)
         {
-            splneno1 = splneno1 || Array.TrueForAll(enemy, e => e == null);
-            splneno2 = splneno2 || Array.TrueForAll(enemy2, e => e == null);
+            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            {
+                splneno1 = true;
+            }
+            else
+            {
+                splneno1 = false;
+            }
+
+            if (Array.TrueForAll(enemy2, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            {
+                splneno2 = true;
+            }
+            else
+            {
+                splneno2 = false;
+            }
+
             if (splneno1 && splneno2)
             {
                 target_waypoint.waypoint2_reached = true;

@@ -24,20 +24,28 @@ public class Complete_mission_23 : MonoBehaviour
     {
         if (!splneno1)
         {
-            if (Array.TrueForAll(enemy, e => e == null))
+            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
             {
                 splneno1 = true;
                 target_waypoint.waypoint3_reached = true;
                 target_waypoint.waypoint_nr = 4;
             }
+            else
+            {
+                splneno1 = false;
+            }
         }
         else if (!splneno2)
         {
-            if (Array.TrueForAll(enemy2, e => e == null))
+            if (Array.TrueForAll(enemy2, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
             {
                 splneno2 = true;
                 target_waypoint.waypoint4_reached = true;
                 target_waypoint.waypoint_nr = 5;
+            }
+            else
+            {
+                splneno2 = false;
             }
         }
 

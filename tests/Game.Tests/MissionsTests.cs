@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using HostProgram;
 using UnityEngine;
 using Xunit;
 
@@ -230,6 +231,42 @@ public class MissionsTests : EngineTest
         helicopter_script.crashedHelicopter = false;
         Host.Run(1);
         Assert.True(Static(type, "complete"));
+        AssertNoErrors();
+    }
+
+    // Mission 10 as the host builds it, its goal listing the host's vehicle and a soldier placed as a scene places him.
+    [Fact]
+    public void ASoldierShotDownCountsForTheGoalThatListsHim()
+    {
+        FlightScenes.Register();
+        GameObject vehicle = null, soldier = null;
+        Host.Scenes["mission10"] = () =>
+        {
+            FlightScenes.Flight("mission10");
+            soldier = new GameObject("soldier", typeof(Rigidbody), typeof(CapsuleCollider), typeof(Animator), typeof(Destruction_terrorist));
+            soldier.rigidbody.useGravity = false;
+            soldier.transform.position = new Vector3(40, 1, 100);
+            soldier.GetComponent<Destruction_terrorist>().coll = soldier.collider;
+            var goal = GameObject.Find("mission_GO").GetComponent<Complete_mission_10>();
+            vehicle = goal.enemy[0];
+            goal.enemy = new[] { vehicle, soldier };
+        };
+        Host.LoadLevel("mission10");
+        Host.Run(5);
+        Assert.True(Refuel_Script.inRefuelCollider); // the aircraft stands in the base's refuel zone
+
+        GameObject shot = Make("machine_gun_bullet", typeof(Rigidbody), typeof(BoxCollider));
+        shot.rigidbody.useGravity = false;
+        shot.transform.position = new Vector3(40, 1, 95);
+        shot.rigidbody.velocity = new Vector3(0, 0, 50);
+        Host.RunSeconds(3);
+        Assert.True(soldier != null && soldier.rigidbody == null); // down, his body left where he fell
+        Assert.Equal(0, PlayerPrefs.GetInt("level10")); // the vehicle still stands
+
+        UnityEngine.Object.Destroy(vehicle);
+        Host.RunSeconds(3);
+        Assert.Equal(1, PlayerPrefs.GetInt("level10"));
+        Assert.NotNull(Shown("guiComplete"));
         AssertNoErrors();
     }
 }
