@@ -14,6 +14,7 @@ public class Boat_trigger_1 : MonoBehaviour
         boat_chopper.active = false;
         boat1.active = true;
         splneno = false;
+        Complete_mission_20.hooked = false;
         sandEffect.bez_nakladu = true;
     }
 

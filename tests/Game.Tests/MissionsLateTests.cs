@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using HostProgram;
 using UnityEngine;
 using Xunit;
 
@@ -166,6 +167,34 @@ public class MissionsLateTests : EngineTest
         Assert.Null(hanging.transform.parent);
         Assert.True(ropes == null);
         Assert.NotNull(Shown("first boat delivered"));
+        AssertNoErrors();
+    }
+
+    // Mission 19 as the host builds it, with the boat and its hook trigger: left with the boat on the hook, it is flown again.
+    [Fact]
+    public void ABoatMissionFlownAgainAfterEndingWithTheBoatOnTheHookHooksItsBoat()
+    {
+        FlightScenes.Register();
+        GameObject boat = null, hanging = null;
+        Host.Scenes["mission19"] = () =>
+        {
+            FlightScenes.Flight("mission19");
+            var hook = Zone<Boat_trigger_1>(new Vector3(0, 10, 100));
+            hook.coll = GameObject.Find("Collider");
+            hook.boat1 = boat = new GameObject("boat");
+            hook.boat_chopper = hanging = new GameObject("boat_chopper");
+            hanging.transform.parent = GameObject.Find("player_Helicopter").transform;
+        };
+        for (int flight = 1; flight <= 2; flight++)
+        {
+            Host.LoadLevel("mission19");
+            Host.Run(2);
+            Assert.True(boat.active);
+            GameObject.Find("player_Helicopter").transform.position = new Vector3(0, 10, 100);
+            Host.Run(2);
+            Assert.False(boat.active);
+            Assert.True(hanging.active);
+        }
         AssertNoErrors();
     }
 
