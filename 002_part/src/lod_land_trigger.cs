@@ -51,6 +51,8 @@ public class lod_land_trigger : MonoBehaviour
 					else
 					{
 						Mission_failed.missionFailed = true;
+						Mission_failed failed = (Mission_failed)FindObjectOfType(typeof(Mission_failed));
+						failed.StartCoroutine_Auto(failed.Delay());
 					}
 				}
 			}

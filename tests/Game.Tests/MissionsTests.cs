@@ -168,6 +168,27 @@ public class MissionsTests : EngineTest
         AssertNoErrors();
     }
 
+    // Mission 4 as the host builds it, with the ship's deck: landing there before the VIP is picked up fails the mission.
+    [Fact]
+    public void LandingOnTheShipBeforeTheVipShowsTheFailedPanel()
+    {
+        FlightScenes.Register();
+        Host.Scenes["mission4"] = () =>
+        {
+            FlightScenes.Flight("mission4");
+            Zone("deck", new Vector3(0, 5, 200), typeof(lod_land_trigger));
+        };
+        Host.LoadLevel("mission4");
+        Host.RunSeconds(3);
+        Assert.Null(Shown("GUI_missionFailed"));
+
+        GameObject.Find("player_Helicopter").transform.position = new Vector3(0, 5, 200);
+        Host.RunSeconds(2.5f);
+        Assert.True(Mission_failed.missionFailed);
+        Assert.NotNull(Shown("GUI_missionFailed"));
+        AssertNoErrors();
+    }
+
     static bool Static(Type type, string name) { return (bool)type.GetField(name).GetValue(null); }
 
     // Each class: its goal flag follows the goal (all of its enemies destroyed, or its trigger's flag), advances the
