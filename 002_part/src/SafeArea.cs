@@ -17,6 +17,7 @@ public class SafeArea : MonoBehaviour {
 		if(other.gameObject.name == "Collider") {
 
 			inSafeArea = true;
+			GUI_return.wrongPosition = false;
 
 		}
 
@@ -27,6 +28,9 @@ public class SafeArea : MonoBehaviour {
 		if(other.gameObject.name == "Collider") {
 			
 			inSafeArea = false;
+			GUI_return.wrongPosition = true;
+			GUI_return notice = (GUI_return)FindObjectOfType(typeof(GUI_return));
+			notice.StartCoroutine(notice.Delay());
 			
 		}
 		
