@@ -20,6 +20,12 @@ public class radar_trigger : MonoBehaviour {
         {
 
             spotted = true;
+            GUI_radar radar = (GUI_radar)FindObjectOfType(typeof(GUI_radar));
+            if (!radar.shown)
+            {
+                radar.shown = true;
+                radar.StartCoroutine(radar.Delay());
+            }
         }
 
     }
