@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using HostProgram;
 using UnityEngine;
 using Xunit;
 
@@ -167,6 +168,27 @@ public class MissionsTests : EngineTest
         AssertNoErrors();
     }
 
+    // Mission 4 as the host builds it, with the ship's deck: landing there before the VIP is picked up fails the mission.
+    [Fact]
+    public void LandingOnTheShipBeforeTheVipShowsTheFailedPanel()
+    {
+        FlightScenes.Register();
+        Host.Scenes["mission4"] = () =>
+        {
+            FlightScenes.Flight("mission4");
+            Zone("deck", new Vector3(0, 5, 200), typeof(lod_land_trigger));
+        };
+        Host.LoadLevel("mission4");
+        Host.RunSeconds(3);
+        Assert.Null(Shown("GUI_missionFailed"));
+
+        GameObject.Find("player_Helicopter").transform.position = new Vector3(0, 5, 200);
+        Host.RunSeconds(2.5f);
+        Assert.True(Mission_failed.missionFailed);
+        Assert.NotNull(Shown("GUI_missionFailed"));
+        AssertNoErrors();
+    }
+
     static bool Static(Type type, string name) { return (bool)type.GetField(name).GetValue(null); }
 
     // Each class: its goal flag follows the goal (all of its enemies destroyed, or its trigger's flag), advances the
@@ -230,6 +252,42 @@ public class MissionsTests : EngineTest
         helicopter_script.crashedHelicopter = false;
         Host.Run(1);
         Assert.True(Static(type, "complete"));
+        AssertNoErrors();
+    }
+
+    // Mission 10 as the host builds it, its goal listing the host's vehicle and a soldier placed as a scene places him.
+    [Fact]
+    public void ASoldierShotDownCountsForTheGoalThatListsHim()
+    {
+        FlightScenes.Register();
+        GameObject vehicle = null, soldier = null;
+        Host.Scenes["mission10"] = () =>
+        {
+            FlightScenes.Flight("mission10");
+            soldier = new GameObject("soldier", typeof(Rigidbody), typeof(CapsuleCollider), typeof(Animator), typeof(Destruction_terrorist));
+            soldier.rigidbody.useGravity = false;
+            soldier.transform.position = new Vector3(40, 1, 100);
+            soldier.GetComponent<Destruction_terrorist>().coll = soldier.collider;
+            var goal = GameObject.Find("mission_GO").GetComponent<Complete_mission_10>();
+            vehicle = goal.enemy[0];
+            goal.enemy = new[] { vehicle, soldier };
+        };
+        Host.LoadLevel("mission10");
+        Host.Run(5);
+        Assert.True(Refuel_Script.inRefuelCollider); // the aircraft stands in the base's refuel zone
+
+        GameObject shot = Make("machine_gun_bullet", typeof(Rigidbody), typeof(BoxCollider));
+        shot.rigidbody.useGravity = false;
+        shot.transform.position = new Vector3(40, 1, 95);
+        shot.rigidbody.velocity = new Vector3(0, 0, 50);
+        Host.RunSeconds(3);
+        Assert.True(soldier != null && soldier.rigidbody == null); // down, his body left where he fell
+        Assert.Equal(0, PlayerPrefs.GetInt("level10")); // the vehicle still stands
+
+        UnityEngine.Object.Destroy(vehicle);
+        Host.RunSeconds(3);
+        Assert.Equal(1, PlayerPrefs.GetInt("level10"));
+        Assert.NotNull(Shown("guiComplete"));
         AssertNoErrors();
     }
 }
