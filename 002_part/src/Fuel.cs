@@ -2,7 +2,8 @@ using System;
 using UnityEngine;
 
 // The tank: one unit burns each frame while the engine runs (so the gauges' exact checks at 20 %,
-// 10 % and 5000 are met), a refuel fills it again, and emptyFuel is raised when it runs dry.
+// 10 % and 5000 are met), a refuel fills it again; running dry raises emptyFuel and shuts the engine
+// down once, as the engine button's stop does.
 [Serializable]
 public class Fuel : MonoBehaviour
 {
@@ -35,7 +36,12 @@ public class Fuel : MonoBehaviour
 		}
 		if (!engine_button.engineOff && !Pause_script.pauseValue && timerGui > 0)
 			timerGui -= 1;
-		if (timerGui <= 0)
+		if (timerGui <= 0 && !emptyFuel)
+		{
 			emptyFuel = true;
+			engine_button.engineOff = true;
+			engine_button.starting = false;
+			engine_button.rotationTurningOff = true;
+		}
 	}
 }

@@ -13,7 +13,7 @@ public class paka : MonoBehaviour
 	{
 		guiTexture.enabled = !Flir_script.inFlir && !Pause_script.pauseValue;
 		bool moved = false;
-		if (!engine_button.engineOff && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && !Fuel.emptyFuel)
+		if (guiTexture.enabled && !engine_button.engineOff && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && !Fuel.emptyFuel)
 		{
 			foreach (Touch touch in Input.touches)
 			{

@@ -84,6 +84,35 @@ public class FlyingTests : EngineTest
         AssertNoErrors();
     }
 
+    /// <summary>Nevada1 as the host builds it for an aircraft: the engine restarted and the lever raised to climb.</summary>
+    static void TakeOffInNevada(string vehicle)
+    {
+        PlayerPrefs.SetString("vehicle", vehicle);
+        HostProgram.Scenes.Register();
+        Host.LoadLevel("Nevada1");
+        Host.Run(2);
+        Host.Tap(1022, 525); // the engine idles at the start of a level: this tap stops it, the next starts it
+        Host.Run(3);
+        Host.Tap(1022, 525);
+        Host.RunSeconds(4);
+        MoveLever(0.6f);
+        Host.RunSeconds(2);
+    }
+
+    [Fact]
+    public void RunningDryShutsTheEngineDownOnceAndTheHelicopterComesDown()
+    {
+        TakeOffInNevada("cobra");
+        int height = Dashboard_Gauges_Script.vyskaInt;
+        Fuel.timerGui = 2;
+        Host.RunSeconds(7);
+        Assert.True(height > 10 && engine_button.engineOff);
+        Assert.Equal(0f, helicopter_script.rotor_Velocity);
+        Assert.False(engine_button.rotationTurningOff); // the rotor has run down, and no new stop began
+        Assert.NotNull(Shown("ALT: 0 ft"));
+        AssertNoErrors();
+    }
+
     static GameObject Helicopter(float height)
     {
         GameObject heli = new GameObject("player_Helicopter", typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(helicopter_script));
