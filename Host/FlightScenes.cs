@@ -108,10 +108,9 @@ namespace HostProgram
             // Engine, collective lever, pedals; gauges, fuel and the HUD texts.
             engine_button engine = Button("engine_button", 0.9f, 0.82f, typeof(engine_button)).GetComponent<engine_button>();
             engine.startUp_sound = engine.audio;
-            if (vehicle == "v22")
+            Button("paka", 0.05f, 0.33f, typeof(paka)).guiTexture.pixelInset = new Rect(-30, -20, 60, 40);
+            if (vehicle == "v22") // the V-22's mode lever beside the collective (its Start moves it aside)
                 Button("v22_paka", 0.05f, 0.33f, typeof(v22_paka)).GetComponent<v22_paka>().guiSpeedElement = new GameObject("v22_paka_knob").transform;
-            else
-                Button("paka", 0.05f, 0.33f, typeof(paka)).guiTexture.pixelInset = new Rect(-30, -20, 60, 40);
             Button("GUI_tail_rotor", 0.5f, 0.6f, typeof(GUI_tail_rotor));
             Button("GUI_tail_rotor_negative", 0.5f, 0.6f, typeof(GUI_tail_rotor_negative));
             GameObject gauges = new GameObject("gauges", typeof(GUI_rotor), typeof(Fuel), typeof(Dashboard_Gauges_Script));

@@ -100,6 +100,16 @@ public class FlyingTests : EngineTest
     }
 
     [Fact]
+    public void TheV22LiftsOnItsCollective()
+    {
+        TakeOffInNevada("v22");
+        int first = Dashboard_Gauges_Script.vyskaInt;
+        Host.RunSeconds(2);
+        Assert.True(first > 0 && Dashboard_Gauges_Script.vyskaInt > first);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void RunningDryShutsTheEngineDownOnceAndTheHelicopterComesDown()
     {
         TakeOffInNevada("cobra");
