@@ -10,9 +10,13 @@ namespace HostProgram
 {
     public static class FlightScenes
     {
-        /// <summary>Puts every flight level into Host.Scenes.</summary>
+        // The project's layers for the aircraft's body and its own Hellfires, whose pair the layer collision matrix ignores.
+        const int BodyLayer = 8, HellfireLayer = 9;
+
+        /// <summary>Puts every flight level into Host.Scenes, and sets the project's layer collision matrix.</summary>
         public static void Register()
         {
+            Physics.IgnoreLayerCollision(BodyLayer, HellfireLayer);
             foreach (string level in new[] { "Nevada1" }.Concat(Enumerable.Range(0, 32).Select(n => "mission" + n)))
             {
                 Host.Scenes[level] = () => Flight(level);
@@ -34,6 +38,7 @@ namespace HostProgram
             GameObject hydra = Prefab(prefabs, "hydra", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(hydra_collision));
             hydra.GetComponent<hydra_collision>().explosionImpact = explosion;
             GameObject missile = Prefab(prefabs, "missile", typeof(Rigidbody), typeof(BoxCollider), typeof(Homing_artillery));
+            missile.layer = HellfireLayer;
             missile.rigidbody.useGravity = false;
             Homing_artillery homing = missile.GetComponent<Homing_artillery>();
             homing.Speed = 100; homing.Turn = 5; homing.explosionPrefab = explosion;
@@ -54,6 +59,7 @@ namespace HostProgram
             heli.rigidbody.angularDrag = 5;
             GameObject body = Child(heli, "Collider", Vector3.zero, typeof(BoxCollider));
             body.GetComponent<BoxCollider>().size = new Vector3(2, 2, 6);
+            body.layer = BodyLayer;
             Child(heli, vehicle, Vector3.zero); // the model, named after the aircraft (helicopter_script looks for "mi8")
             helicopter_script flight = heli.GetComponent<helicopter_script>();
             flight.main_Rotor_Up_model = Child(heli, "rotor_up", new Vector3(0, 1.5f, 0));

@@ -397,6 +397,7 @@ namespace UnityEngine
             PlayerPrefs.DeleteAll();
             Application.loadedLevelName = "";
             Physics.gravity = new Vector3(0, -9.81f, 0);
+            Physics.ignoredLayers.Clear();
             AudioListener.pause = false; AudioListener.volume = 1f;
             GUI.Reset();
         }

@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine (not Unity's code): plain physics. Rigidbody integrates forces,
 // torques, gravity and drag each fixed step; colliders are axis-aligned boxes (their bounds);
-// Physics.Raycast hits those boxes; trigger and collision messages are sent from box overlaps, and a
-// body that comes down onto a static or kinematic collider stops on its top face. Nothing more: no
-// rotation from contacts, no friction, no push between two moving bodies.
+// Physics.Raycast hits those boxes; trigger and collision messages are sent from box overlaps (not
+// between two layers IgnoreLayerCollision has set apart), and a body that comes down onto a static or
+// kinematic collider stops on its top face. Nothing more: no rotation from contacts, no friction, no
+// push between two moving bodies.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -210,6 +211,14 @@ namespace UnityEngine
         const float Skin = 0.001f, StepTolerance = 0.01f;
         // Pairs touching after the last step: (a collider with a body, the other) -> is a trigger pair.
         static Dictionary<(Collider, Collider), bool> touching = new Dictionary<(Collider, Collider), bool>();
+        // The layer collision matrix's ignored pairs, both ways round (a project setting: kept across levels).
+        internal static readonly HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
+
+        public static void IgnoreLayerCollision(int layer1, int layer2)
+        {
+            ignoredLayers.Add((layer1, layer2));
+            ignoredLayers.Add((layer2, layer1));
+        }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo)
         {
@@ -278,7 +287,7 @@ namespace UnityEngine
                 for (int j = 0; j < shapes.Count; j++)
                 {
                     Shape o = shapes[j];
-                    if (j == i || o.body == a.body || (o.body != null && j < i)) continue;
+                    if (j == i || o.body == a.body || (o.body != null && j < i) || ignoredLayers.Contains((a.c.gameObject.layer, o.c.gameObject.layer))) continue;
                     bool trigger = a.c.isTrigger || o.c.isTrigger;
                     bool meet = trigger ? a.b.Intersects(o.b) : (Dynamic(a.body) || Dynamic(o.body)) && Touch(a.b, o.b);
                     if (!meet) continue;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -174,6 +175,35 @@ public class WeaponsTests : EngineTest
         Assert.Equal(1, Count<Homing_artillery>());
         Host.RunSeconds(2);
         Assert.Null(GameObject.Find("tank"));
+        Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
+    /// <summary>Taps the middle of what an object shows on the screen.</summary>
+    static void TapOn(string owner)
+    {
+        Vector2 c = Host.Screen.First(i => i.owner == owner).rect.center;
+        Host.Tap(c.x, c.y);
+        Host.Run(3);
+    }
+
+    [Fact]
+    public void AHellfireLockedInAHostBuiltMissionFliesClearOfItsAircraftToTheTarget()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        HostProgram.Scenes.Register();
+        Host.LoadLevel("mission8"); // its three enemies 300 m ahead, the first on the aircraft's FLIR line
+        Host.Run(2);
+        TapOn("Flir_button");
+        TapOn("Flir_button");
+        Assert.True(Flir_script.inFlir);
+        TapOn("GUI_target_switch");
+        Assert.True(target_helfires.locked);
+
+        TapOn("hellfire");
+        Assert.Equal(1, Count<Homing_artillery>());
+        Host.RunSeconds(6);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Enemy").Length);
         Assert.NotNull(GameObject.Find("wreck(Clone)"));
         AssertNoErrors();
     }
