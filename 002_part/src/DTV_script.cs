@@ -77,5 +77,16 @@ public class DTV_script : MonoBehaviour {
 		
 	}
 	
-	
+	void Update () {
+		if(Flir_script.inFlir == true){
+			guiTexture.enabled = true;
+			if(Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
+				dtvOn = !dtvOn;
+				dtv_napis.active = dtvOn;
+				dtv_switch.active = dtvOn;
+			}
+		}else{
+			guiTexture.enabled = false;
+		}
+	}
 }

@@ -309,6 +309,50 @@ public class WeaponsTests : EngineTest
     }
 
     [Fact]
+    public void InFlirTheDtvButtonSwitchesToTheDaylightPictureAndOutsideFlirItHides()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Renderer ground = null;
+        Host.Build(() =>
+        {
+            FlirButton();
+            Button<DTV_script>("DTV", 0.1f, 0.6f).tex = Tex("dtv_btn");
+            Button<DTV_napis>("DTV_napis", 0.2f, 0.6f).guiTexture.texture = Tex("dtv_label");
+            new GameObject("DTV_switch");
+            new GameObject("FLIR_BHOT");
+            ground = new GameObject("terrain", typeof(MeshRenderer), typeof(Texture_change)).renderer;
+            ground.material.mainTexture = Tex("terrain_tex");
+        });
+        Host.Run(2);
+        Assert.Null(Shown("dtv_btn"));
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inFlir);
+        Assert.Equal(0.1f, ground.material.color.r, 3);
+
+        Vector2 dtv = Shown("dtv_btn").rect.center;
+        Host.Tap(dtv.x, dtv.y);
+        Host.Run(2);
+        Assert.True(DTV_script.dtvOn);
+        Assert.NotNull(Shown("dtv_label"));
+        Assert.Equal(0.6f, ground.material.color.r, 3);
+        Assert.Equal("terrain_tex", ground.material.mainTexture.name);
+        Host.Tap(dtv.x, dtv.y);
+        Host.Run(2);
+        Assert.False(DTV_script.dtvOn);
+        Assert.Null(Shown("dtv_label"));
+        Assert.Equal(0.1f, ground.material.color.r, 3);
+
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inThird);
+        Assert.Null(Shown("dtv_btn"));
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void FlirTutorialHoldsTheFlirButtonInTheTutorialLevelOnly()
     {
         Host.Scenes["Level_11_apache_tutorial"] = () =>
