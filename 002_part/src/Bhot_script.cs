@@ -1,6 +1,7 @@
 /*
  * A toggle button shown only while the FLIR view flag is set. Each tap on it flips the static bhot
- * flag. It shows B_tex while bhot is false and W_tex while it is true.
+ * flag. It shows B_tex while bhot is false and W_tex while it is true. FLIR_BHOT is active while bhot
+ * is true and FLIR_WHOT while it is false.
  */
 using UnityEngine;
 
@@ -10,12 +11,16 @@ public class Bhot_script : MonoBehaviour
     public Texture2D W_tex;
     [System.NonSerialized]
     public static bool bhot;
+    private GameObject bHot_obj;
+    private GameObject wHot_obj;
     // Use this for initialization
     void Start()
     {
         // Starts hidden; Update enables it once inFlir is true.
         guiTexture.texture = B_tex;
         guiTexture.enabled = false;
+        bHot_obj = GameObject.Find("FLIR_BHOT");
+        wHot_obj = GameObject.Find("FLIR_WHOT");
     }
 
     // Update is called once per frame
@@ -54,5 +59,7 @@ public class Bhot_script : MonoBehaviour
         {
             guiTexture.enabled = false;
         }
+        bHot_obj.active = bhot;
+        wHot_obj.active = !bhot;
     }
 }

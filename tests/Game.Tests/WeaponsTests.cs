@@ -269,6 +269,7 @@ public class WeaponsTests : EngineTest
             Button<Flir_fov>("Flir_fov", 0.9f, 0.8f).flir_camera = views.FlirCamera.camera;
             Button<Bhot_script>("Bhot", 0.1f, 0.8f).guiTexture.pixelInset = new Rect(0, 0, 100, 100);
             new GameObject("FLIR_BHOT");
+            new GameObject("FLIR_WHOT");
             ground = new GameObject("terrain", typeof(MeshRenderer), typeof(Texture_change)).renderer;
             ground.material.mainTexture = Tex("terrain_tex");
             ground.GetComponent<Texture_change>().whiteTex = Tex("white_hot");
@@ -287,11 +288,12 @@ public class WeaponsTests : EngineTest
         Host.Run(2);
         Assert.True(Flir_script.inFlir && views.FlirCamera.active && !views.CockpitCamera.active);
         Assert.NotNull(Shown("B_tex"));
-        Assert.Equal(0.1f, ground.material.color.r, 3);
+        Assert.Equal("white_hot", ground.material.mainTexture.name);
 
         Host.Tap(150, 550);
         Host.Run(2);
         Assert.NotNull(Shown("W_tex"));
+        Assert.Equal(0.1f, ground.material.color.r, 3);
         Host.Tap(1070, 550);
         Host.Run(2);
         Assert.Equal(4f, views.FlirCamera.camera.fieldOfView);
