@@ -11,9 +11,13 @@ namespace HostProgram
 {
     public static class FlightScenes
     {
-        /// <summary>Puts every flight level into Host.Scenes.</summary>
+        // The project's layers for the aircraft's body and its own Hellfires, whose pair the layer collision matrix ignores.
+        const int BodyLayer = 8, HellfireLayer = 9;
+
+        /// <summary>Puts every flight level into Host.Scenes, and sets the project's layer collision matrix.</summary>
         public static void Register()
         {
+            Physics.IgnoreLayerCollision(BodyLayer, HellfireLayer);
             foreach (string level in new[] { "Nevada1", "Level_11_apache_tutorial" }.Concat(Enumerable.Range(0, 32).Select(n => "mission" + n)))
             {
                 Host.Scenes[level] = () => Flight(level);
@@ -35,6 +39,7 @@ namespace HostProgram
             GameObject hydra = Prefab(prefabs, "hydra", typeof(Rigidbody), typeof(BoxCollider), typeof(MeshRenderer), typeof(hydra_collision));
             hydra.GetComponent<hydra_collision>().explosionImpact = explosion;
             GameObject missile = Prefab(prefabs, "missile", typeof(Rigidbody), typeof(BoxCollider), typeof(Homing_artillery));
+            missile.layer = HellfireLayer;
             missile.rigidbody.useGravity = false;
             Homing_artillery homing = missile.GetComponent<Homing_artillery>();
             homing.Speed = 100; homing.Turn = 5; homing.explosionPrefab = explosion;
@@ -55,6 +60,7 @@ namespace HostProgram
             heli.rigidbody.angularDrag = 5;
             GameObject body = Child(heli, "Collider", Vector3.zero, typeof(BoxCollider));
             body.GetComponent<BoxCollider>().size = new Vector3(2, 2, 6);
+            body.layer = BodyLayer;
             Child(heli, vehicle, Vector3.zero); // the model, named after the aircraft (helicopter_script looks for "mi8")
             helicopter_script flight = heli.GetComponent<helicopter_script>();
             flight.main_Rotor_Up_model = Child(heli, "rotor_up", new Vector3(0, 1.5f, 0));
@@ -109,10 +115,9 @@ namespace HostProgram
             // Engine, collective lever, pedals; gauges, fuel and the HUD texts.
             engine_button engine = Button("engine_button", 0.9f, 0.82f, typeof(engine_button)).GetComponent<engine_button>();
             engine.startUp_sound = engine.audio;
-            if (vehicle == "v22")
+            Button("paka", 0.05f, 0.33f, typeof(paka)).guiTexture.pixelInset = new Rect(-30, -20, 60, 40);
+            if (vehicle == "v22") // the V-22's mode lever beside the collective (its Start moves it aside)
                 Button("v22_paka", 0.05f, 0.33f, typeof(v22_paka)).GetComponent<v22_paka>().guiSpeedElement = new GameObject("v22_paka_knob").transform;
-            else
-                Button("paka", 0.05f, 0.33f, typeof(paka)).guiTexture.pixelInset = new Rect(-30, -20, 60, 40);
             Button("GUI_tail_rotor", 0.5f, 0.6f, typeof(GUI_tail_rotor));
             Button("GUI_tail_rotor_negative", 0.5f, 0.6f, typeof(GUI_tail_rotor_negative));
             GameObject gauges = new GameObject("gauges", typeof(GUI_rotor), typeof(Fuel), typeof(Dashboard_Gauges_Script));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -178,6 +179,35 @@ public class WeaponsTests : EngineTest
         AssertNoErrors();
     }
 
+    /// <summary>Taps the middle of what an object shows on the screen.</summary>
+    static void TapOn(string owner)
+    {
+        Vector2 c = Host.Screen.First(i => i.owner == owner).rect.center;
+        Host.Tap(c.x, c.y);
+        Host.Run(3);
+    }
+
+    [Fact]
+    public void AHellfireLockedInAHostBuiltMissionFliesClearOfItsAircraftToTheTarget()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        HostProgram.Scenes.Register();
+        Host.LoadLevel("mission8"); // its three enemies 300 m ahead, the first on the aircraft's FLIR line
+        Host.Run(2);
+        TapOn("Flir_button");
+        TapOn("Flir_button");
+        Assert.True(Flir_script.inFlir);
+        TapOn("GUI_target_switch");
+        Assert.True(target_helfires.locked);
+
+        TapOn("hellfire");
+        Assert.Equal(1, Count<Homing_artillery>());
+        Host.RunSeconds(6);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Enemy").Length);
+        Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
     [Fact]
     public void LaserMarksATargetAndTheArtilleryCallDestroysIt()
     {
@@ -239,6 +269,7 @@ public class WeaponsTests : EngineTest
             Button<Flir_fov>("Flir_fov", 0.9f, 0.8f).flir_camera = views.FlirCamera.camera;
             Button<Bhot_script>("Bhot", 0.1f, 0.8f).guiTexture.pixelInset = new Rect(0, 0, 100, 100);
             new GameObject("FLIR_BHOT");
+            new GameObject("FLIR_WHOT");
             ground = new GameObject("terrain", typeof(MeshRenderer), typeof(Texture_change)).renderer;
             ground.material.mainTexture = Tex("terrain_tex");
             ground.GetComponent<Texture_change>().whiteTex = Tex("white_hot");
@@ -257,11 +288,12 @@ public class WeaponsTests : EngineTest
         Host.Run(2);
         Assert.True(Flir_script.inFlir && views.FlirCamera.active && !views.CockpitCamera.active);
         Assert.NotNull(Shown("B_tex"));
-        Assert.Equal(0.1f, ground.material.color.r, 3);
+        Assert.Equal("white_hot", ground.material.mainTexture.name);
 
         Host.Tap(150, 550);
         Host.Run(2);
         Assert.NotNull(Shown("W_tex"));
+        Assert.Equal(0.1f, ground.material.color.r, 3);
         Host.Tap(1070, 550);
         Host.Run(2);
         Assert.Equal(4f, views.FlirCamera.camera.fieldOfView);
@@ -275,6 +307,50 @@ public class WeaponsTests : EngineTest
         Assert.Null(Shown("W_tex"));
         Assert.Equal(0.6f, ground.material.color.r, 3);
         Assert.Equal("terrain_tex", ground.material.mainTexture.name);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void InFlirTheDtvButtonSwitchesToTheDaylightPictureAndOutsideFlirItHides()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Renderer ground = null;
+        Host.Build(() =>
+        {
+            FlirButton();
+            Button<DTV_script>("DTV", 0.1f, 0.6f).tex = Tex("dtv_btn");
+            Button<DTV_napis>("DTV_napis", 0.2f, 0.6f).guiTexture.texture = Tex("dtv_label");
+            new GameObject("DTV_switch");
+            new GameObject("FLIR_BHOT");
+            ground = new GameObject("terrain", typeof(MeshRenderer), typeof(Texture_change)).renderer;
+            ground.material.mainTexture = Tex("terrain_tex");
+        });
+        Host.Run(2);
+        Assert.Null(Shown("dtv_btn"));
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inFlir);
+        Assert.Equal(0.1f, ground.material.color.r, 3);
+
+        Vector2 dtv = Shown("dtv_btn").rect.center;
+        Host.Tap(dtv.x, dtv.y);
+        Host.Run(2);
+        Assert.True(DTV_script.dtvOn);
+        Assert.NotNull(Shown("dtv_label"));
+        Assert.Equal(0.6f, ground.material.color.r, 3);
+        Assert.Equal("terrain_tex", ground.material.mainTexture.name);
+        Host.Tap(dtv.x, dtv.y);
+        Host.Run(2);
+        Assert.False(DTV_script.dtvOn);
+        Assert.Null(Shown("dtv_label"));
+        Assert.Equal(0.1f, ground.material.color.r, 3);
+
+        Host.Tap(600, 550);
+        Host.Run(2);
+        Assert.True(Flir_script.inThird);
+        Assert.Null(Shown("dtv_btn"));
         AssertNoErrors();
     }
 
