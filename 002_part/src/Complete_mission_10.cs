@@ -20,7 +20,7 @@ public class Complete_mission_10 : MonoBehaviour
     {
         if (!splneno)
         {
-            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            if (Array.TrueForAll(enemy, Destruction_terrorist.IsDown))
             {
                 splneno = true;
                 target_waypoint.waypoint3_reached = true;

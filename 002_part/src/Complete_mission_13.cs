@@ -24,7 +24,7 @@ public class Complete_mission_13 : MonoBehaviour
     {
         if (!splneno1 || !splneno2)
         {
-            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            if (Array.TrueForAll(enemy, Destruction_terrorist.IsDown))
             {
                 splneno1 = true;
             }
@@ -33,7 +33,7 @@ public class Complete_mission_13 : MonoBehaviour
                 splneno1 = false;
             }
 
-            if (Array.TrueForAll(enemy2, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            if (Array.TrueForAll(enemy2, Destruction_terrorist.IsDown))
             {
                 splneno2 = true;
             }

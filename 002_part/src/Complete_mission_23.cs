@@ -24,7 +24,7 @@ public class Complete_mission_23 : MonoBehaviour
     {
         if (!splneno1)
         {
-            if (Array.TrueForAll(enemy, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            if (Array.TrueForAll(enemy, Destruction_terrorist.IsDown))
             {
                 splneno1 = true;
                 target_waypoint.waypoint3_reached = true;
@@ -37,7 +37,7 @@ public class Complete_mission_23 : MonoBehaviour
         }
         else if (!splneno2)
         {
-            if (Array.TrueForAll(enemy2, e => e == null || (e.GetComponent<Destruction_terrorist>() != null && e.rigidbody == null)))
+            if (Array.TrueForAll(enemy2, Destruction_terrorist.IsDown))
             {
                 splneno2 = true;
                 target_waypoint.waypoint4_reached = true;

@@ -38,6 +38,14 @@ public class Destruction_terrorist : MonoBehaviour {
 	// Use this for initialization
 	[System.NonSerialized]
 	public static bool walking;
+
+	// An enemy of a mission's goal list is down when its object is gone, or it is a soldier shot down
+	// (his body stays, his rigidbody is removed).
+	public static bool IsDown(GameObject enemy)
+	{
+		return enemy == null || (enemy.GetComponent<Destruction_terrorist>() != null && enemy.rigidbody == null);
+	}
+
 	public virtual void Awake () 
 	{
 		bool tes = true;
