@@ -6,10 +6,12 @@ public class radar_trigger : MonoBehaviour {
 	
     static public bool spotted;
 	static public bool inTrigger;
+	private GUI_radar radar;
 
     public void Start() {
         spotted = false;
         inTrigger = false;
+        radar = (GUI_radar)FindObjectOfType(typeof(GUI_radar));
     }
 
     public void Update() {
@@ -20,7 +22,6 @@ public class radar_trigger : MonoBehaviour {
         {
 
             spotted = true;
-            GUI_radar radar = (GUI_radar)FindObjectOfType(typeof(GUI_radar));
             if (!radar.shown)
             {
                 radar.shown = true;
