@@ -170,10 +170,10 @@ namespace HostProgram
         static void Tutorial()
         {
             Button("Calibrate", 0.5f, 0.9f, typeof(Calibrate_Script));
-            Button("Hover", 0.05f, 0f, typeof(Hover));
+            Button("Hover", 0.75f, 0f, typeof(Hover)); // its Start sets the height, beside the engine button
             foreach (Type note in new[] { typeof(NOTE_calibrate), typeof(NOTE_paka), typeof(NOTE_hover), typeof(NOTE_pedals),
                 typeof(NOTE_control), typeof(NOTE_views), typeof(NOTE_pan), typeof(NOTE_refuel), typeof(GUI_FLIR_tutorial) })
-                Button(note.Name, 0.5f, 0.5f, note);
+                Button(note.Name, 0.5f, 0.5f, note).guiTexture.pixelInset = new Rect(0, 0, 64, 64); // placed by their corner
         }
 
         static GameObject Enemy(Vector3 at, GameObject explosion, GameObject wreck)

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 // The tank: one unit burns each frame while the engine runs (so the gauges' exact checks at 20 %,
-// 10 % and 5000 are met), a refuel fills it again; running dry raises emptyFuel and shuts the engine
-// down once, as the engine button's stop does.
+// 10 % and 5000 are met), a refuel fills it again; on an empty tank it raises emptyFuel and shuts the
+// engine down whenever it runs, as the engine button's stop does.
 [Serializable]
 public class Fuel : MonoBehaviour
 {
@@ -36,7 +36,7 @@ public class Fuel : MonoBehaviour
 		}
 		if (!engine_button.engineOff && !Pause_script.pauseValue && timerGui > 0)
 			timerGui -= 1;
-		if (timerGui <= 0 && !emptyFuel)
+		if (timerGui <= 0 && !engine_button.engineOff)
 		{
 			emptyFuel = true;
 			engine_button.engineOff = true;

@@ -116,6 +116,7 @@ public class GUI_guit : MonoBehaviour {
 			else{
 				PlayerPrefs.SetInt("freeflight", 1);
 			}
+			Pause_script.pauseValue = false;
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			if(Resolution_script.lowRes == true || Screen.width < 1000){

@@ -30,7 +30,8 @@ public class SafeArea : MonoBehaviour {
 			inSafeArea = false;
 			GUI_return.wrongPosition = true;
 			GUI_return notice = (GUI_return)FindObjectOfType(typeof(GUI_return));
-			notice.StartCoroutine(notice.Delay());
+			notice.StopCoroutine("Delay");
+			notice.StartCoroutine("Delay");
 			
 		}
 		

@@ -2,7 +2,8 @@ using System;
 using UnityEngine;
 
 // The collective lever: a touch moved on it sets hodnota (its height on screen) and the rotor speed
-// with it. After an engine start the rotor spools up to the lever, after a shutdown down to 0.
+// with it. After an engine start the rotor spools up to the lever, after a shutdown down to 0 (the
+// lever still moves, so it can be brought down to the engine button).
 [Serializable]
 public class paka : MonoBehaviour
 {
@@ -13,7 +14,7 @@ public class paka : MonoBehaviour
 	{
 		guiTexture.enabled = !Flir_script.inFlir && !Pause_script.pauseValue;
 		bool moved = false;
-		if (guiTexture.enabled && !engine_button.engineOff && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && !Fuel.emptyFuel)
+		if (guiTexture.enabled && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && !Fuel.emptyFuel)
 		{
 			foreach (Touch touch in Input.touches)
 			{

@@ -4,8 +4,8 @@ using UnityEngine;
 
 // The SAM launcher: while the player is inside rocket_radius and has not crashed, it aims at the
 // nearest object tagged Player (the helicopter or a flare it dropped) and fires one homing rocket,
-// which rocket_destroy steers at rocket_target; it may fire again 30 seconds later. While its rocket
-// is out it keeps choosing, so rocket_target is not left on a destroyed flare.
+// which rocket_destroy steers at rocket_target; it may fire again 30 seconds later. For those 30 seconds
+// (fired; the rocket lives 10) it keeps choosing, so rocket_target is not left on a destroyed flare.
 [Serializable]
 public class raketomet_rotation : MonoBehaviour
 {

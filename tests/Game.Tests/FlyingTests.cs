@@ -78,9 +78,9 @@ public class FlyingTests : EngineTest
         Host.RunSeconds(4);
         Assert.Equal("RPM:  0 %", rpm.text);
         Assert.False(engine_button.rotationTurningOff);
-        float lever = paka.hodnota;
-        MoveLever(0.6f); // the lever takes no input with the engine off
-        Assert.Equal(lever, paka.hodnota);
+        MoveLever(0.6f); // with the engine off the lever moves, the rotor stays still
+        Assert.Equal(0.6f, paka.hodnota, 2);
+        Assert.Equal("RPM:  0 %", rpm.text);
         AssertNoErrors();
     }
 
@@ -110,7 +110,7 @@ public class FlyingTests : EngineTest
     }
 
     [Fact]
-    public void RunningDryShutsTheEngineDownOnceAndTheHelicopterComesDown()
+    public void RunningDryShutsTheEngineDownAndTheHelicopterComesDown()
     {
         TakeOffInNevada("cobra");
         int height = Dashboard_Gauges_Script.vyskaInt;
@@ -120,6 +120,36 @@ public class FlyingTests : EngineTest
         Assert.Equal(0f, helicopter_script.rotor_Velocity);
         Assert.False(engine_button.rotationTurningOff); // the rotor has run down, and no new stop began
         Assert.NotNull(Shown("ALT: 0 ft"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void AfterRunningDryWithTheLeverUpARefuelAndTheLoweredLeverLetTheEngineStartAgain()
+    {
+        PlayerPrefs.SetString("vehicle", "cobra");
+        HostProgram.Scenes.Register();
+        Host.LoadLevel("Nevada1");
+        Host.Run(2);
+        MoveLever(0.6f); // the engine idles at the start of a level: the rotor follows the lever
+        Fuel.timerGui = 2;
+        Host.RunSeconds(7);
+        Assert.True(engine_button.engineOff && !helicopter_script.crashedHelicopter);
+        Host.Tap(1022, 525); // the engine button is hidden with the lever up
+        Host.Run(3);
+        Assert.True(engine_button.engineOff);
+
+        Host.Tap(568, 450); // on the pad: refuel, lower the lever, start
+        Host.Run(2);
+        MoveLever(0.3f);
+        Host.Tap(1022, 525);
+        Host.RunSeconds(4);
+        Assert.Equal(0.3f, helicopter_script.rotor_Velocity, 2);
+
+        Fuel.timerGui = 0; // dry again: a restart on the empty tank is shut down
+        Host.Run(2);
+        Host.Tap(1022, 525);
+        Host.Run(3);
+        Assert.True(engine_button.engineOff);
         AssertNoErrors();
     }
 

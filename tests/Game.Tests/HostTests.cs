@@ -81,7 +81,12 @@ public class HostTests : EngineTest
     public void QuittingAMissionFromPauseLeavesTheMissionsScreenRunning()
     {
         Scenes.Register();
-        Host.LoadLevel("mission5");
+        Host.Scenes["mission14"] = () => // with the pause menu, which updates after the quit button
+        {
+            FlightScenes.Flight("mission14");
+            new GameObject("PauseMenu", typeof(GUITexture), typeof(PauseMenu_script));
+        };
+        Host.LoadLevel("mission14");
         Host.Run(5);
         TapOn("Pause_icon");
         Host.Run(2);

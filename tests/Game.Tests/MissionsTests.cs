@@ -290,4 +290,33 @@ public class MissionsTests : EngineTest
         Assert.NotNull(Shown("guiComplete"));
         AssertNoErrors();
     }
+
+    // Out of the safe area the return notice shows; the aircraft crashes 25 s after its last exit, not an earlier one.
+    [Fact]
+    public void LeavingTheSafeAreaAgainRestartsTheReturnCountdown()
+    {
+        GameObject heli = null;
+        Host.Build(() =>
+        {
+            heli = Heli();
+            heli.transform.position = Vector3.zero;
+            Zone("SafeArea", Vector3.zero, typeof(SafeArea));
+            Panel<GUI_return>("return").guiReturn = Tex("return_note");
+            GUI_rotor.simLevel = true;
+        });
+        Host.RunSeconds(1);
+        heli.transform.position = new Vector3(0, 0, 100);
+        Host.RunSeconds(10);
+        Assert.NotNull(Shown("return_note"));
+        heli.transform.position = Vector3.zero;
+        Host.RunSeconds(1);
+        Assert.Null(Shown("return_note"));
+
+        heli.transform.position = new Vector3(0, 0, 100);
+        Host.RunSeconds(20);
+        Assert.False(helicopter_script.crashedHelicopter);
+        Host.RunSeconds(6);
+        Assert.True(helicopter_script.crashedHelicopter);
+        AssertNoErrors();
+    }
 }
