@@ -84,13 +84,19 @@ public class FlyingTests : EngineTest
         AssertNoErrors();
     }
 
-    /// <summary>Nevada1 as the host builds it for an aircraft: the engine restarted and the lever raised to climb.</summary>
-    static void TakeOffInNevada(string vehicle)
+    /// <summary>Nevada1 as the host builds it for an aircraft, its engine idling.</summary>
+    static void InNevada(string vehicle)
     {
         PlayerPrefs.SetString("vehicle", vehicle);
         HostProgram.Scenes.Register();
         Host.LoadLevel("Nevada1");
         Host.Run(2);
+    }
+
+    /// <summary>Nevada1 with the engine restarted and the lever raised to climb.</summary>
+    static void TakeOffInNevada(string vehicle)
+    {
+        InNevada(vehicle);
         Host.Tap(1022, 525); // the engine idles at the start of a level: this tap stops it, the next starts it
         Host.Run(3);
         Host.Tap(1022, 525);
@@ -126,10 +132,7 @@ public class FlyingTests : EngineTest
     [Fact]
     public void AfterRunningDryWithTheLeverUpARefuelAndTheLoweredLeverLetTheEngineStartAgain()
     {
-        PlayerPrefs.SetString("vehicle", "cobra");
-        HostProgram.Scenes.Register();
-        Host.LoadLevel("Nevada1");
-        Host.Run(2);
+        InNevada("cobra");
         MoveLever(0.6f); // the engine idles at the start of a level: the rotor follows the lever
         Fuel.timerGui = 2;
         Host.RunSeconds(7);
