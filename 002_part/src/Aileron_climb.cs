@@ -1,5 +1,6 @@
 /*
- * Turns the surface about its local z axis to follow the y component of the device tilt.
+ * Turns the surface about its local z axis, from its rest angle, to follow the y component of the
+ * device tilt.
  */
 using UnityEngine;
 
@@ -28,9 +29,9 @@ public class Aileron_climb : MonoBehaviour
 
 
 
-        // For example, tilt y 0.2 with senX 50 aims at 10 degrees, and smoothTime 0.1 closes a
-        // tenth of the gap each frame.
-        float znew = Mathf.LerpAngle(transform.localEulerAngles.z, valX, smoothTime);
+        // For example, tilt y 0.2 with senX 50 aims at 10 degrees past the rest angle, and
+        // smoothTime 0.1 closes a tenth of the gap each frame.
+        float znew = Mathf.LerpAngle(transform.localEulerAngles.z, default_rot + valX, smoothTime);
 
         Vector3 tmp = transform.localEulerAngles;
 

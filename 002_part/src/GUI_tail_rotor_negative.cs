@@ -204,10 +204,11 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 		{
 			if (!Flir_script.inFlir)
 			{
-				// Reset every frame. A tint below is set only while a held touch hits the button
-				// or both flags are up.
+				// Reset every frame, as is the touched flag. A tint below is set only while a held
+				// touch hits the button or both flags are up.
 				this.guiTexture.color = this.defaultColor;
 				this.guiTexture.enabled = true;
+				GUI_tail_rotor_negative.touched = false;
 				Touch[] touches = Input.touches;
 				for (int i = 0; i < (int)touches.Length; i++)
 				{

@@ -59,8 +59,8 @@ public class Joystick_pivot_simple : MonoBehaviour
 				rotationX = ClampAngle (rotationX, minimumX, maximumX);
 				rotationY = ClampAngle (rotationY, minimumY, maximumY);
 				
-				Quaternion xQuaternion = Quaternion.AngleAxis (rotationX, Vector3.up);
-				Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.left);
+				xQuaternion = Quaternion.AngleAxis (rotationX, Vector3.up);
+				yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.left);
 				
 				transform.localRotation = xQuaternion * yQuaternion;
 			}

@@ -17,6 +17,10 @@ public class Kour_vrtule : MonoBehaviour
 			{
 				kour.emit = true;
 			}
+			else
+			{
+				kour.emit = false;
+			}
 		}
 		else
 		{

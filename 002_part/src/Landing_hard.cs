@@ -47,11 +47,11 @@ public class Landing_hard : MonoBehaviour {
             if (helicopter_script.gearDestroyed == false) {
                 sound_Land_Hard.Play();
             }
-            else { sound_Land_Hard.Play(); }
+            else { sound_Land_Hard_Gear.Play(); }
         }
 
         // Landing
-        if (collision.relativeVelocity.y <= 8) {
+        if (collision.relativeVelocity.y <= 8 && collision.relativeVelocity.y > 3) {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
@@ -64,7 +64,7 @@ public class Landing_hard : MonoBehaviour {
             }
         }
         // Hard Landing
-        else if (collision.relativeVelocity.y <= 3) {
+        else if (collision.relativeVelocity.y <= 3 && collision.relativeVelocity.y > 1) {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;

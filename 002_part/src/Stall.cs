@@ -10,12 +10,16 @@ public class Stall : UnityEngine.MonoBehaviour
 		{
 			if (helicopter_script.stalling == flag)
 			{
-				base.audio.Play();
+				if (!base.audio.isPlaying) base.audio.Play();
 			}
 			else
 			{
 				base.audio.Stop();
 			}
+		}
+		else
+		{
+			base.audio.Stop();
 		}
 	}
 

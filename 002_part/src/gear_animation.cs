@@ -36,14 +36,14 @@ public class gear_animation : MonoBehaviour
 
 	public virtual void Vysunout()
 	{
-		gameObject.animation.Play();
+		gameObject.animation.Play("vysunuti");
 		sound_GearDown.Play();
 		gear.goDown = false;
 	}
 
 	public virtual void Zasunout()
 	{
-		gameObject.animation.Play();
+		gameObject.animation.Play("zasunuti");
 		sound_GearUp.Play();
 		gear.goUp = false;
 	}

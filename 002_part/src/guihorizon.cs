@@ -1,6 +1,7 @@
 /*
  * Each GUI pass reads the player helicopter's rotation, stores a pitch value and the roll as tilt,
- * shows fgImage, and rotates the GUI matrix by the roll around pixel (42,45).
+ * shows fgImage, rotates the GUI matrix by the roll around pixel (42,45) and puts the saved matrix
+ * back.
  */
 using UnityEngine;
 
@@ -40,5 +41,6 @@ public class guihorizon : MonoBehaviour
 		Vector2 pivot = new Vector2(42, 45);
 		guiTexture.texture = fgImage;
 		GUIUtility.RotateAroundPivot( rot, pivot);
+		GUI.matrix = backupGUIMatrix;
 		}
 }

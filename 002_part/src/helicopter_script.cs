@@ -30,6 +30,7 @@ public class helicopter_script : MonoBehaviour {
     public static float tail_Rotor_Velocity;
 
     private float tail_Rotor_Rotation = 0;
+    private float lastValue = 0;
 
     public float forward_Rotor_Torque_Multiplier = 0.5f;
     public float sideways_Rotor_Torque_Multiplier = 0.5f;
@@ -401,7 +402,7 @@ public class helicopter_script : MonoBehaviour {
                 if(GetComponent<AudioSource>().pitch > rotor_Velocity) {
                     if(rotor_Velocity < 0.2f && rotor_Velocity >= 0){
                         if(GetComponent<AudioSource>().pitch >= 0) {
-                            GetComponent<AudioSource>().pitch -= Time.deltaTime / (rotor_Velocity * 100);
+                            GetComponent<AudioSource>().pitch = Mathf.Max(0, GetComponent<AudioSource>().pitch - Time.deltaTime / (rotor_Velocity * 100));
                         }
                     }else{ GetComponent<AudioSource>().pitch = rotor_Velocity;}
                 }else{ GetComponent<AudioSource>().pitch = rotor_Velocity;}
@@ -468,12 +469,12 @@ public class helicopter_script : MonoBehaviour {
                     if(engine_button.engineOff == true){
                         rotor_Rotation = Mathf.Lerp(rotor_Rotation, 0, Time.deltaTime * 10);
                         
-                        tail_Rotor_Rotation = Mathf.Lerp(rotor_Rotation, 0, Time.deltaTime * 10);
+                        tail_Rotor_Rotation = Mathf.Lerp(tail_Rotor_Rotation, 0, Time.deltaTime * 10);
                     }
                     if(engine_button.starting == true){
                         rotor_Rotation = Mathf.Lerp(0, rotor_Rotation, Time.deltaTime * 20);
                         
-                        tail_Rotor_Rotation = Mathf.Lerp(0, rotor_Rotation, Time.deltaTime * 20);
+                        tail_Rotor_Rotation = Mathf.Lerp(0, tail_Rotor_Rotation, Time.deltaTime * 20);
                     }
                 }else{
                     rotor_Rotation += (max_Rotor_Velocity * (rotor_Velocity * 0.1f)) * Time.deltaTime;
@@ -508,7 +509,6 @@ public class helicopter_script : MonoBehaviour {
                     tail_Rotor_Velocity = screwForce + ((90 - Vector3.Angle(Vector3.up, transform.right)) / 100);
                 }
             }else{
-                float lastValue = 0;
                 
                 if (tailRotorDirection == 1) {
                     tail_Rotor_Velocity = 0.5f;
@@ -524,7 +524,7 @@ public class helicopter_script : MonoBehaviour {
                     
                     tailRotorDirection = 0;
                 }else{
-                    tail_Rotor_Velocity = Mathf.Lerp(lastValue, 0, Time.deltaTime * 0.1f);
+                    tail_Rotor_Velocity = lastValue = Mathf.Lerp(lastValue, 0, Time.deltaTime * 0.1f);
                 }
             }}else{
                 if (tailRotorDirection == 1) {

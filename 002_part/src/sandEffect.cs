@@ -24,7 +24,7 @@ public class sandEffect : MonoBehaviour {
 			
 			if(Flir_script.inThird == yep) {
 				if(helicopter_script.rotor_Velocity > 0.2f) {
-					if(groundHit.distance < 10) {
+					if(groundHit.collider != null && groundHit.distance < 10) {
 						if(helicopter_script.crashedHelicopter == false) {
 							
 							

@@ -10,9 +10,9 @@ public class tail_rot_angle : MonoBehaviour {
 	
 	public virtual void Update () {
 		int z = 10;
-		Quaternion temp = transform.rotation;
+		Vector3 temp = transform.eulerAngles;
 		temp.z = z;
-		transform.rotation = temp;
+		transform.eulerAngles = temp;
 	}
 
 }

@@ -14,6 +14,6 @@ public class waterEffect_script : MonoBehaviour {
 	public virtual void  OnTriggerExit ( Collider other  ){
 
 		if (other.gameObject.name == "River02")
-		Destroy(GameObject.Find("waterEffect"));
+		Destroy(GameObject.Find(waterEffect.name + "(Clone)"));
 	}
 }

@@ -41,10 +41,11 @@ public class FlyingTests : EngineTest
     public void EngineStartAndLeverBringTheRpmUpAndShutdownBringsItToZero()
     {
         Flir_script.inCockpit = true;
-        GameObject engine = null;
+        GameObject engine = null, tailPivot = null;
         TextMesh rpm = null;
         Host.Build(() =>
         {
+            tailPivot = new GameObject("tail_rotor_pivot", typeof(tail_rot_angle));
             GameObject heli = new GameObject("player_Helicopter", typeof(Rigidbody));
             heli.rigidbody.useGravity = false;
             new GameObject("GUI_rotor", typeof(GUI_rotor));
@@ -58,6 +59,7 @@ public class FlyingTests : EngineTest
         });
         Host.Run(2);
         Assert.Equal("RPM:  0 %", rpm.text);
+        Assert.Equal(10f, tailPivot.transform.eulerAngles.z, 3); // the tail rotor's pivot stands at 10 degrees
 
         Host.Tap(1022, 525); // the engine runs at the start of a level: this tap shuts it down
         Host.Run(3);
@@ -135,7 +137,13 @@ public class FlyingTests : EngineTest
         InNevada("cobra");
         MoveLever(0.6f); // the engine idles at the start of a level: the rotor follows the lever
         Fuel.timerGui = 2;
-        Host.RunSeconds(7);
+        float lowestPitch = 1;
+        for (int i = 0; i < 7 * 60; i++)
+        {
+            Host.Run(1);
+            lowestPitch = Mathf.Min(lowestPitch, helicopter_script.rotor_Collective);
+        }
+        Assert.Equal(0f, lowestPitch); // the engine sound runs down to silence, never below
         Assert.True(engine_button.engineOff && !helicopter_script.crashedHelicopter);
         Host.Tap(1022, 525); // the engine button is hidden with the lever up
         Host.Run(3);
@@ -180,21 +188,30 @@ public class FlyingTests : EngineTest
     [Fact]
     public void TiltPedalsHoverAndCalibrateFlyTheHelicopter()
     {
-        GameObject heli = null;
+        GameObject heli = null, flap = null, stick = null;
+        ParticleEmitter dust = null;
         Host.Build(() =>
         {
             Ground();
             heli = Helicopter(1);
+            dust = new GameObject("rotor_dust", typeof(ParticleEmitter), typeof(Kour_vrtule)).GetComponent<ParticleEmitter>();
+            dust.GetComponent<Kour_vrtule>().kour = dust;
+            flap = new GameObject("elevator", typeof(Aileron_climb));
+            flap.transform.parent = heli.transform;
+            flap.transform.localEulerAngles = new Vector3(0, 0, 30); // its rest angle
+            stick = new GameObject("stick", typeof(Joystick_pivot_simple));
             Lever();
             Button<Hover>("Hover", 0.8f, 0.82f);
             Button<GUI_tail_rotor>("GUI_tail_rotor", 0.5f, 0.6f); // inset (220, -330, 200, 128) on this screen
             Button<Calibrate_Script>("Calibrate", 0.5f, 1f); // inset (-30, -320, 60, 60)
         });
         Host.Run(2);
+        Assert.True(dust.emit); // the idling rotor raises dust on the ground
 
         MoveLever(0.6f);
         Host.RunSeconds(3);
         Assert.True(Dashboard_Gauges_Script.vyskaInt > 30);
+        Assert.False(dust.emit);
 
         Host.Tap(909, 525); // hover
         Host.RunSeconds(5);
@@ -214,6 +231,13 @@ public class FlyingTests : EngineTest
         Host.Tap(568, 350); // calibrate: the device's tilt is now level
         Host.RunSeconds(3);
         Assert.InRange(heli.transform.eulerAngles.x, 0f, 1f);
+        Assert.InRange(flap.transform.localEulerAngles.z, 29.5f, 30.5f); // level: back at its rest angle
+
+        Vector3 held = stick.transform.localEulerAngles;
+        Assert.True(Mathf.Abs(Mathf.DeltaAngle(0, held.x)) > 1); // the stick leans after the forward tilt
+        Pause_script.pauseValue = true; // paused: the stick stays where it is
+        Host.Run(2);
+        Assert.Equal(held.x, stick.transform.localEulerAngles.x, 2);
         AssertNoErrors();
     }
 
@@ -249,10 +273,17 @@ public class FlyingTests : EngineTest
     public void GearGoesUpAndDownAndOnlyAHardLandingCrashes()
     {
         GameObject heli = null, button = null;
+        Animation wheels = null;
+        AudioSource landHard = null, landOnNoGear = null;
         Host.Build(() =>
         {
             Ground();
             heli = CrashableHelicopter();
+            var landing = heli.AddComponent<Landing_hard>();
+            landHard = landing.sound_Land_Hard = new GameObject("land_hard", typeof(AudioSource)).audio;
+            landOnNoGear = landing.sound_Land_Hard_Gear = new GameObject("land_hard_gear", typeof(AudioSource)).audio;
+            wheels = new GameObject("wheels", typeof(Animation), typeof(AudioSource), typeof(gear_animation)).animation;
+            wheels.GetComponent<gear_animation>().sound_GearUp = wheels.GetComponent<gear_animation>().sound_GearDown = wheels.audio;
             button = Button<gear>("Gear", 0.7f, 0.82f);
             button.GetComponent<gear>().gearOn = Tex("gear_down");
             button.GetComponent<gear>().gearOff = Tex("gear_up");
@@ -270,11 +301,21 @@ public class FlyingTests : EngineTest
         Host.Run(2);
         Assert.NotNull(Shown("gear_down"));
         Assert.True(button.GetComponent<gear>().anim.GetBool("gearDown"));
+        gear.goUp = true; // the wheels' own animation: retract, then extend
+        Host.Run(1);
+        Assert.True(wheels.IsPlaying("zasunuti"));
+        gear.goDown = true;
+        Host.Run(1);
+        Assert.True(wheels.IsPlaying("vysunuti"));
 
         heli.rigidbody.isKinematic = false;
         Assert.False(Land(heli, 4));
+        Assert.True(landHard.isPlaying && !landOnNoGear.isPlaying);
         Assert.True(Land(heli, 20));
         Assert.True(engine_button.engineOff);
+        landHard.Stop();
+        Land(heli, 3); // the wreck comes down again on its broken gear
+        Assert.True(landOnNoGear.isPlaying && !landHard.isPlaying);
         AssertNoErrors();
     }
 
@@ -286,6 +327,110 @@ public class FlyingTests : EngineTest
         GameObject heli = null;
         Host.Build(() => { Ground(); heli = CrashableHelicopter(); });
         Assert.Equal(crashes, Land(heli, speed));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void AFingerSlidFromTheLeftPedalOntoTheRightPushesTheRightPedal()
+    {
+        GameObject right = null;
+        Host.Build(() =>
+        {
+            right = Button<GUI_tail_rotor>("GUI_tail_rotor", 0.5f, 0.6f);
+            Button<GUI_tail_rotor_negative>("GUI_tail_rotor_negative", 0.5f, 0.6f); // inset (-420, -330, 200, 128)
+        });
+        Host.Run(2);
+        Host.Drag(248, 118, 888, 118, 10); // on the ground, the finger never lifts
+        Host.Run(11);
+        Assert.Equal(1, helicopter_script.tailRotorDirection);
+        Assert.Equal(Color.gray, right.guiTexture.color); // pressed, not the red of both pedals at once
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheV22FlyingAsAPlaneEasesOffItsRudderAndShowsTheVerticalButtonOnOnlyInVerticalMode()
+    {
+        PlayerPrefs.SetString("vehicle", "v22");
+        GameObject heli = null;
+        Host.Build(() =>
+        {
+            heli = Helicopter(50);
+            Button<GUI_tail_rotor>("GUI_tail_rotor", 0.5f, 0.6f);
+            var verti = Button<GUI_v22_btn_verti>("verti", 0.7f, 0.5f).GetComponent<GUI_v22_btn_verti>();
+            verti.Off_texture = Tex("verti");
+            verti.On_texture = Tex("verti_on");
+            verti.v22_packa_audio = verti.audio;
+            verti.tex = verti.guiTexture;
+        });
+        heli.rigidbody.isKinematic = true; // held in the air
+        v22_paka.current_mode = 3; // flight mode: the rotors tilted forward
+        Rotor_angle.angle_value = 0.5f;
+        Host.Run(2);
+        Assert.NotNull(Shown("verti"));
+
+        Host.Press(888, 118, 60); // right pedal for a second, then let go
+        Host.Run(62);
+        Assert.True(helicopter_script.v22_plane_mode);
+        Assert.InRange(helicopter_script.tail_Rotor_Velocity, 0.2f, 0.5f); // eases off, no snap to zero
+        float easing = helicopter_script.tail_Rotor_Velocity;
+        Host.RunSeconds(1);
+        Assert.InRange(helicopter_script.tail_Rotor_Velocity, 0.1f, easing - 0.01f);
+
+        Vector2 c = Shown("verti").rect.center; // slow enough to hover: vertical mode
+        Host.Tap(c.x, c.y);
+        Host.Run(2);
+        Assert.Equal(1, v22_paka.current_mode);
+        Assert.NotNull(Shown("verti_on"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheStallWarningSoundsWhileStallingHighAndStopsLowerDown()
+    {
+        GameObject heli = null;
+        AudioSource warning = null;
+        Host.Build(() =>
+        {
+            Ground();
+            heli = HoveringBody();
+            heli.transform.position = new Vector3(0, 50, 0);
+            new GameObject("gauges", typeof(Dashboard_Gauges_Script)).GetComponent<Dashboard_Gauges_Script>().player_gameobject = heli;
+            warning = new GameObject("Stall", typeof(AudioSource), typeof(Stall)).audio;
+        });
+        Rotor_angle.angle_value = 0.5f; // a V-22 with its rotors forward, sinking tail first
+        helicopter_script.stalling = true;
+        Host.Run(2);
+        Assert.True(warning.isPlaying);
+
+        heli.rigidbody.velocity = new Vector3(0, -20, 0);
+        Host.RunSeconds(1.5f);
+        Assert.False(warning.isPlaying);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheRotorRaisesNoSandOverNothingAndSprayOnlyWhileOverTheRiver()
+    {
+        Flir_script.inThird = true;
+        helicopter_script.rotor_Velocity = 0.5f;
+        GameObject heli = null;
+        Host.Build(() =>
+        {
+            heli = HoveringBody();
+            heli.AddComponent<sandEffect>().aqk = Prefab("sand");
+            heli.AddComponent<waterEffect_script>().waterEffect = Prefab("spray");
+            GameObject river = new GameObject("River02", typeof(BoxCollider));
+            river.GetComponent<BoxCollider>().isTrigger = true;
+            river.transform.position = new Vector3(20, 0, 0);
+            river.transform.localScale = new Vector3(10, 4, 10);
+        });
+        heli.rigidbody.velocity = new Vector3(10, 0, 0); // across the river
+        Host.Run(10);
+        Assert.Null(GameObject.Find("sand(Clone)")); // nothing below
+        Host.RunSeconds(1.5f);
+        Assert.NotNull(GameObject.Find("spray(Clone)"));
+        Host.RunSeconds(2);
+        Assert.Null(GameObject.Find("spray(Clone)"));
         AssertNoErrors();
     }
 

@@ -50,6 +50,12 @@ public class InstrumentsTests : EngineTest
         {
             heli = new GameObject("player_Helicopter", typeof(Rigidbody));
             heli.rigidbody.useGravity = false;
+            new GameObject("guihorizon", typeof(GUITexture), typeof(guihorizon)); // its GUI pass comes before the marker's
+            var marker = new GameObject("waypoints", typeof(target_waypoint)).GetComponent<target_waypoint>();
+            marker.CockpitCamera = new GameObject("cockpit_eye", typeof(Camera)).camera;
+            marker.target = new GameObject("waypoint1").transform;
+            marker.target.position = new Vector3(0, 0, 50); // straight ahead of the eye
+            marker.aTexture = Tex("waypoint");
             new GameObject("GUI_rotor", typeof(GUI_rotor));
             new GameObject("Fuel", typeof(Fuel));
             new GameObject("gauges", typeof(Dashboard_Gauges_Script)).GetComponent<Dashboard_Gauges_Script>().player_gameobject = heli;
@@ -71,6 +77,7 @@ public class InstrumentsTests : EngineTest
         Assert.Equal("FUEL:  49 %", fuel.text);
         Assert.Equal(0.81f, compass.renderer.material.mainTextureOffset.x, 4); // (90 + 180) * 0.003
         Assert.Equal(350f, horizon.transform.eulerAngles.z, 3); // turned against the bank
+        Assert.Equal(new Rect(568, 310, 30, 30), Shown("waypoint").rect); // square and upright: the bank stays in the gauge
         AssertNoErrors();
     }
 }
