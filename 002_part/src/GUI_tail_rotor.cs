@@ -210,13 +210,14 @@ public class GUI_tail_rotor : MonoBehaviour
 			{
 				this.guiTexture.enabled = true;
 				this.guiTexture.color = this.defaultColor;
+				GUI_tail_rotor.touched = false;
 				Touch[] touches = Input.touches;
 				for (int i = 0; i < (int)touches.Length; i++)
 				{
 					Touch touch = touches[i];
 					// Only held touches count. A touch in its Began frame is ignored, so a press
-					// takes effect from the next frame. Any touch in Began, Ended or Canceled, on
-					// this button or elsewhere, clears the flag.
+					// takes effect from the next frame. The flag is cleared each frame above, and
+					// any touch in Began, Ended or Canceled, on this button or elsewhere, clears it too.
 					if (touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Moved)
 					{
 						if (this.guiTexture.HitTest((Vector3)touch.position))

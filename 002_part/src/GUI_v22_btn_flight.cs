@@ -140,8 +140,7 @@ public class GUI_v22_btn_flight : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		// This is set every frame, so On_texture from Awake only shows until the first Update.
-		guiTexture.texture = Off_texture;
+		guiTexture.texture = v22_paka.current_mode == 3 ? On_texture : Off_texture;
 		Touch[] touches = Input.touches;
 		int num = 0;
 		int num2 = touches.Length;

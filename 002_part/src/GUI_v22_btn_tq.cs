@@ -162,7 +162,7 @@ public class GUI_v22_btn_tq : MonoBehaviour
 		} else {
 		guiTexture.enabled = false;
 		}	
-		guiTexture.texture = Off_texture;
+		guiTexture.texture = v22_paka.current_mode == 2 ? On_texture : Off_texture;
 		
 		foreach (Touch touch in Input.touches){
 		if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && Flir_script.inFlir != true && v22_paka.current_mode != 2){

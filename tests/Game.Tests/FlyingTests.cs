@@ -331,7 +331,7 @@ public class FlyingTests : EngineTest
     }
 
     [Fact]
-    public void AFingerSlidFromTheLeftPedalOntoTheRightPushesTheRightPedal()
+    public void AFingerSlidFromOnePedalOntoTheOtherPushesTheOther()
     {
         GameObject right = null;
         Host.Build(() =>
@@ -344,11 +344,15 @@ public class FlyingTests : EngineTest
         Host.Run(11);
         Assert.Equal(1, helicopter_script.tailRotorDirection);
         Assert.Equal(Color.gray, right.guiTexture.color); // pressed, not the red of both pedals at once
+        Host.Run(2);
+        Host.Drag(888, 118, 248, 118, 10); // and back onto the left pedal
+        Host.Run(11);
+        Assert.Equal(2, helicopter_script.tailRotorDirection);
         AssertNoErrors();
     }
 
     [Fact]
-    public void TheV22FlyingAsAPlaneEasesOffItsRudderAndShowsTheVerticalButtonOnOnlyInVerticalMode()
+    public void TheV22FlyingAsAPlaneEasesOffItsRudderAndShowsEachModeButtonOnOnlyInItsMode()
     {
         PlayerPrefs.SetString("vehicle", "v22");
         GameObject heli = null;
@@ -361,12 +365,18 @@ public class FlyingTests : EngineTest
             verti.On_texture = Tex("verti_on");
             verti.v22_packa_audio = verti.audio;
             verti.tex = verti.guiTexture;
+            var flight = Button<GUI_v22_btn_flight>("flight", 0.6f, 0.5f).GetComponent<GUI_v22_btn_flight>();
+            flight.Off_texture = Tex("flight");
+            flight.On_texture = Tex("flight_on");
+            flight.v22_packa_audio = flight.audio;
+            flight.tex = flight.guiTexture;
         });
         heli.rigidbody.isKinematic = true; // held in the air
         v22_paka.current_mode = 3; // flight mode: the rotors tilted forward
         Rotor_angle.angle_value = 0.5f;
         Host.Run(2);
         Assert.NotNull(Shown("verti"));
+        Assert.NotNull(Shown("flight_on"));
 
         Host.Press(888, 118, 60); // right pedal for a second, then let go
         Host.Run(62);
@@ -381,6 +391,7 @@ public class FlyingTests : EngineTest
         Host.Run(2);
         Assert.Equal(1, v22_paka.current_mode);
         Assert.NotNull(Shown("verti_on"));
+        Assert.NotNull(Shown("flight"));
         AssertNoErrors();
     }
 
