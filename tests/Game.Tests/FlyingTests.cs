@@ -331,6 +331,19 @@ public class FlyingTests : EngineTest
     }
 
     [Fact]
+    public void OnAnIPhone4TheHoverButtonSitsHighWithItsFullSize()
+    {
+        Host.SetScreen(960, 640);
+        Host.SetGeneration(iPhoneGeneration.iPhone4);
+        Host.Build(() => Button<Hover>("Hover", 0.8f, 0.5f).GetComponent<Hover>().hoverOff = Tex("hover_off"));
+        Host.Run(2);
+        Rect shown = Shown("hover_off").rect;
+        Assert.Equal(484.8f, shown.y, 2); // at 0.82 of the height, its inset untouched
+        Assert.Equal(80f, shown.height);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void AFingerSlidFromOnePedalOntoTheOtherPushesTheOther()
     {
         GameObject right = null;
