@@ -107,7 +107,7 @@ public class target_helfires : MonoBehaviour
 						else
 						{
 							target3 = false;
-							cross_active = false;
+							cross_active = target1 || target2;
 						}
 					
 					if (hit.collider.gameObject.CompareTag("Enemy")) {
@@ -242,10 +242,10 @@ public virtual void OnGUI ()
            {
                if (Resolution_script.lowRes == b)
                    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
-                                         25, 25), cTexture, ScaleMode.ScaleToFit, true, 0);
+                                         25, 25), dTexture, ScaleMode.ScaleToFit, true, 0);
                else
                    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
-                                         50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
+                                         50, 50), dTexture, ScaleMode.ScaleToFit, true, 0);
            }
 	  }
 	}
@@ -287,11 +287,14 @@ public virtual void OnGUI ()
 			//use hit with new enemy target
 			if (hit.collider != null && hit.collider.gameObject.CompareTag("Enemy"))
 				targetPos = hit.collider.gameObject.transform;
+			//no target (destroyed or never hit): the lock is lost
+			else if (targetPos == null)
+				locked = false;
 
 			//use FLIR screenpoints
-			if(Flir_script.inFlir == b)
+			if(locked && Flir_script.inFlir == b)
 				screenPos = FlirCamera.WorldToScreenPoint(targetPos.position);
-			if(Flir_script.inCockpit == b)
+			if(locked && Flir_script.inCockpit == b)
 				screenPos = CockpitCamera.WorldToScreenPoint(targetPos.position);	
 		}
 		
