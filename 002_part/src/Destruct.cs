@@ -97,7 +97,7 @@ public class Destruct : MonoBehaviour {
 			if(getHit == true)iTween.Stop(transform.parent.gameObject);
 		}
 		
-		if(Sniper_gun.shoot == true)StartCoroutine (Bullet_impact ());
+		if(Sniper_gun.shoot == true && Sniper_gun.hit.collider == collider)StartCoroutine (Bullet_impact ());
 	}
 	
 	void TakeDamage(int Damage){

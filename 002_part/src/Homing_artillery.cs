@@ -81,7 +81,7 @@ public class Homing_artillery : MonoBehaviour
 					transform.position += transform.forward * Speed / 3 * Time.deltaTime;
 					StartCoroutine(LaunchForward());
 				}
-				else if (hellfirePos < 400)
+				else if ((hellfirePos >= 200) && (hellfirePos <= 500))
 				{
 					if(closeOk == lookForward)
 					{

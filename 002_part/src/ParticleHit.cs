@@ -1,6 +1,6 @@
 /*
- * Logs the first emitter particle's energy each frame and prints a hit message when that energy
- * exceeds the emitter's maximum.
+ * Logs the first emitter particle's energy each frame it has one and prints a hit message when that
+ * energy exceeds the emitter's maximum.
  */
 using UnityEngine;
 
@@ -11,6 +11,7 @@ public class ParticleHit : MonoBehaviour
     {
 
         Particle[] particles = particleEmitter.particles;
+        if (particles.Length == 0) return;
 
         print("Particle" + 1 + "energy is" + particles[0].energy);
 

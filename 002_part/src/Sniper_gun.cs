@@ -32,7 +32,7 @@ public class Sniper_gun : MonoBehaviour
 		{
 			shoot = true;
 			sniper_gun_icon.active = false;
-			Reload();
+			Invoke("Reload", 1);
 		}
 		if (shoot == flag)
 		{

@@ -37,7 +37,7 @@ public class Texture_change_ambient : MonoBehaviour {
 			RenderSettings.skybox.SetColor("_Tint", new Color(0.5f, 0.5f, 0.5f, 1));
 		}
 		
-		if (Flir_script.inCockpit == boolTrue){
+		else if (Flir_script.inCockpit == boolTrue){
 			RenderSettings.ambientLight = Color.Lerp(RenderSettings.ambientLight, Color.green, changeTime * Time.deltaTime);
 			RenderSettings.skybox.SetColor("_Tint", new Color(0.1f, 0.6f, 0, 1));
 		}

@@ -61,9 +61,9 @@ public class apache_gun : MonoBehaviour
                 {
                     bullet = (Transform)Instantiate(bulletPrefab, GameObject.Find("spawnPointOutFlir").transform.position, minigun.transform.rotation);
                     bullet.rigidbody.AddForce(transform.forward * 1000);
-                }
 
-                Instantiate(machine_gun_effect, GameObject.Find("spawnPointOutFlir").transform.position, GameObject.Find("spawnPointOutFlir").transform.rotation);
+                    Instantiate(machine_gun_effect, GameObject.Find("spawnPointOutFlir").transform.position, GameObject.Find("spawnPointOutFlir").transform.rotation);
+                }
             }
 
             weapon_Fire_Timer = 0;

@@ -92,6 +92,56 @@ public class WeaponsTests : EngineTest
         Host.Run(32);
         Assert.Equal(shots + 1, Count<Rigidbody>());
         Assert.NotNull(Shown("Gun: 0"));
+
+        // Without the out-of-FLIR spawn point the gun still runs its count, with no shot and no muzzle flash.
+        UnityEngine.Object.Destroy(GameObject.Find("spawnPointOutFlir"));
+        Host.Run(1);
+        apache_gun.bullet_amount = 2;
+        Host.Press(1050, 120, 30);
+        Host.Run(32);
+        Assert.NotNull(Shown("Gun: 0"));
+        Assert.Equal(shots + 1, Count<Rigidbody>());
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheSniperShotHitsTheVehicleInItsSightsAndTheIconComesBackAfterTheReload()
+    {
+        GameObject aside = null, aimed = null, icon = null;
+        Host.Build(() =>
+        {
+            aside = Target("truck", Prefab("explosion"), Prefab("wreck"));
+            aside.transform.position = new Vector3(30, 0, 0);
+            aimed = Target("tank", Prefab("explosion"), Prefab("wreck"));
+            icon = new GameObject("sniper_icon", typeof(GUITexture));
+            icon.transform.position = new Vector3(0.9f, 0.2f, 0);
+            icon.guiTexture.texture = Tex("sniper_btn");
+            icon.guiTexture.pixelInset = new Rect(-50, -50, 100, 100);
+            Sniper_gun sniper = new GameObject("sniper_camera", typeof(Sniper_gun)).GetComponent<Sniper_gun>();
+            sniper.transform.position = new Vector3(0, 0, -100);
+            sniper.sniper_gun_icon = icon;
+        });
+        Host.Run(2);
+        Host.Tap(1022, 128);
+        Host.Run(2);
+        Assert.Null(Shown("sniper_btn"));
+        Assert.Equal(20, aside.GetComponent<Destruct>().health);
+        Assert.Equal(19, aimed.GetComponent<Destruct>().health);
+
+        Host.RunSeconds(1.1f);
+        Assert.NotNull(Shown("sniper_btn"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void ParticleHitLogsTheFirstParticleOnlyWhenTheEmitterHasOne()
+    {
+        ParticleEmitter emitter = Make("impact_sparks", typeof(ParticleEmitter), typeof(ParticleHit)).particleEmitter;
+        Host.Run(2);
+        AssertNoErrors();
+        emitter.particles = new[] { new Particle { energy = 5 } };
+        Host.Run(1);
+        Assert.Contains("Hit Surface.", Host.Log);
         AssertNoErrors();
     }
 
@@ -154,6 +204,8 @@ public class WeaponsTests : EngineTest
             target_helfires lockOn = new GameObject("target_helfires", typeof(GUITexture), typeof(target_helfires)).GetComponent<target_helfires>();
             lockOn.FlirCamera = flir;
             lockOn.cTexture = Tex("lock_box");
+            lockOn.dTexture = Tex("lock_box_red");
+            new GameObject("GUI_Hud", typeof(GUITexture), typeof(GUI_Hud));
             Button<cross_active>("cross_active", 0.5f, 0.5f);
             Button<GUI_target_switch>("GUI_target_switch", 0, 0);
             Button<Create_missile>("hellfire_btn", 0.9f, 0.5f).projectile = missile;
@@ -168,6 +220,10 @@ public class WeaponsTests : EngineTest
         Assert.True(target_helfires.locked);
         ScreenItem box = Shown("lock_box");
         Assert.True(box.rect.Contains(new Vector2(580, 310)));
+        GUI_Hud.greenHud = false; // the HUD tapped to its other colour in the cockpit
+        Host.Run(1);
+        Assert.True(Shown("lock_box_red").rect.Contains(new Vector2(580, 310)));
+        Assert.Null(Shown("lock_box"));
 
         Host.Tap(1050, 370);
         Host.Run(3);
@@ -176,6 +232,30 @@ public class WeaponsTests : EngineTest
         Host.RunSeconds(2);
         Assert.Null(GameObject.Find("tank"));
         Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void ALockIsLostWhenItsTargetIsDestroyedOtherwise()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Camera flir = FlirOnTarget("tank");
+        Host.Build(() =>
+        {
+            target_helfires lockOn = new GameObject("target_helfires", typeof(GUITexture), typeof(target_helfires)).GetComponent<target_helfires>();
+            lockOn.FlirCamera = flir;
+            lockOn.cTexture = lockOn.dTexture = Tex("lock_box");
+            Button<GUI_target_switch>("GUI_target_switch", 0, 0);
+        });
+        Host.Run(2);
+        Host.Tap(50, 140);
+        Host.Run(3);
+        Assert.NotNull(Shown("lock_box"));
+
+        UnityEngine.Object.Destroy(GameObject.Find("tank")); // by a hit that does not end the lock itself
+        Host.Run(2);
+        Assert.False(target_helfires.locked);
+        Assert.Null(Shown("lock_box"));
         AssertNoErrors();
     }
 
@@ -227,8 +307,10 @@ public class WeaponsTests : EngineTest
             laser.Laser_only = true;
             laser.Laser_audioSource = laser.audio;
             Button<Create_missile_artillery>("artillery_btn", 0.9f, 0.5f).projectile = shell;
+            Button<cross_active>("cross_active", 0.5f, 0.5f);
         });
         Host.Run(2);
+        Assert.NotNull(Shown("cross_active_tex"));
         Assert.Null(Shown("laser_mark"));
 
         Host.Tap(50, 140);
@@ -241,6 +323,27 @@ public class WeaponsTests : EngineTest
         Host.RunSeconds(20);
         Assert.Null(GameObject.Find("target1"));
         Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void AnArtilleryShellSlowsDownOnItsFinalApproach()
+    {
+        GameObject shell = Missile("missile_artillery", true);
+        GameObject tank = null, far = null, near = null;
+        Host.Build(() =>
+        {
+            new GameObject("player_Helicopter").transform.position = new Vector3(0, 0, -1000);
+            tank = Target("tank", null, null);
+            far = (GameObject)UnityEngine.Object.Instantiate(shell, new Vector3(0, 0, -450), Quaternion.identity);
+            near = (GameObject)UnityEngine.Object.Instantiate(shell, new Vector3(0, 0, -150), Quaternion.identity);
+        });
+        target_helfires.mytargets = new[] { tank };
+        target_helfires.targetPos = tank.transform; // locked on the tank
+        Host.Run(10);
+        float farStep = 450 - Vector3.Distance(far.transform.position, tank.transform.position);
+        float nearStep = 150 - Vector3.Distance(near.transform.position, tank.transform.position);
+        Assert.True(nearStep < farStep, nearStep + " < " + farStep);
         AssertNoErrors();
     }
 
@@ -307,6 +410,29 @@ public class WeaponsTests : EngineTest
         Assert.Null(Shown("W_tex"));
         Assert.Equal(0.6f, ground.material.color.r, 3);
         Assert.Equal("terrain_tex", ground.material.mainTexture.name);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheCockpitsGreenLightGoesBackToTheCrashLightWhenTheHelicopterCrashes()
+    {
+        PlayerPrefs.SetString("vehicle", "apache");
+        Host.Build(() =>
+        {
+            FlirButton();
+            new GameObject("ambient", typeof(Texture_change_ambient));
+        });
+        Host.Run(2);
+        Host.Tap(600, 550);
+        Host.RunSeconds(2);
+        Assert.True(Flir_script.inCockpit);
+        Assert.True(RenderSettings.ambientLight.g > 0.5f);
+        Assert.Equal(0.6f, RenderSettings.skybox.GetColor("_Tint").g, 3);
+
+        helicopter_script.crashedHelicopter = true;
+        Host.Run(2);
+        Assert.Equal(new Color(0.13f, 0.13f, 0.13f, 1), RenderSettings.ambientLight);
+        Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 1), RenderSettings.skybox.GetColor("_Tint"));
         AssertNoErrors();
     }
 
