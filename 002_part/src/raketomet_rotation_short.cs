@@ -28,13 +28,13 @@ public class raketomet_rotation_short : MonoBehaviour {
 			
 			if(helicopter_script.crashedHelicopter == false) {
 			
-			}
 			
 			if(rocket_target) {
 				transform.LookAt(rocket_target);
 
 
 				Shoot();
+			}
 			}
 				
 		}

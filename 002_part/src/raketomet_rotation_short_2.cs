@@ -28,12 +28,12 @@ public class raketomet_rotation_short_2 : MonoBehaviour {
 			
 			if(helicopter_script.crashedHelicopter == false) {
 				
-			}
 			
 			if(rocket_target) {
 				transform.LookAt(rocket_target);
 
 				Shoot();
+			}
 			}
 			
 		}

@@ -17,7 +17,9 @@ public class rocket_radius_short : MonoBehaviour {
 		}
 	}
 
-	void OnTriggerExit(){
-		inRadius = false;
+	void OnTriggerExit(Collider other){
+		if(other.gameObject == player) {
+			inRadius = false;
+		}
 	}
 }

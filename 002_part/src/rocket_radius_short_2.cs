@@ -17,7 +17,9 @@ public class rocket_radius_short_2 : MonoBehaviour {
 		}
 	}
 	
-	void OnTriggerExit(){
-		inRadius = false;
+	void OnTriggerExit(Collider other){
+		if(other.gameObject == player) {
+			inRadius = false;
+		}
 	}
 }

@@ -40,6 +40,7 @@ public class rpg_rotation : MonoBehaviour {
 						float thisDistance = Vector3.Distance(transform.position, mytargets[i].transform.position);
 						if(thisDistance < distance) {
 							targ = mytargets[i];
+							distance = thisDistance;
 						}
 						
 						i++;

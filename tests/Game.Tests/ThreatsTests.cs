@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -216,6 +217,54 @@ public class ThreatsTests : EngineTest
         Host.RunSeconds(8);
         Assert.Equal(2, mover.speed);
         Assert.True(runner.GetComponent<Animator>().GetBool("walk"));
+        AssertNoErrors();
+    }
+
+    static int Count(string name)
+    {
+        return UnityEngine.Object.FindObjectsOfType(typeof(Component)).Select(c => ((Component)c).gameObject).Distinct().Count(g => g.name == name);
+    }
+
+    [Fact]
+    public void ShortLaunchersKeepTheirTargetPastTheirOwnRocketAndHoldFireOnceItCrashesTheRpgAimsAtTheNearest()
+    {
+        GameObject nearFlare = null;
+        Host.Build(() =>
+        {
+            GameObject heli = Helicopter(new Vector3(0, 9, 0));
+            GameObject rocket = Prefab("rocket_short", typeof(Rigidbody), typeof(BoxCollider));
+            rocket.rigidbody.useGravity = false;
+            rocket.rigidbody.velocity = new Vector3(0, 50, 0);   // it climbs out of the zones
+            foreach (var (zone, script, spawnPoint) in new[] { (typeof(rocket_radius_short), typeof(raketomet_rotation_short), "spawnPoint_short"),
+                (typeof(rocket_radius_short_2), typeof(raketomet_rotation_short_2), "spawnPoint_short_2") })
+            {
+                Zone(zone);
+                var launcher = new GameObject("raketomet", script);
+                launcher.transform.position = new Vector3(0, 0, 40);
+                Child(launcher, spawnPoint, Vector3.zero);
+                script.GetField("rocketPrefab").SetValue(launcher.GetComponent(script), rocket.transform);
+                script.GetField("target").SetValue(launcher.GetComponent(script), heli.transform);
+            }
+
+            Zone(typeof(rpg_radius));
+            var rpg = new GameObject("rpg", typeof(rpg_rotation));
+            rpg.transform.position = new Vector3(0, 9, 30);   // 30 m from the helicopter
+            Child(rpg, "spawnPoint", Vector3.zero);
+            rpg.GetComponent<rpg_rotation>().rocketPrefab = Prefab("rpg_rocket").transform;
+            nearFlare = new GameObject("flare") { tag = "Player" };
+            nearFlare.transform.position = new Vector3(0, 9, 20);   // 10 m from the rpg
+            new GameObject("flare") { tag = "Player" }.transform.position = new Vector3(0, 9, 10);   // 20 m
+        });
+
+        Host.RunSeconds(1);
+        Assert.Equal(2, Count("rocket_short(Clone)"));
+        Assert.True(rocket_radius_short.inRadius);
+        Assert.True(rocket_radius_short_2.inRadius);
+        Assert.Same(nearFlare.transform, rpg_rotation.rocket_target);
+
+        helicopter_script.crashedHelicopter = true;
+        Host.RunSeconds(30);   // both launchers have reloaded; the helicopter is down
+        Assert.Equal(2, Count("rocket_short(Clone)"));
         AssertNoErrors();
     }
 }
