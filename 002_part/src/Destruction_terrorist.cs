@@ -62,6 +62,8 @@ public class Destruction_terrorist : MonoBehaviour {
 		// The pose flags do not exclude each other; each true flag sets its own animator bool.
 		if(lezici == tes)
 			anim.SetBool("down", true);
+		if(klecici == tes)
+			anim.SetBool("kleknout", true);
 		if(klecici_fire == tes)
 			anim.SetBool("kleknout_fire", true);
 		if(stojici_fire == tes)

@@ -26,7 +26,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 			
 			bullet_impact_sound.Play();
 
-		if(health <= 0) {
+		if(health <= 0 && helicopter_script.crashedHelicopter == false) {
 		
 			if(explosion_Prefab)
 			

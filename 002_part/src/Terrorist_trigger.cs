@@ -62,9 +62,11 @@ public class terrorist_trigger : MonoBehaviour {
 	public virtual IEnumerator Delay () {
 		bool val = true;
 		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val) {			
-			iMove_Script.speed = 0;
+			if (Does_have_iMove == val)
+				iMove_Script.speed = 0;
 			yield return new WaitForSeconds(doba_zalehnuti);
-			iMove_Script.speed = default_speed;
+			if (Does_have_iMove == val)
+				iMove_Script.speed = default_speed;
 			anim.SetBool("down", false);
 			anim.SetBool("stand", true);
 			yield return null;
@@ -87,14 +89,16 @@ public class terrorist_trigger : MonoBehaviour {
 	public virtual IEnumerator Delay_Run () {
 		bool val = true;
 		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val) {			
-			iMove_Script.speed = default_speed*2.5f;
+			if (Does_have_iMove == val)
+				iMove_Script.speed = default_speed*2.5f;
 			if (Does_have_iMove == val)
 				iMove_Script.StartMove();
-			if (iMove_Script.New_pathContainer != null) {
+			if (Does_have_iMove == val && iMove_Script.New_pathContainer != null) {
 				iMove_Script.SetPath(iMove_Script.New_pathContainer);
 			}
 			yield return new WaitForSeconds(doba_utikani);
-			iMove_Script.speed = default_speed;
+			if (Does_have_iMove == val)
+				iMove_Script.speed = default_speed;
 			anim.SetBool("run", false);
 			anim.SetBool("stand", true);
 			yield return null;

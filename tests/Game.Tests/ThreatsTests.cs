@@ -109,7 +109,8 @@ public class ThreatsTests : EngineTest
     {
         Host.Scenes["mission3"] = () =>
         {
-            Helicopter(new Vector3(0, 9, 0));
+            GameObject heli = Helicopter(new Vector3(0, 9, 0));
+            heli.transform.Find("main_Rotor").GetComponent<Rotor_Destruction_Script>().explosion_Prefab = Prefab("boom", typeof(AudioSource));
             Zone(typeof(machine_gun_radius));
             var gun = new GameObject("machine_gun", typeof(AudioSource), typeof(machine_gun));
             gun.transform.position = new Vector3(0, 30, 40);
@@ -133,6 +134,7 @@ public class ThreatsTests : EngineTest
         Assert.False(helicopter_script.crashedHelicopter);
         Host.RunSeconds(11);   // bursts of 2-point hits bring the rotor from 50 to 0; the screen follows 2 s later
         Assert.True(helicopter_script.crashedHelicopter);
+        Assert.Equal(1, Count("boom(Clone)"));   // one explosion, though the bullets still in flight hit the wrecked rotor
         Assert.NotNull(Shown("GAME OVER"));
 
         Host.Tap(568, 70);   // the game-over screen: 468..668 x 20..120
@@ -157,7 +159,7 @@ public class ThreatsTests : EngineTest
     [Fact]
     public void HitsDestroyAVehicleABuildingAndASoldierAndAShotNearbyMakesASoldierFlee()
     {
-        GameObject vehicle = null, building = null, soldier = null, runner = null, escape = null;
+        GameObject vehicle = null, building = null, soldier = null, runner = null, escape = null, dropper = null, fleer = null;
         Host.Build(() =>
         {
             GameObject boom = Prefab("explosion"), wreck = Prefab("vrak");
@@ -173,6 +175,7 @@ public class ThreatsTests : EngineTest
             soldier.rigidbody.useGravity = false;
             soldier.transform.position = new Vector3(40, 0, 0);
             soldier.GetComponent<Destruction_terrorist>().coll = soldier.collider;
+            soldier.GetComponent<Destruction_terrorist>().klecici = true;
 
             runner = new GameObject("runner", typeof(Rigidbody), typeof(BoxCollider), typeof(Animator), typeof(iMove), typeof(Destruction_terrorist));
             runner.rigidbody.useGravity = false;
@@ -191,12 +194,30 @@ public class ThreatsTests : EngineTest
             alert.collider.isTrigger = true;
             alert.GetComponent<terrorist_trigger>().anim = runner.GetComponent<Animator>();
             alert.GetComponent<terrorist_trigger>().zalehavaci = false;
+
+            foreach (var (x, dropsDown) in new[] { (80, true), (100, false) })
+            {
+                GameObject walker = new GameObject("walker", typeof(Rigidbody), typeof(BoxCollider), typeof(Animator), typeof(Destruction_terrorist));
+                walker.rigidbody.useGravity = false;
+                walker.transform.position = new Vector3(x, 0, 0);
+                walker.GetComponent<Destruction_terrorist>().coll = walker.collider;
+                walker.GetComponent<Destruction_terrorist>().walk = true;   // walking along a tween, no iMove
+                GameObject sense = Child(walker, "alert", Vector3.zero, typeof(SphereCollider), typeof(terrorist_trigger));
+                sense.GetComponent<SphereCollider>().radius = 5;
+                sense.collider.isTrigger = true;
+                sense.GetComponent<terrorist_trigger>().anim = walker.GetComponent<Animator>();
+                sense.GetComponent<terrorist_trigger>().zalehavaci = dropsDown;
+                if (dropsDown) dropper = walker; else fleer = walker;
+            }
         });
+        Assert.True(soldier.GetComponent<Animator>().GetBool("kleknout"));
 
         Fire("missile", new Vector3(0, 0, -3));
         Fire("missile", new Vector3(20, 0, -3));
         Fire("machine_gun_bullet", new Vector3(40, 0, -3));
         Fire("machine_gun_bullet", new Vector3(63, 0, -10));   // passes 3 m beside the runner
+        Fire("machine_gun_bullet", new Vector3(83, 0, -10));   // and beside each walker
+        Fire("machine_gun_bullet", new Vector3(103, 0, -10));
         Host.RunSeconds(0.5f);
 
         Assert.True(vehicle);   // a vehicle with a rigidbody is hidden and made a trigger, to respawn
@@ -210,6 +231,8 @@ public class ThreatsTests : EngineTest
 
         iMove mover = runner.GetComponent<iMove>();
         Assert.True(runner.GetComponent<Animator>().GetBool("run"));
+        Assert.True(dropper.GetComponent<Animator>().GetBool("down"));
+        Assert.True(fleer.GetComponent<Animator>().GetBool("run"));
         Assert.Equal(5, mover.speed);
         Assert.Same(escape.transform, mover.pathContainer);
         Host.RunSeconds(1);
@@ -217,6 +240,10 @@ public class ThreatsTests : EngineTest
         Host.RunSeconds(8);
         Assert.Equal(2, mover.speed);
         Assert.True(runner.GetComponent<Animator>().GetBool("walk"));
+        Assert.False(dropper.GetComponent<Animator>().GetBool("down"));   // up again and walking on
+        Assert.True(dropper.GetComponent<Animator>().GetBool("walk"));
+        Assert.False(fleer.GetComponent<Animator>().GetBool("run"));
+        Assert.True(fleer.GetComponent<Animator>().GetBool("walk"));
         AssertNoErrors();
     }
 
