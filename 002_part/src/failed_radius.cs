@@ -20,7 +20,7 @@ fired4 = false;
 odpocitano = false;
 }
 
-public virtual void  OnTriggerEnter ( Collider other  ){
+public virtual IEnumerator  OnTriggerEnter ( Collider other  ){
 if (other.gameObject == player) {
 spotted = true;
 StartCoroutine(Delay());
@@ -32,17 +32,17 @@ StartCoroutine(AfterFire());
 print("VYBUCH !!!!!!!!!!!!!!!!!!!");
 }
 if(!fired2) {
-StartCoroutine(Wait2());
+yield return StartCoroutine(Wait2());
 fired2 = true;
 StartCoroutine(AfterFire2());
 }
 if(!fired3) {
-StartCoroutine(Wait3());
+yield return StartCoroutine(Wait3());
 fired3 = true;
 StartCoroutine(AfterFire3());
 }
 if(!fired4) {
-StartCoroutine(Wait4());
+yield return StartCoroutine(Wait4());
 fired4 = true;
 StartCoroutine(AfterFire4());
 }

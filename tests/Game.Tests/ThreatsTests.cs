@@ -294,4 +294,30 @@ public class ThreatsTests : EngineTest
         Assert.Equal(2, Count("rocket_short(Clone)"));
         AssertNoErrors();
     }
+
+    [Fact]
+    public void AGunExplosionInAFailZoneStartsItsFourFireStagesOneAfterAnother()
+    {
+        GameObject explosion = null;
+        Host.Build(() =>
+        {
+            Zone(typeof(failed_radius));
+            explosion = Prefab("gun_explosion", typeof(Rigidbody), typeof(BoxCollider));
+            explosion.rigidbody.useGravity = false;
+        });
+        Host.Run(1);
+        UnityEngine.Object.Instantiate(explosion, Vector3.zero, Quaternion.identity);
+        Host.Run(2);
+        Assert.True(failed_radius.fired);
+        Assert.False(failed_radius.fired2);
+        Host.RunSeconds(0.5f);
+        Assert.True(failed_radius.fired2);
+        Assert.False(failed_radius.fired3);
+        Host.RunSeconds(0.9f);   // 0.8 s after the second stage
+        Assert.True(failed_radius.fired3);
+        Assert.False(failed_radius.fired4);
+        Host.RunSeconds(1.2f);   // 1.1 s after the third
+        Assert.True(failed_radius.fired4);
+        AssertNoErrors();
+    }
 }
