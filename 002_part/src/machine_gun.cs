@@ -27,6 +27,8 @@ public class machine_gun : MonoBehaviour
 
 	private float nextFire;
 
+	private bool burst;
+
 	public GameObject player;
 
 	public GameObject enemy;
@@ -85,6 +87,7 @@ public class machine_gun : MonoBehaviour
 			audio.Stop();
 			fired = false;
 		}
+		burst = false;
 	}
 
 	public virtual void Shoot()
@@ -100,8 +103,12 @@ public class machine_gun : MonoBehaviour
 				bullet.rigidbody.AddForce(transform.forward * (float)4000);
 				UnityEngine.Object.Instantiate(machine_gun_effect, GameObject.Find("GUNspawnPoint").transform.position, GameObject.Find("GUNspawnPoint").transform.rotation);
 			}
-			StartCoroutine(Delay());
-			StartCoroutine(FireAgain());
+			if (!burst)
+			{
+				burst = true;
+				StartCoroutine(Delay());
+				StartCoroutine(FireAgain());
+			}
 		}
 	}
 }

@@ -27,6 +27,8 @@ public class machine_gun_2 : MonoBehaviour
 
 	private float nextFire;
 
+	private bool burst;
+
 	public GameObject player;
 
 	public GameObject enemy;
@@ -84,6 +86,7 @@ public class machine_gun_2 : MonoBehaviour
 			audio.Stop();
 			fired = false;
 		}
+		burst = false;
 	}
 
 	public virtual void Shoot()
@@ -99,8 +102,12 @@ public class machine_gun_2 : MonoBehaviour
 				bullet.rigidbody.AddForce(transform.forward * (float)2000);
 				UnityEngine.Object.Instantiate(machine_gun_effect, GameObject.Find("GUNspawnPoint_2").transform.position, GameObject.Find("GUNspawnPoint_2").transform.rotation);
 			}
-			StartCoroutine(Delay());
-			StartCoroutine(FireAgain());
+			if (!burst)
+			{
+				burst = true;
+				StartCoroutine(Delay());
+				StartCoroutine(FireAgain());
+			}
 		}
 	}
 }
