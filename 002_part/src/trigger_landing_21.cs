@@ -19,7 +19,7 @@ public class trigger_landing_21 : MonoBehaviour {
 	
 	public virtual void OnTriggerEnter(Collider other) {
 		bool val = true;
-		if (other.gameObject.name == "Collider" || object.Equals(other.gameObject.name, coll)) {
+		if (other.gameObject.name == "Collider" || other == coll) {
 			if (target_waypoint.missionNr == 21) {
 				if (!helicopter_script.crashedHelicopter)
 					if (trigger_landing_in_21.splneno == val)

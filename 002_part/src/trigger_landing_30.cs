@@ -29,7 +29,7 @@ public class trigger_landing_30 : MonoBehaviour {
 	
 void OnTriggerEnter (Collider other) {
 	bool initialize = true;
-	if (other.gameObject.name=="Collider" | object.Equals(other.gameObject.name, coll)){
+	if (other.gameObject.name=="Collider" | other == coll){
 		if (target_waypoint.missionNr==6 || target_waypoint.missionNr==15|| target_waypoint.missionNr==21) {
 			if (helicopter_script.crashedHelicopter==false ) {
 				if (trigger_landing_in.splneno==initialize) 

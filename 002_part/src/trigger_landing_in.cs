@@ -26,7 +26,7 @@ public GameObject soldier7;
 	}
 	
 	void OnTriggerEnter (Collider other) {
-		if (other.gameObject.name=="Collider" | object.Equals(other.gameObject.name, coll)){ 
+		if (other.gameObject.name=="Collider" | other == coll){ 
 			//tady kolize s landfieldem
 			splneno = true;
 			StartCoroutine (Vyloz());

@@ -19,7 +19,7 @@ public class trigger_landing_in_21 : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider other) {
-		if (other.gameObject.name=="Collider" | object.Equals(other.gameObject.name, coll)){ 
+		if (other.gameObject.name=="Collider" | other == coll){ 
 			//tady kolize s landfieldem
 			splneno = true;
 			StartCoroutine (Vyloz());

@@ -47,7 +47,7 @@ public class trigger_landing_in_30 : MonoBehaviour  {
 	
 	void OnTriggerEnter (Collider other) {
 	
-		if (other.gameObject.name == "Collider" || object.Equals(other.gameObject.name, coll) ) {
+		if (other.gameObject.name == "Collider" || other == coll ) {
 			
 			trigger_landing_in_30.splneno = true;
 			StartCoroutine(Vyloz ());

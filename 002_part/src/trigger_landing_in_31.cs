@@ -40,7 +40,7 @@ public class trigger_landing_in_31 : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider other) {
 	  
-		if (other.gameObject.name == "Collider" || object.Equals(other.gameObject.name, coll) ) {
+		if (other.gameObject.name == "Collider" || other == coll ) {
 			shownote = true;
 			
 			}
@@ -49,7 +49,7 @@ public class trigger_landing_in_31 : MonoBehaviour {
 	
 	void OnTriggerStay (Collider other) {
 		if (gate_v22.gearIsOn == false && splneno == false)
-		if (other.gameObject.name == "Collider" || object.Equals(other.gameObject.name, coll) ) {
+		if (other.gameObject.name == "Collider" || other == coll ) {
 			
 				trigger_landing_in_31.splneno = true;
 		StartCoroutine(Vyloz ());

@@ -12,7 +12,7 @@ public class trigger_landing_vip : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider other) {
 	  
-		if (other.gameObject.name == "Collider" || object.Equals(other.gameObject.name, coll) ) {
+		if (other.gameObject.name == "Collider" || other == coll ) {
 			
 			if (target_waypoint.missionNr == 2 || target_waypoint.missionNr == 5 || target_waypoint.missionNr == 27 || target_waypoint.missionNr == 28) {
 			

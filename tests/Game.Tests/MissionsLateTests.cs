@@ -81,6 +81,33 @@ public class MissionsLateTests : EngineTest
         AssertNoErrors();
     }
 
+    // A landing zone answers the collider assigned to it whatever its object is named.
+    [Theory]
+    [InlineData("trigger_landing")] [InlineData("trigger_landing_21")] [InlineData("trigger_landing_30")] [InlineData("trigger_landing_vip")]
+    [InlineData("trigger_landing_in")] [InlineData("trigger_landing_in_21")] [InlineData("trigger_landing_in_30")] [InlineData("trigger_landing_in_31")]
+    public void ALandingZoneAnswersItsAssignedColliderWhateverItsName(string zoneType)
+    {
+        Type type = typeof(helicopter_script).Assembly.GetType(zoneType);
+        GameObject heli = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 50, 0));
+            heli.name = "body";
+            var zone = new GameObject(zoneType, typeof(BoxCollider), typeof(AudioSource), type);
+            zone.collider.isTrigger = true;
+            zone.transform.localScale = Vector3.one * 10;
+            type.GetField("coll").SetValue(zone.GetComponent(type), heli.collider);
+            foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(GameObject)))
+                f.SetValue(zone.GetComponent(type), new GameObject(f.Name));
+        });
+        trigger_landing_in_30.splneno = true; // mission 30's troops are aboard
+
+        heli.transform.position = Vector3.zero;
+        Host.Run(3);
+        Assert.True((bool)type.GetField("splneno").GetValue(null));
+        AssertNoErrors();
+    }
+
     [Fact]
     public void HoveringOverTheSurvivorLowersTheRopeAndHoistsHim()
     {
