@@ -198,7 +198,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 13) {
 
-			if (Complete_mission_13.splneno1 == helicopterLanded || Complete_mission_13.splneno2 == helicopterLanded && helicopter_script.crashedHelicopter == false) if (show != true) {
+			if ((Complete_mission_13.splneno1 == helicopterLanded || Complete_mission_13.splneno2 == helicopterLanded) && helicopter_script.crashedHelicopter == false) if (show != true) {
 
 				guiTexture.texture = tex;
 			

@@ -108,6 +108,27 @@ public class MissionsLateTests : EngineTest
         AssertNoErrors();
     }
 
+    // Mission 13: the first group downed after the helicopter has crashed brings no report of the goal.
+    [Fact]
+    public void ACrashedHelicopterGetsNoReportOfAGoalMet()
+    {
+        target_waypoint.missionNr = 13;
+        GameObject[] group = { new GameObject("enemy") };
+        Host.Build(() =>
+        {
+            var goal = new GameObject("mission", typeof(Complete_mission_13)).GetComponent<Complete_mission_13>();
+            goal.enemy = group;
+            goal.enemy2 = new[] { new GameObject("enemy") };
+            Messages("first group down", "all groups down");
+        });
+        helicopter_script.crashedHelicopter = true;
+        UnityEngine.Object.Destroy(group[0]);
+        Host.RunSeconds(3);
+        Assert.True(Complete_mission_13.splneno1);
+        Assert.Null(Shown("first group down"));
+        AssertNoErrors();
+    }
+
     [Fact]
     public void HoveringOverTheSurvivorLowersTheRopeAndHoistsHim()
     {
