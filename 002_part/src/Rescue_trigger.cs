@@ -31,8 +31,8 @@ public class Rescue_trigger : MonoBehaviour
 	
 			if(t <= 10){
 				if(!audio.isPlaying){
-					yield return new WaitForSeconds(audio.clip.length);
 					audio.Play();
+					yield return new WaitForSeconds(audio.clip.length);
 				}
 			}
 			else{

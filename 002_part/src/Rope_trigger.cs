@@ -56,9 +56,9 @@ public class Rope_trigger : MonoBehaviour {
 
 				} else if (GetComponent<AudioSource>().isPlaying == false) {
 
-					yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
-
 					GetComponent<AudioSource>().Play();
+
+					yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
 
 				}
 
@@ -72,6 +72,7 @@ public class Rope_trigger : MonoBehaviour {
 
 			t = 0f;
 			rescuing = false;
+			ropes.active = false;
 		}
 
 	}

@@ -134,6 +134,7 @@ public class MissionsLateTests : EngineTest
     {
         target_waypoint.missionNr = 9;
         GameObject heli = null, rope = null, survivor = null, hoist = null, onRope = null;
+        AudioSource winch = null;
         Host.Build(() =>
         {
             heli = Heli(new Vector3(0, 60, 0));
@@ -143,7 +144,8 @@ public class MissionsLateTests : EngineTest
             new GameObject("rope control", typeof(Show_rope));
             var rescue = Zone<Rescue_trigger>(new Vector3(0, 20, 0));
             rescue.player_collider = heli;
-            rescue.audio.clip = new AudioClip { length = 1 };
+            (winch = rescue.audio).clip = new AudioClip { length = 1 };
+            winch.playOnAwake = false;
             rescue.rescue_target = survivor = new GameObject("survivor");
             var up = (hoist = new GameObject("hoisted", typeof(Rescue_target_moveUp))).GetComponent<Rescue_target_moveUp>();
             up.chain = Enumerable.Range(0, 5).Select(i => new GameObject("chain" + i) { transform = { position = new Vector3(0, 10 * i, 0) } }.transform).ToArray();
@@ -156,6 +158,7 @@ public class MissionsLateTests : EngineTest
         Host.Run(5);
         Assert.False(rope.active);
         Assert.False(onRope.active);
+        Assert.True(winch.isPlaying); // at once, and on without a break while he is hoisted
 
         Dashboard_Gauges_Script.rychlostInt = 0;
         Host.RunSeconds(1);
@@ -164,11 +167,43 @@ public class MissionsLateTests : EngineTest
         Assert.True(onRope.active);
         Assert.True(survivor == null);
         Assert.True(hoist.transform.position.y > 5);
+        Host.RunSeconds(2.5f);
+        Assert.True(winch.isPlaying);
 
-        Host.RunSeconds(10);
+        Host.RunSeconds(7.5f);
         Assert.False(rope.active);
         Assert.False(onRope.active);
         Assert.Equal(2, target_waypoint.waypoint_nr);
+        AssertNoErrors();
+    }
+
+    // The rope zone: the ropes hang and the winch sounds, without a break, while the helicopter stays; leaving takes them in.
+    [Fact]
+    public void LeavingTheRopeZoneBeforeTheRescueTakesTheRopesIn()
+    {
+        GameObject heli = null, ropes = null;
+        Rope_trigger zone = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 60, 0));
+            zone = Zone<Rope_trigger>(new Vector3(0, 20, 0));
+            zone.player_collider = heli;
+            zone.ropes = ropes = new GameObject("ropes");
+            zone.audio.clip = new AudioClip { length = 1 };
+            zone.audio.playOnAwake = false;
+        });
+
+        heli.transform.position = new Vector3(0, 20, 0);
+        Host.RunSeconds(0.5f);
+        Assert.True(ropes.active);
+        Assert.True(zone.audio.isPlaying);
+        Host.RunSeconds(3);
+        Assert.True(zone.audio.isPlaying);
+
+        heli.transform.position = new Vector3(0, 60, 0);
+        Host.Run(3);
+        Assert.False(ropes.active);
+        Assert.False(Rope_trigger.rescued);
         AssertNoErrors();
     }
 
