@@ -51,6 +51,7 @@ public class MissionsTests : EngineTest
     {
         GameObject heli = null, wp1 = null, wp2 = null, third = null;
         Camera cam = null;
+        target_waypoint marker = null;
         Levels("mission1", () =>
         {
             heli = Heli();
@@ -59,9 +60,12 @@ public class MissionsTests : EngineTest
             wp2 = Zone("waypoint2", new Vector3(30, -10, 150), typeof(waypoint2), typeof(MeshRenderer), typeof(w2));
             third = new GameObject("target3");
             third.transform.position = new Vector3(0, 20, 200);
-            var marker = GameObject.Find("waypoints").GetComponent<target_waypoint>();
+            marker = GameObject.Find("waypoints").GetComponent<target_waypoint>();
             marker.target = wp1.transform; marker.target2 = wp2.transform; marker.target3 = third.transform;
             marker.aTexture = Tex("waypoint"); // the green HUD (HUD_color.hudColor starts at 1)
+            var pause = new GameObject("pause", typeof(GUITexture), typeof(Pause_icon));
+            pause.transform.position = new Vector3(0.9f, 0.9f, 0);
+            pause.GetComponent<Pause_icon>().pauseIcon = Tex("pause");
         });
         Flir_script.inThird = true;
         Host.LoadLevel("mission1");
@@ -82,6 +86,16 @@ public class MissionsTests : EngineTest
         heli.transform.position = wp2.transform.position;
         MarkerAt(third);
         Assert.Equal(3, target_waypoint.waypoint_nr);
+
+        // The cockpit view shows it as well, and neither view while the game is paused.
+        marker.CockpitCamera = cam;
+        Flir_script.inThird = false;
+        Flir_script.inCockpit = true;
+        MarkerAt(third);
+        Host.Tap(1040, 590); // pause icon
+        Host.Run(2);
+        Assert.True(Pause_script.pauseValue);
+        Assert.Null(Shown("waypoint"));
         AssertNoErrors();
     }
 
