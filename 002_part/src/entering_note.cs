@@ -25,6 +25,7 @@ public class entering_note : MonoBehaviour
 		bool flag = true;
 		if (RuntimeServices.EqualityOperator(entering_trigger.show_note, flag))
 		{
+			entering_trigger.show_note = false;
 			if (RuntimeServices.EqualityOperator(Complete_mission_28.splneno, flag))
 			{
 				StartCoroutine_Auto(Delay_out());

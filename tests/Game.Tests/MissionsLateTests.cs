@@ -207,6 +207,29 @@ public class MissionsLateTests : EngineTest
         AssertNoErrors();
     }
 
+    // Flying into the entering zone shows its note once: it fades out over eight seconds and goes.
+    [Fact]
+    public void TheEnteringNoteFadesOutOnceAndGoes()
+    {
+        GameObject heli = null;
+        GUITexture note = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 60, 0));
+            Zone<entering_trigger>(Vector3.zero);
+            note = new GameObject("note", typeof(GUITexture), typeof(entering_note)).guiTexture;
+            note.GetComponent<entering_note>().tex = Tex("entering");
+        });
+
+        heli.transform.position = Vector3.zero;
+        Host.RunSeconds(6);
+        Assert.NotNull(Shown("entering"));
+        Assert.InRange(note.color.a, 0.4f, 0.6f); // halfway faded
+        Host.RunSeconds(7);
+        Assert.Null(Shown("entering"));
+        AssertNoErrors();
+    }
+
     [Fact]
     public void TheHookTriggerHooksTheBoatAndTheDropZoneReleasesIt()
     {
