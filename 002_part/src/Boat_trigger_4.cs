@@ -22,7 +22,7 @@ public class Boat_trigger_4 : MonoBehaviour
         if (other.gameObject == coll)
         {
             splneno = true;
-            sandEffect.bez_nakladu = false;
+            sandEffect.bez_nakladu = true;
             if (target_waypoint.missionNr == 20)
             {
                 target_waypoint.waypoint4_reached = true;

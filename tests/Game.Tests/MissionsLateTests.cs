@@ -276,6 +276,45 @@ public class MissionsLateTests : EngineTest
         AssertNoErrors();
     }
 
+    // Mission 20's second boat: no rotor dust while it hangs from the helicopter, dust again once it is released.
+    [Fact]
+    public void TheRotorRaisesDustAgainOnceTheSecondBoatIsReleased()
+    {
+        target_waypoint.missionNr = 20;
+        Flir_script.inThird = true;
+        helicopter_script.rotor_Velocity = 1;
+        GameObject heli = null, hanging = null;
+        Host.Build(() =>
+        {
+            new GameObject("ground", typeof(BoxCollider)).transform.localScale = new Vector3(1000, 1, 1000);
+            heli = Heli(new Vector3(0, 40, 0));
+            heli.AddComponent<sandEffect>().aqk = new GameObject("dust");
+            hanging = new GameObject("boat_chopper", typeof(BoxCollider), typeof(Rigidbody));
+            hanging.rigidbody.useGravity = false;
+            hanging.transform.parent = heli.transform;
+            hanging.transform.position = new Vector3(0, 36, 0);
+            var hook = Zone<Boat_trigger_3>(new Vector3(0, 40, 0));
+            hook.coll = heli;
+            hook.boat1 = new GameObject("boat");
+            hook.boat_chopper = hanging;
+            var drop = Zone<Boat_trigger_4>(new Vector3(100, 4, 0));
+            drop.coll = hanging;
+            drop.boat2 = new GameObject("boat2");
+            drop.boat_chopper = hanging;
+        });
+        Host.Run(5);
+        Assert.True(hanging.active);
+        heli.transform.position = new Vector3(50, 8, 0); // low over the ground with the boat
+        Host.Run(5);
+        Assert.Null(GameObject.Find("dust(Clone)"));
+
+        heli.transform.position = new Vector3(100, 8, 0);
+        Host.Run(5);
+        Assert.Equal(5, target_waypoint.waypoint_nr);
+        Assert.NotNull(GameObject.Find("dust(Clone)"));
+        AssertNoErrors();
+    }
+
     // Mission 19 as the host builds it, with the boat and its hook trigger: left with the boat on the hook, it is flown again.
     [Fact]
     public void ABoatMissionFlownAgainAfterEndingWithTheBoatOnTheHookHooksItsBoat()
