@@ -81,11 +81,60 @@ public class MissionsLateTests : EngineTest
         AssertNoErrors();
     }
 
+    // A landing zone answers the collider assigned to it whatever its object is named.
+    [Theory]
+    [InlineData("trigger_landing")] [InlineData("trigger_landing_21")] [InlineData("trigger_landing_30")] [InlineData("trigger_landing_vip")]
+    [InlineData("trigger_landing_in")] [InlineData("trigger_landing_in_21")] [InlineData("trigger_landing_in_30")] [InlineData("trigger_landing_in_31")]
+    public void ALandingZoneAnswersItsAssignedColliderWhateverItsName(string zoneType)
+    {
+        Type type = typeof(helicopter_script).Assembly.GetType(zoneType);
+        GameObject heli = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 50, 0));
+            heli.name = "body";
+            var zone = new GameObject(zoneType, typeof(BoxCollider), typeof(AudioSource), type);
+            zone.collider.isTrigger = true;
+            zone.transform.localScale = Vector3.one * 10;
+            type.GetField("coll").SetValue(zone.GetComponent(type), heli.collider);
+            foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(GameObject)))
+                f.SetValue(zone.GetComponent(type), new GameObject(f.Name));
+        });
+        trigger_landing_in_30.splneno = true; // mission 30's troops are aboard
+
+        heli.transform.position = Vector3.zero;
+        Host.Run(3);
+        Assert.True((bool)type.GetField("splneno").GetValue(null));
+        AssertNoErrors();
+    }
+
+    // Mission 13: the first group downed after the helicopter has crashed brings no report of the goal.
+    [Fact]
+    public void ACrashedHelicopterGetsNoReportOfAGoalMet()
+    {
+        target_waypoint.missionNr = 13;
+        GameObject[] group = { new GameObject("enemy") };
+        Host.Build(() =>
+        {
+            var goal = new GameObject("mission", typeof(Complete_mission_13)).GetComponent<Complete_mission_13>();
+            goal.enemy = group;
+            goal.enemy2 = new[] { new GameObject("enemy") };
+            Messages("first group down", "all groups down");
+        });
+        helicopter_script.crashedHelicopter = true;
+        UnityEngine.Object.Destroy(group[0]);
+        Host.RunSeconds(3);
+        Assert.True(Complete_mission_13.splneno1);
+        Assert.Null(Shown("first group down"));
+        AssertNoErrors();
+    }
+
     [Fact]
     public void HoveringOverTheSurvivorLowersTheRopeAndHoistsHim()
     {
         target_waypoint.missionNr = 9;
         GameObject heli = null, rope = null, survivor = null, hoist = null, onRope = null;
+        AudioSource winch = null;
         Host.Build(() =>
         {
             heli = Heli(new Vector3(0, 60, 0));
@@ -95,7 +144,8 @@ public class MissionsLateTests : EngineTest
             new GameObject("rope control", typeof(Show_rope));
             var rescue = Zone<Rescue_trigger>(new Vector3(0, 20, 0));
             rescue.player_collider = heli;
-            rescue.audio.clip = new AudioClip { length = 1 };
+            (winch = rescue.audio).clip = new AudioClip { length = 1 };
+            winch.playOnAwake = false;
             rescue.rescue_target = survivor = new GameObject("survivor");
             var up = (hoist = new GameObject("hoisted", typeof(Rescue_target_moveUp))).GetComponent<Rescue_target_moveUp>();
             up.chain = Enumerable.Range(0, 5).Select(i => new GameObject("chain" + i) { transform = { position = new Vector3(0, 10 * i, 0) } }.transform).ToArray();
@@ -108,6 +158,7 @@ public class MissionsLateTests : EngineTest
         Host.Run(5);
         Assert.False(rope.active);
         Assert.False(onRope.active);
+        Assert.True(winch.isPlaying); // at once, and on without a break while he is hoisted
 
         Dashboard_Gauges_Script.rychlostInt = 0;
         Host.RunSeconds(1);
@@ -116,11 +167,66 @@ public class MissionsLateTests : EngineTest
         Assert.True(onRope.active);
         Assert.True(survivor == null);
         Assert.True(hoist.transform.position.y > 5);
+        Host.RunSeconds(2.5f);
+        Assert.True(winch.isPlaying);
 
-        Host.RunSeconds(10);
+        Host.RunSeconds(7.5f);
         Assert.False(rope.active);
         Assert.False(onRope.active);
         Assert.Equal(2, target_waypoint.waypoint_nr);
+        AssertNoErrors();
+    }
+
+    // The rope zone: the ropes hang and the winch sounds, without a break, while the helicopter stays; leaving takes them in.
+    [Fact]
+    public void LeavingTheRopeZoneBeforeTheRescueTakesTheRopesIn()
+    {
+        GameObject heli = null, ropes = null;
+        Rope_trigger zone = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 60, 0));
+            zone = Zone<Rope_trigger>(new Vector3(0, 20, 0));
+            zone.player_collider = heli;
+            zone.ropes = ropes = new GameObject("ropes");
+            zone.audio.clip = new AudioClip { length = 1 };
+            zone.audio.playOnAwake = false;
+        });
+
+        heli.transform.position = new Vector3(0, 20, 0);
+        Host.RunSeconds(0.5f);
+        Assert.True(ropes.active);
+        Assert.True(zone.audio.isPlaying);
+        Host.RunSeconds(3);
+        Assert.True(zone.audio.isPlaying);
+
+        heli.transform.position = new Vector3(0, 60, 0);
+        Host.Run(3);
+        Assert.False(ropes.active);
+        Assert.False(Rope_trigger.rescued);
+        AssertNoErrors();
+    }
+
+    // Flying into the entering zone shows its note once: it fades out over eight seconds and goes.
+    [Fact]
+    public void TheEnteringNoteFadesOutOnceAndGoes()
+    {
+        GameObject heli = null;
+        GUITexture note = null;
+        Host.Build(() =>
+        {
+            heli = Heli(new Vector3(0, 60, 0));
+            Zone<entering_trigger>(Vector3.zero);
+            note = new GameObject("note", typeof(GUITexture), typeof(entering_note)).guiTexture;
+            note.GetComponent<entering_note>().tex = Tex("entering");
+        });
+
+        heli.transform.position = Vector3.zero;
+        Host.RunSeconds(6);
+        Assert.NotNull(Shown("entering"));
+        Assert.InRange(note.color.a, 0.4f, 0.6f); // halfway faded
+        Host.RunSeconds(7);
+        Assert.Null(Shown("entering"));
         AssertNoErrors();
     }
 
@@ -167,6 +273,45 @@ public class MissionsLateTests : EngineTest
         Assert.Null(hanging.transform.parent);
         Assert.True(ropes == null);
         Assert.NotNull(Shown("first boat delivered"));
+        AssertNoErrors();
+    }
+
+    // Mission 20's second boat: no rotor dust while it hangs from the helicopter, dust again once it is released.
+    [Fact]
+    public void TheRotorRaisesDustAgainOnceTheSecondBoatIsReleased()
+    {
+        target_waypoint.missionNr = 20;
+        Flir_script.inThird = true;
+        helicopter_script.rotor_Velocity = 1;
+        GameObject heli = null, hanging = null;
+        Host.Build(() =>
+        {
+            new GameObject("ground", typeof(BoxCollider)).transform.localScale = new Vector3(1000, 1, 1000);
+            heli = Heli(new Vector3(0, 40, 0));
+            heli.AddComponent<sandEffect>().aqk = new GameObject("dust");
+            hanging = new GameObject("boat_chopper", typeof(BoxCollider), typeof(Rigidbody));
+            hanging.rigidbody.useGravity = false;
+            hanging.transform.parent = heli.transform;
+            hanging.transform.position = new Vector3(0, 36, 0);
+            var hook = Zone<Boat_trigger_3>(new Vector3(0, 40, 0));
+            hook.coll = heli;
+            hook.boat1 = new GameObject("boat");
+            hook.boat_chopper = hanging;
+            var drop = Zone<Boat_trigger_4>(new Vector3(100, 4, 0));
+            drop.coll = hanging;
+            drop.boat2 = new GameObject("boat2");
+            drop.boat_chopper = hanging;
+        });
+        Host.Run(5);
+        Assert.True(hanging.active);
+        heli.transform.position = new Vector3(50, 8, 0); // low over the ground with the boat
+        Host.Run(5);
+        Assert.Null(GameObject.Find("dust(Clone)"));
+
+        heli.transform.position = new Vector3(100, 8, 0);
+        Host.Run(5);
+        Assert.Equal(5, target_waypoint.waypoint_nr);
+        Assert.NotNull(GameObject.Find("dust(Clone)"));
         AssertNoErrors();
     }
 
