@@ -119,7 +119,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
                 StartCoroutine ( Wait());
             StartCoroutine( Delay()); 
         }
-        if (delayed == yesDoIt)
+        if (delayed == yesDoIt && !flir_gone)
         {
             flir_gone = true;
             StartCoroutine( Fade(1.0f, 0.0f, 2.0f) );  

@@ -44,7 +44,9 @@ public class GUI_pause_note : MonoBehaviour {
 	
 	public IEnumerator Delay()
 	{    
-		yield return new WaitForSeconds(5);
+		// Real time: the scaled time stands still at the timeScale of 0 set above.
+		float end = Time.realtimeSinceStartup + 5;
+		while(Time.realtimeSinceStartup < end) yield return null;
 		
 		Time.timeScale = 1.0f;
 		guiTexture.enabled = false;

@@ -1,8 +1,8 @@
 /*
  * Shows a rotor hint once during the tutorial, after the calibration note is cancelled and while
- * the game is not paused; guiRotor_clicked keeps Update from showing it again. The hint closes and
- * sets guiRotor_note_cancel once rotor velocity equals 0.4f. It stays up while the ground is
- * within 1 unit and hides otherwise.
+ * the game is not paused; guiRotor_clicked keeps Update from showing it again, unless a pause hid
+ * it before the hint closed. The hint closes and sets guiRotor_note_cancel once rotor velocity
+ * equals 0.4f. It stays up while the ground is within 1 unit and hides otherwise.
  */
 using UnityEngine; 
 using System.Collections; 
@@ -53,6 +53,7 @@ public class GUI_rotor_note : MonoBehaviour {
 				else {
 				
 					GetComponent<GUITexture>().enabled = false;
+					guiRotor_clicked = guiRotor_note_cancel;
 				
 				}
 				

@@ -73,7 +73,7 @@ public class NOTE_control : MonoBehaviour {
 			this.StartCoroutine(this.Fade(0F, 1F, 2F));
 			this.show = true;
 		}
-		if (((Dashboard_Gauges_Script.rychlostInt > 50) & (NOTE_pedals.pedals_gone == true))) {
+		if (((Dashboard_Gauges_Script.rychlostInt > 50) & (NOTE_pedals.pedals_gone == true)) & !NOTE_control.controls_gone) {
 			NOTE_control.controls_gone = true;
 			this.StartCoroutine(this.Fade(1F, 0F, 2F));
 			this.StartCoroutine(this.Wait());

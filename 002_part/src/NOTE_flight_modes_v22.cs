@@ -84,7 +84,8 @@ public class NOTE_flight_modes_v22 : MonoBehaviour {
 	public void Update () {
 		bool flag = true;
 
-		if(NOTE_paka_v22.paka_gone == flag){
+		if(NOTE_paka_v22.paka_gone == flag && !show){
+			show = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());
 		}

@@ -94,7 +94,7 @@ public class NOTE_hover : MonoBehaviour {
 		}
 
 
-		if(Hover.hoverIsOn == flag){
+		if(Hover.hoverIsOn == flag && !hover_gone){
 			hover_gone = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());

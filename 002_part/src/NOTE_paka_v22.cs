@@ -92,7 +92,8 @@ public class NOTE_paka_v22 : MonoBehaviour {
 			Calibrate_Script.showNote = false;
 		}
 		
-		if(helicopter_script.rotor_Velocity > 0.275f){
+		if(helicopter_script.rotor_Velocity > 0.275f && !show){
+			show = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());
 		}

@@ -75,7 +75,7 @@ public class NOTE_pan : MonoBehaviour
 		}
 		if(show == true && delayed == false)
 			StartCoroutine(Delay());
-		if(delayed == true)
+		if(delayed == true && !pan_gone)
 		{
 			pan_gone = true;
 			StartCoroutine(Fade(1.0f, 0.0f, 2.0f));

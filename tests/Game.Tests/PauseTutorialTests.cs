@@ -16,8 +16,11 @@ public class PauseTutorialTests : EngineTest
         Host.Scenes["temp_scene_menu"] = () => new GameObject("loader", typeof(temp_scene_menu));
         Host.Scenes["Main_menu"] = () => new GameObject("menu");
         GameObject lever = null;
+        Tutorial.tutorialOn = true; // the rotor hint of the tutorial is up
+        GUI_calibrate_note.calibrateNoteCancel = true;
         Host.Build(() =>
         {
+            Button("rotor_note", typeof(GUI_rotor_note), 0.5f, 0.2f).GetComponent<GUI_rotor_note>().guiRotor_note = Tex("rotor_note");
             Button("pause", typeof(Pause_icon), 0.9f, 0.9f).GetComponent<Pause_icon>().pauseIcon = Tex("pause");
             Button("resume", typeof(Pause_script), 0.1f, 0.5f).GetComponent<Pause_script>().guiResume = Tex("resume");
             Button("quit", typeof(GUI_guit), 0.6f, 0.5f).GetComponent<GUI_guit>().guiQuit = Tex("quit");
@@ -28,6 +31,7 @@ public class PauseTutorialTests : EngineTest
         Host.Run(1);
         Assert.NotNull(Shown("pause"));
         Assert.Null(Shown("resume"));
+        Assert.NotNull(Shown("rotor_note"));
 
         Host.Tap(1040, 590); // pause icon: 80x80 from (1022, 570)
         Host.Run(3);
@@ -36,6 +40,7 @@ public class PauseTutorialTests : EngineTest
         Assert.NotNull(Shown("pause_menu"));
         Assert.NotNull(Shown("resume"));
         Assert.NotNull(Shown("quit"));
+        Assert.Null(Shown("rotor_note"));
         Assert.False(lever.activeSelf);
 
         Host.Tap(200, 360); // resume: 200x90 from (114, 320)
@@ -44,6 +49,7 @@ public class PauseTutorialTests : EngineTest
         Assert.False(AudioListener.pause);
         Assert.Null(Shown("pause_menu"));
         Assert.Null(Shown("quit"));
+        Assert.NotNull(Shown("rotor_note")); // the rotor is not up yet: the hint is back
         Assert.True(lever.activeSelf);
 
         Host.Tap(1040, 590);
@@ -52,6 +58,20 @@ public class PauseTutorialTests : EngineTest
         Host.Run(3);
         Assert.Equal(1, PlayerPrefs.GetInt("freeflight")); // no mission_GO: the free flight
         Assert.Equal("Main_menu", Application.loadedLevelName);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheStartPauseOfAFirstLevelEndsAfterFiveSecondsWithTheTutorialOff()
+    {
+        Host.Scenes["Nevada1"] = () => Button("pause_note", typeof(GUI_pause_note), 0.5f, 0.5f).GetComponent<GUI_pause_note>().guiPauseNote = Tex("pause_note");
+        Host.LoadLevel("Nevada1");
+        Host.RunSeconds(1);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Null(Shown("pause_note"));
+        Host.RunSeconds(4.5f);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(GUI_pause_note.guiPauseNotePaused);
         AssertNoErrors();
     }
 
@@ -88,7 +108,9 @@ public class PauseTutorialTests : EngineTest
         Assert.False(Seen(pedals));
 
         Host.Tap(90, 560); // hover button: 80x80 from (57, 525)
-        Host.RunSeconds(3.5f);
+        Host.RunSeconds(1.5f);
+        Assert.InRange(hover.guiTexture.color.a, 0.3f, 0.7f); // fading out
+        Host.RunSeconds(2);
         Assert.True(hover == null);
         Assert.True(Seen(pedals));
         Assert.False(Seen(control));
@@ -99,7 +121,9 @@ public class PauseTutorialTests : EngineTest
         Assert.True(Seen(control));
 
         heli.rigidbody.velocity = new Vector3(20, 0, 0); // 60 knots
-        Host.RunSeconds(3.5f);
+        Host.RunSeconds(1.5f);
+        Assert.InRange(control.guiTexture.color.a, 0.3f, 0.7f);
+        Host.RunSeconds(2);
         Assert.True(control == null);
         Assert.True(Seen(views));
         Assert.False(Seen(pan));
