@@ -61,22 +61,24 @@ public class Facebook_page : MonoBehaviour
         if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
         {
             guiTexture.texture = FacebookIcon;
-            OpenFacebookPage();
+            StartCoroutine(OpenFacebookPage());
         }
         else
             guiTexture.texture = FacebookIcon;
     }
 
-    public virtual void OpenFacebookPage()
+    public virtual System.Collections.IEnumerator OpenFacebookPage()
     {
         float localStartTime;
         localStartTime = default(float);
         // The start time is taken just before OpenURL opens the app link. The web address is
-        // opened as well unless more than one second of level time has passed since then.
-        localStartTime = Time.timeSinceLevelLoad;
+        // opened a frame later unless more than one second of real time has passed since then,
+        // i.e. unless the app link took the player away.
+        localStartTime = Time.realtimeSinceStartup;
         Application.OpenURL(facebookApp);
+        yield return null;
 
-        if (!(Time.timeSinceLevelLoad - localStartTime > 1f))
+        if (!(Time.realtimeSinceStartup - localStartTime > 1f))
             Application.OpenURL(facebookAddress);
     }
 

@@ -8,7 +8,7 @@ public class Loading_img : MonoBehaviour {
     }
     // Use this for initialization
     public virtual void Start() {
-        backPressed = false;
+        backPressed = Input.GetKey(KeyCode.Escape);
         Rect inset = guiTexture.pixelInset;
         inset.x = (-Screen.width / 2);
         inset.y = (-Screen.height / 2);
@@ -25,6 +25,7 @@ public class Loading_img : MonoBehaviour {
     public virtual void Update() {
         if (Input.GetKey(KeyCode.Escape)) { // back button
             if (!backPressed) { // check flag
+                backPressed = true;
                 if (Application.loadedLevelName == "Main_menu") {
                     Application.Quit();
                 }
@@ -33,6 +34,7 @@ public class Loading_img : MonoBehaviour {
                 }
             }
         }
+        else backPressed = false;
     }
     public virtual void Main() {
     }

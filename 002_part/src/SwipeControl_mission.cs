@@ -43,6 +43,7 @@ public class SwipeControl_mission : MonoBehaviour {
 	private		bool		touched							= false;		// Is a touch interacting with the view controlled by this script?
 	private		int[]		fingerStartArea					= new int[20];		// Array to store touch locations (0=ignore, 1=NOTE:The end of the array is the most recent)
 	private		int			mouseStartArea					= 0;			// Is the mouse currently in the start area or not
+	private		int			pressValue						= 0;			// The page when the button went down
 	
 	// Smooth between numbers
 	public		float		smoothValue						= 0;			// The value between currentValue and targetValue that will be shown which is used for smoothing
@@ -223,6 +224,7 @@ public class SwipeControl_mission : MonoBehaviour {
 					
 					// Check if we are pressing down for the first time
 					if (Input.GetMouseButtonDown(0)==true) {
+						pressValue = currentValue;
 						// If yes, then check if they started within mouseRect
 						if (mouseRect.Contains(tPos)==true) { // NOTE: We use the new tPos position instead of the raw mouse position because the matrix might manipulate the area of the gui
 							// mouseStartArea stays 1 until release, so a drag that leaves
@@ -308,9 +310,9 @@ public class SwipeControl_mission : MonoBehaviour {
 					// If we afterwards still want to play the "switch sound", then
 					if (mouseRect.Contains(tPos)==true) { // If mert doesn't play when page-swiping, then add "&& mouseStartArea==1"
 						// Plays only while the pointer is inside mouseRect and currentValue
-						// differs from the history average, and never on page 2; audio is the
-						// AudioSource on this GameObject.
-						if (currentValue>GetAvgValue(prevSmoothValue) || currentValue<GetAvgValue(prevSmoothValue)) {
+						// differs from the page at the press, i.e. on the release that switched
+						// the page, and never on page 2; audio is the AudioSource on this GameObject.
+						if (currentValue!=pressValue) {
 							// Play a sound whenever the user switches page
 							if(currentValue!=2)
 							     audio.Play(); // Play the pageswitch sound

@@ -48,6 +48,21 @@ public class MenusTests : EngineTest
     }
 
     [Fact]
+    public void J1_HoldingBackOnTheMissionsScreenGoesToTheMenuAndOnlyAnotherPressQuits()
+    {
+        Host.LoadLevel("missions");
+        Host.Run(2);
+        for (int i = 0; i < 5; i++) Host.Key(KeyCode.Escape);
+        Host.Run(6);
+        Assert.Equal("Main_menu", Application.loadedLevelName);
+        Assert.False(Host.QuitRequested);
+        Host.Key(KeyCode.Escape);
+        Host.Run(2);
+        Assert.True(Host.QuitRequested);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void J2_TheHangarLocksAnUnownedAircraftAndFliesTheChosenOne()
     {
         Host.LoadLevel("Main_menu");
@@ -92,7 +107,11 @@ public class MenusTests : EngineTest
         PlayerPrefs.SetInt("level6", 1);
         Host.LoadLevel("missions");
         Host.RunSeconds(0.5f);
+        AudioSource pageSound = GameObject.Find("Carousel").audio;
+        Swipe(-10); // too short to switch the page: no sound
+        Assert.False(pageSound.isPlaying);
         for (int i = 0; i < 6; i++) Swipe(-300);
+        Assert.True(pageSound.isPlaying);
         Assert.Equal("6", PlayerPrefs.GetString("mission"));
         Assert.True(Visible("Completed"));
         Assert.False(Visible("Fly"));
