@@ -14,6 +14,7 @@ public class Camera_zoom : MonoBehaviour
             Touch t2 = Input.GetTouch(1);
 
             float newTouchDifference = (t1.position - t2.position).magnitude;
+            if (t1.phase == TouchPhase.Began || t2.phase == TouchPhase.Began) touchDifference = newTouchDifference;
 
             Vector3 camPosition = Camera.main.transform.position;
             camPosition.z += (newTouchDifference - touchDifference) / 100;

@@ -113,8 +113,8 @@ public class Cockpit_Look : MonoBehaviour
 							}
 							else
 							{
-								x += Input.GetTouch(1).deltaPosition.x / 10f;
-								y += Input.GetTouch(1).deltaPosition.y / 10f;
+								x += touches[num].deltaPosition.x / 10f;
+								y += touches[num].deltaPosition.y / 10f;
 								y = ClampAngle(y, minimumY, maximumY);
 								x = ClampAngle(x, minimumX, maximumX);
 								rotationX -= x / sensitivityY;
@@ -130,8 +130,8 @@ public class Cockpit_Look : MonoBehaviour
 						}
 						else
 						{
-							x += Input.GetTouch(0).deltaPosition.x / 10f;
-							y += Input.GetTouch(0).deltaPosition.y / 10f;
+							x += touches[num].deltaPosition.x / 10f;
+							y += touches[num].deltaPosition.y / 10f;
 							y = ClampAngle(y, minimumY, maximumY);
 							x = ClampAngle(x, minimumX, maximumX);
 							rotationX -= x / sensitivityY;

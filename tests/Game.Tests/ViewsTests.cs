@@ -10,6 +10,17 @@ public class ViewsTests : EngineTest
         Host.Run(2);
     }
 
+    /// <summary>One frame with these fingers on the screen (the host feeds one touch at a time).</summary>
+    static void Touches(params (float x, float y, float dx, float dy, TouchPhase phase)[] fingers)
+    {
+        var touches = System.Array.ConvertAll(fingers, f => new Touch { position = new Vector2(f.x, f.y), deltaPosition = new Vector2(f.dx, f.dy), phase = f.phase });
+        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+        object input = System.Activator.CreateInstance(typeof(Host).Assembly.GetType("UnityEngine.FrameInput"));
+        input.GetType().GetField("touches").SetValue(input, touches);
+        object queue = typeof(Host).GetField("inputQueue", flags).GetValue(null);
+        queue.GetType().GetMethod("Enqueue").Invoke(queue, new[] { input });
+    }
+
     static GameObject Button<T>(float x, string texture) where T : Component
     {
         var go = new GameObject(texture, typeof(GUITexture), typeof(AudioSource), typeof(T));
@@ -111,10 +122,35 @@ public class ViewsTests : EngineTest
         Assert.Equal(60, System.Math.Asin(look.y) * 180 / System.Math.PI, 1);
         Assert.Equal(100, Mathf.Atan2(look.x, look.z) * Mathf.Rad2Deg, 1);
 
+        // A thumb resting in the middle while a second finger moves 50 px: the look turns by that finger once.
+        Touches((500, 300, 0, 0, TouchPhase.Stationary), (700, 300, 50, 0, TouchPhase.Moved));
+        Host.Run(1);
+        look = cockpit.transform.forward;
+        Assert.Equal(105, Mathf.Atan2(look.x, look.z) * Mathf.Rad2Deg, 1);
+
         TapOn("camera_btn");
         Assert.True(Seen(flir) && !cockpit.activeInHierarchy && Flir_script.inFlir);
         TapOn("camera_btn");
         Assert.True(Seen(third) && !flir.activeInHierarchy && Flir_script.inThird);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void APinchMovesTheCameraByTheChangeInFingerSpacingFromWhereEachPinchBegins()
+    {
+        GameObject cam = Make("Main Camera", typeof(Camera), typeof(Camera_zoom));
+        cam.tag = "MainCamera";
+        void Pinch(float from, float to)
+        {
+            Touches((500, 300, 0, 0, TouchPhase.Began), (500 + from, 300, 0, 0, TouchPhase.Began));
+            Touches((500, 300, 0, 0, TouchPhase.Stationary), (500 + to, 300, to - from, 0, TouchPhase.Moved));
+            Host.Run(3); // the third frame: fingers lifted
+        }
+
+        Pinch(200, 300);
+        Assert.Equal(1, cam.transform.position.z, 3);
+        Pinch(500, 400);
+        Assert.Equal(0, cam.transform.position.z, 3);
         AssertNoErrors();
     }
 
