@@ -52,7 +52,7 @@ public class rpg_rotation : MonoBehaviour {
 					rocket_target = targ.transform;
 				}
 
-			}
+			
 			
 			
 			
@@ -63,6 +63,7 @@ public class rpg_rotation : MonoBehaviour {
 				
 				Shoot();
 				
+			}
 			}
 			
 		}

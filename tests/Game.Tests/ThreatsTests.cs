@@ -277,7 +277,7 @@ public class ThreatsTests : EngineTest
             var rpg = new GameObject("rpg", typeof(rpg_rotation));
             rpg.transform.position = new Vector3(0, 9, 30);   // 30 m from the helicopter
             Child(rpg, "spawnPoint", Vector3.zero);
-            rpg.GetComponent<rpg_rotation>().rocketPrefab = Prefab("rpg_rocket").transform;
+            rpg.GetComponent<rpg_rotation>().rocketPrefab = Prefab("rpg_rocket", typeof(AudioSource)).transform;
             nearFlare = new GameObject("flare") { tag = "Player" };
             nearFlare.transform.position = new Vector3(0, 9, 20);   // 10 m from the rpg
             new GameObject("flare") { tag = "Player" }.transform.position = new Vector3(0, 9, 10);   // 20 m
@@ -288,10 +288,12 @@ public class ThreatsTests : EngineTest
         Assert.True(rocket_radius_short.inRadius);
         Assert.True(rocket_radius_short_2.inRadius);
         Assert.Same(nearFlare.transform, rpg_rotation.rocket_target);
+        Assert.Equal(1, Count("rpg_rocket(Clone)"));
 
         helicopter_script.crashedHelicopter = true;
-        Host.RunSeconds(30);   // both launchers have reloaded; the helicopter is down
+        Host.RunSeconds(30);   // all three launchers have reloaded; the helicopter is down
         Assert.Equal(2, Count("rocket_short(Clone)"));
+        Assert.Equal(1, Count("rpg_rocket(Clone)"));
         AssertNoErrors();
     }
 
