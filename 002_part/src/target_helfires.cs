@@ -267,10 +267,10 @@ public virtual void OnGUI ()
                {
                    if(Resolution_script.lowRes == b)
      			    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
-                                         50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
+                                         50, 50), dTexture, ScaleMode.ScaleToFit, true, 0);
                    else
                        GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
-                                         100, 100), cTexture, ScaleMode.ScaleToFit, true, 0);
+                                         100, 100), dTexture, ScaleMode.ScaleToFit, true, 0);
                }
 		}
 	}

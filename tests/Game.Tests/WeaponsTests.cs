@@ -300,6 +300,7 @@ public class WeaponsTests : EngineTest
             lockOn.FlirCamera = flir;
             lockOn.Laser_only = true;
             lockOn.cTexture = Tex("lock_box");
+            lockOn.dTexture = Tex("lock_box_red"); // no GUI_Hud here: the HUD is not green
             target_laser_mark mark = new GameObject("target_laser_mark", typeof(target_laser_mark)).GetComponent<target_laser_mark>();
             mark.FlirCamera = flir; mark.Laser_only = true; mark.cTexture = Tex("laser_mark");
             mark.targetPos1 = GameObject.Find("target1").transform;
@@ -316,6 +317,7 @@ public class WeaponsTests : EngineTest
         Host.Tap(50, 140);
         Host.Run(2);
         Assert.True(Shown("laser_mark").rect.Contains(new Vector2(600, 300)));
+        Assert.NotNull(Shown("lock_box_red"));
 
         Host.Tap(1050, 300);
         Host.Run(2);
