@@ -45,8 +45,7 @@ public class GUI_pause_note : MonoBehaviour {
 	public IEnumerator Delay()
 	{    
 		// Real time: the scaled time stands still at the timeScale of 0 set above.
-		float end = Time.realtimeSinceStartup + 5;
-		while(Time.realtimeSinceStartup < end) yield return null;
+		yield return StartCoroutine(Wait.WaitForSecRealtime(5));
 		
 		Time.timeScale = 1.0f;
 		guiTexture.enabled = false;
