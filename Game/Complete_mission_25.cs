@@ -49,8 +49,7 @@ public class Complete_mission_25 : MonoBehaviour
             }
         }
 
-        bool flag = true;
-        if (splneno1 == flag && splneno2 == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        if (splneno1 && splneno2 && Refuel_Script.inRefuelCollider && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

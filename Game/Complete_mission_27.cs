@@ -25,8 +25,7 @@ public class Complete_mission_27 : MonoBehaviour
             }
         }
 
-        bool flag = true;
-        if (splneno == flag && trigger_landing_vip.splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        if (splneno && trigger_landing_vip.splneno && Refuel_Script.inRefuelCollider && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

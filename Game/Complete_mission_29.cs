@@ -14,8 +14,7 @@ public class Complete_mission_29 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (Refuel_Script.inRefuelCollider == flag && target_waypoint.waypoint3_reached == flag && !helicopter_script.crashedHelicopter)
+        if (Refuel_Script.inRefuelCollider && target_waypoint.waypoint3_reached && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

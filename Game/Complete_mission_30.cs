@@ -14,8 +14,7 @@ public class Complete_mission_30 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (Refuel_Script.inRefuelCollider == flag && trigger_landing_30.splneno == flag && !helicopter_script.crashedHelicopter)
+        if (Refuel_Script.inRefuelCollider && trigger_landing_30.splneno && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

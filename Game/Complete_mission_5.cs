@@ -36,8 +36,7 @@ public class Complete_mission_5 : MonoBehaviour
             }
         }
 
-        bool flag = true;
-        if (Refuel_Script.inRefuelCollider == flag && trigger_landing_vip.splneno == flag && !helicopter_script.crashedHelicopter)
+        if (Refuel_Script.inRefuelCollider && trigger_landing_vip.splneno && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

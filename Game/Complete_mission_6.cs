@@ -34,8 +34,7 @@ public class Complete_mission_6 : MonoBehaviour
             }
         }
 
-        bool flag = true;
-        if (Refuel_Script.inRefuelCollider == flag && trigger_landing.splneno == flag && !helicopter_script.crashedHelicopter)
+        if (Refuel_Script.inRefuelCollider && trigger_landing.splneno && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }

@@ -36,8 +36,7 @@ public class Complete_mission_9 : MonoBehaviour
             }
         }
 
-        bool flag = true;
-        if (splneno == flag && Refuel_Script.inRefuelCollider == flag && !helicopter_script.crashedHelicopter)
+        if (splneno && Refuel_Script.inRefuelCollider && !helicopter_script.crashedHelicopter)
         {
             complete = true;
         }
