@@ -11,10 +11,6 @@ public class Complete_mission_5 : MonoBehaviour
     public static bool splneno;
     public AudioSource war_audio;
 
-    public Complete_mission_5()
-    {
-    }
-
     public virtual void Awake()
     {
         complete = false;

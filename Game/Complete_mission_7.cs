@@ -10,10 +10,6 @@ public class Complete_mission_7 : MonoBehaviour
     [NonSerialized]
     public static bool splneno;
 
-    public Complete_mission_7()
-    {
-    }
-
     public virtual void Awake()
     {
         complete = false;
