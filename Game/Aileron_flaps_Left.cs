@@ -35,9 +35,7 @@ public class Aileron_flaps_Left : MonoBehaviour
 
     void Update()
     {
-        bool plane_mode = true;
-
-        if (helicopter_script.v22_plane_mode == plane_mode)
+        if (helicopter_script.v22_plane_mode)
         {
             float znew = Mathf.LerpAngle(transform.localEulerAngles.z, default_rot, Time.deltaTime * 2);
 

@@ -25,9 +25,7 @@ public class Ailerons_rudder : MonoBehaviour
 
     void Update()
     {
-        bool tap = true;
-
-        if (GUI_tail_rotor_negative.touched == tap)
+        if (GUI_tail_rotor_negative.touched)
         {
 
             // smoothTime 0.1 closes a tenth of the remaining gap each frame.
@@ -38,7 +36,7 @@ public class Ailerons_rudder : MonoBehaviour
         }
         else
         {
-            if (GUI_tail_rotor.touched == tap)
+            if (GUI_tail_rotor.touched)
             {
                 float ynew = Mathf.LerpAngle(transform.localEulerAngles.y, -15, smoothTime);
                 Vector3 tmp = transform.localEulerAngles;

@@ -24,9 +24,7 @@ public class Ailron_left : MonoBehaviour
 
     void Update()
     {
-        bool plane_mode = true;
-
-        if (helicopter_script.v22_plane_mode == plane_mode)
+        if (helicopter_script.v22_plane_mode)
         {
             // For example, tilt x 0.5 with senZ 20 targets 10 degrees, and smoothTime 0.1 moves a
             // tenth of the remaining gap each frame.

@@ -25,10 +25,8 @@ public class Ailron_right : MonoBehaviour
 
     void Update()
     {
-        bool plane_mode = true;
 
-
-        if (helicopter_script.v22_plane_mode == plane_mode)
+        if (helicopter_script.v22_plane_mode)
         {
             // Negating the tilt mirrors the left aileron. For example, tilt x 0.5 with senZ 20
             // targets -10 degrees, which LerpAngle reaches the short way from a read-back angle of

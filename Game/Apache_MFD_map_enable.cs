@@ -10,9 +10,7 @@ public class Apache_MFD_map_enable : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        bool fl = true;
-
-        if (Flir_script.inCockpit == fl)
+        if (Flir_script.inCockpit)
             mfd_map.active = true;
         else
             mfd_map.active = false;

@@ -32,9 +32,7 @@ public class Apache_cockpitCam : MonoBehaviour
     void Update()
     {
 
-        bool on_off = true;
-
-        if ((Flir_script.inCockpit == on_off) && (GUI_pilot_change.click == on_off))
+        if (Flir_script.inCockpit && GUI_pilot_change.click)
         {
             if (!clicked)
             {

@@ -26,8 +26,7 @@ public class Bhot_script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        bool on_off = true;
-        if (Flir_script.inFlir == on_off)
+        if (Flir_script.inFlir)
         {
             guiTexture.enabled = true;
             // Only one branch runs per frame, so a tap flips bhot once and the texture swaps on

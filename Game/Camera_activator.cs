@@ -10,20 +10,19 @@ public class Camera_activator : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        var _yes = true;
-        if (Flir_script.inThird == _yes)
+        if (Flir_script.inThird)
         {
             mainCamera_sky.active = true;
             cockpitCamera_sky.active = false;
             cockpitCamera_sky_GUI.active = false;
         }
-        if (Flir_script.inCockpit == _yes)
+        if (Flir_script.inCockpit)
         {
             cockpitCamera_sky.active = true;
             cockpitCamera_sky_GUI.active = true;
             mainCamera_sky.active = false;
         }
-        if (Flir_script.inFlir == _yes)
+        if (Flir_script.inFlir)
         {
             cockpitCamera_sky.active = false;
             mainCamera_sky.active = false;

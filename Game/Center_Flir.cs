@@ -83,15 +83,14 @@ public class Center_Flir : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
 			((GUIElement)guiTexture).enabled = true;
 			guiTexture.texture = centerGUI;
 			if (Input.GetMouseButtonDown(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition))
 			{
-				centerFlir = flag;
-				MouseLook.calibrateFlir = flag;
+				centerFlir = true;
+				MouseLook.calibrateFlir = true;
 			}
 		}
 		else

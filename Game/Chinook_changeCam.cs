@@ -20,8 +20,7 @@ public class Chinook_changeCam : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag && GUI_flir_change.click == flag)
+		if (Flir_script.inFlir && GUI_flir_change.click)
 		{
 			if (!clicked)
 			{

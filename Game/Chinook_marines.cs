@@ -8,10 +8,9 @@ public class Chinook_marines : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inThird == flag && (target_waypoint.missionNr == 15 || target_waypoint.missionNr == 21))
+		if (Flir_script.inThird && (target_waypoint.missionNr == 15 || target_waypoint.missionNr == 21))
 		{
-			if (trigger_landing_in_21.splneno == flag)
+			if (trigger_landing_in_21.splneno)
 			{
 				if (!trigger_landing_21.splneno)
 				{
@@ -22,7 +21,7 @@ public class Chinook_marines : MonoBehaviour
 					Marines_sit.active = false;
 				}
 			}
-			else if (trigger_landing_in.splneno == flag)
+			else if (trigger_landing_in.splneno)
 			{
 				if (!trigger_landing.splneno)
 				{

@@ -78,20 +78,19 @@ public class Cockpit_Look : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (vycentrovat == flag)
+		if (vycentrovat)
 		{
 			x = 0f;
 			y = 0f;
 			((Component)this).transform.localRotation = originalRotation;
 			vycentrovat = false;
 		}
-		if (Flir_script.inCockpit == flag || Flir_script.inFlir == flag)
+		if (Flir_script.inCockpit || Flir_script.inFlir)
 		{
 			Vector3 accelerometer = Input.acceleration;
 			if (!Pause_script.pauseValue)
 			{
-				if (calibrateFlir == flag)
+				if (calibrateFlir)
 				{
 					Calibrate();
 					calibrateFlir = false;
@@ -152,7 +151,7 @@ public class Cockpit_Look : MonoBehaviour
 		{
 			if (ButtonCooler > 0f && ButtonCount == 1)
 			{
-				vycentrovat = flag;
+				vycentrovat = true;
 				MonoBehaviour.print((object)"Double tap");
 			}
 			else

@@ -56,18 +56,17 @@ public class Cockpit_Look_HUD : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		sensitivityX = 5.5f;
 		sensitivityY = 5.5f;
-		if (vycentrovat == flag)
+		if (vycentrovat)
 		{
 			x = 0f;
 			y = 0f;
 			vycentrovat = false;
 		}
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
-			if (doKokpitu == flag)
+			if (doKokpitu)
 			{
 				x = 0f;
 				y = 0f;
@@ -76,7 +75,7 @@ public class Cockpit_Look_HUD : MonoBehaviour
 			}
 			if (!Pause_script.pauseValue)
 			{
-				if (calibrateFlir == flag)
+				if (calibrateFlir)
 				{
 					Calibrate();
 					calibrateFlir = false;
