@@ -145,10 +145,9 @@ public class Create_missile_artillery : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (Pause_script.pauseValue != flag)
+        if (!Pause_script.pauseValue)
         {
-            if (target_helfires.locked == flag)
+            if (target_helfires.locked)
             {
                 guiTexture.enabled = true;
                 guiTexture.texture = helfireBtn;

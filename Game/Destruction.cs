@@ -20,8 +20,7 @@ public class Destruction : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool tes = true;
-		if (getHit == tes)
+		if (getHit)
 		{
 			Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			Destroy(GameObject.Find("Nakladak"));

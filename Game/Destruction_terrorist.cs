@@ -48,7 +48,6 @@ public class Destruction_terrorist : MonoBehaviour {
 
 	public virtual void Awake () 
 	{
-		bool tes = true;
 		getHit = false;
 		
         anim = (Animator) GetComponent(typeof(Animator));
@@ -60,22 +59,20 @@ public class Destruction_terrorist : MonoBehaviour {
 		destroyed = false;
 		
 		// The pose flags do not exclude each other; each true flag sets its own animator bool.
-		if(lezici == tes)
+		if(lezici)
 			anim.SetBool("down", true);
-		if(klecici == tes)
+		if(klecici)
 			anim.SetBool("kleknout", true);
-		if(klecici_fire == tes)
+		if(klecici_fire)
 			anim.SetBool("kleknout_fire", true);
-		if(stojici_fire == tes)
+		if(stojici_fire)
 			anim.SetBool("stojici_fire", true);
-		if(walk == tes)
+		if(walk)
 			anim.SetBool("walk", true);
 	}
 
 	public virtual void OnCollisionEnter(Collision collision) 
 	{
-		bool isWalking = true;
-
 		if(collision.gameObject.tag == "Bullet" || collision.gameObject.name == "AS_Bullet(Clone)" 
 		   || collision.gameObject.name == "machine_gun_bullet(Clone)" || collision.gameObject.name == "machine_gun_bullet" || collision.gameObject.name == "machine_gun_bullet_UH60(Clone)" || collision.gameObject.name == "machine_gun_bullet_UH60" || collision.gameObject.name == "missile(Clone)" || collision.gameObject.name == "missile"
 		   || collision.gameObject.name == "missile_artillery(Clone)" || collision.gameObject.name == "missile_artillery")
@@ -89,9 +86,9 @@ public class Destruction_terrorist : MonoBehaviour {
 			anim.SetBool("run", false);
 			anim.SetBool("die", true);
 			coll.enabled = false;
-			// walk != isWalking holds for soldiers that do not walk, and they only lose their
-			// rigidbody. A walker also has iTween stopped, so iTween stops moving it.
-			if(walk != isWalking)
+			// A soldier that does not walk only loses his rigidbody. A walker also has
+			// iTween stopped, so iTween stops moving it.
+			if(!walk)
 				Destroy(rigidbody);
 			else
 			{
@@ -111,7 +108,7 @@ public class Destruction_terrorist : MonoBehaviour {
 			anim.SetBool("run", false);
 			anim.SetBool("die", true);
 			coll.enabled = false;
-			if(walk != isWalking)
+			if(!walk)
 				Destroy(rigidbody);
 			else
 			{
@@ -124,7 +121,6 @@ public class Destruction_terrorist : MonoBehaviour {
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool isWalking = true;
 		if (other.gameObject.name == "srapnel" || other.gameObject.name == "srapnel(Clone)")
 		{
 			target_helfires.tempLocked = true;
@@ -135,7 +131,7 @@ public class Destruction_terrorist : MonoBehaviour {
 			anim.SetBool("die", true);
 			coll.enabled = false;
 
-			if(walk != isWalking)
+			if(!walk)
 				Destroy(rigidbody);
 			else
 			{
@@ -147,8 +143,6 @@ public class Destruction_terrorist : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		bool tes = true;
-
 		if(!walk)
 		{
 			Quaternion _TempRotation = transform.rotation;
@@ -161,7 +155,7 @@ public class Destruction_terrorist : MonoBehaviour {
 		
 		// Every soldier starts a coroutine each frame while shoot stays true, and the first one to
 		// finish its wait clears shoot.
-		if(Sniper_gun.shoot == tes)
+		if(Sniper_gun.shoot)
 		StartCoroutine("Bullet_impact");
 	}
 	
@@ -170,7 +164,6 @@ public class Destruction_terrorist : MonoBehaviour {
 	/// 402.5 units away waits 0.5.
 	/// </summary>
 	public virtual IEnumerator  Bullet_impact (){
-        bool isWalking = true;
         yield return new WaitForSeconds(hitTime);
 	
 		// destroyed stops a later sniper coroutine from replaying the death once the soldier is
@@ -185,7 +178,7 @@ public class Destruction_terrorist : MonoBehaviour {
 			anim.SetBool("die", true);
 			coll.enabled = false;
 			
-			if(walk != isWalking)
+			if(!walk)
 				Destroy(rigidbody);
 			else
 			{
