@@ -11,7 +11,7 @@ public class Center_Flir : MonoBehaviour
 	
 	public virtual void Awake()
 	{
-		((GUIElement)guiTexture).enabled = false;
+		guiTexture.enabled = false;
 		useGUILayout = false;
 		centerFlir = false;
 	}
@@ -85,9 +85,9 @@ public class Center_Flir : MonoBehaviour
 	{
 		if (Flir_script.inFlir)
 		{
-			((GUIElement)guiTexture).enabled = true;
+			guiTexture.enabled = true;
 			guiTexture.texture = centerGUI;
-			if (Input.GetMouseButtonDown(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition))
+			if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 			{
 				centerFlir = true;
 				MouseLook.calibrateFlir = true;
@@ -95,7 +95,7 @@ public class Center_Flir : MonoBehaviour
 		}
 		else
 		{
-			((GUIElement)guiTexture).enabled = false;
+			guiTexture.enabled = false;
 		}
 	}
 }

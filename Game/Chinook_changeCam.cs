@@ -14,8 +14,8 @@ public class Chinook_changeCam : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		origPosition.transform.position = ((Component)this).gameObject.transform.position;
-		((Component)this).gameObject.transform.position = Vector3.Lerp(((Component)this).gameObject.transform.position, origPosition.transform.position, Time.deltaTime * speed);
+		origPosition.transform.position = gameObject.transform.position;
+		gameObject.transform.position = Vector3.Lerp(gameObject.transform.position, origPosition.transform.position, Time.deltaTime * speed);
 	}
 
 	public virtual void Update()
@@ -24,12 +24,12 @@ public class Chinook_changeCam : MonoBehaviour
 		{
 			if (!clicked)
 			{
-				((Component)this).transform.position = gun_cam_point.transform.position;
+				transform.position = gun_cam_point.transform.position;
 				StartCoroutine_Auto(goForward());
 			}
 			else
 			{
-				((Component)this).transform.position = origPosition.transform.position;
+				transform.position = origPosition.transform.position;
 				StartCoroutine_Auto(goBackward());
 			}
 		}
@@ -37,14 +37,14 @@ public class Chinook_changeCam : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator goForward()
 	{
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		clicked = true;
 		yield return null;
 	}
 
 	public virtual System.Collections.IEnumerator goBackward()
 	{
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		clicked = false;
 		yield return null;
 	}

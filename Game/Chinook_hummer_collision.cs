@@ -6,16 +6,16 @@ public class Chinook_hummer_collision : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		((Component)this).collider.isTrigger = true;
+		collider.isTrigger = true;
 	}
 
 	public virtual void OnCollisionEnter()
 	{
-		((Component)this).collider.isTrigger = false;
+		collider.isTrigger = false;
 	}
 
 	public virtual void OnTriggerEnter()
 	{
-		((Component)this).collider.isTrigger = false;
+		collider.isTrigger = false;
 	}
 }

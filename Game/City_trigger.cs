@@ -17,7 +17,7 @@ public class City_trigger : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).gameObject == city_trigger)
+		if (other.gameObject == city_trigger)
 		{
 			inTrigger = true;
 		}

@@ -82,7 +82,7 @@ public class Cockpit_Look : MonoBehaviour
 		{
 			x = 0f;
 			y = 0f;
-			((Component)this).transform.localRotation = originalRotation;
+			transform.localRotation = originalRotation;
 			vycentrovat = false;
 		}
 		if (Flir_script.inCockpit || Flir_script.inFlir)
@@ -97,7 +97,7 @@ public class Cockpit_Look : MonoBehaviour
 				}
 				int num = 0;
 				Touch[] touches = Input.touches;
-				int num2 = ((Array)touches).Length;
+				int num2 = touches.Length;
 				Quaternion quaternion;
 				Quaternion quaternion2;
 				while (num < num2)
@@ -141,7 +141,7 @@ public class Cockpit_Look : MonoBehaviour
 						}
 						quaternion = Quaternion.AngleAxis(x, Vector3.up);
 						quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
-						((Component)this).transform.localRotation = originalRotation * quaternion * quaternion2;
+						transform.localRotation = originalRotation * quaternion * quaternion2;
 					}
 					num++;
 				}
@@ -152,7 +152,7 @@ public class Cockpit_Look : MonoBehaviour
 			if (ButtonCooler > 0f && ButtonCount == 1)
 			{
 				vycentrovat = true;
-				MonoBehaviour.print((object)"Double tap");
+				MonoBehaviour.print("Double tap");
 			}
 			else
 			{
@@ -172,12 +172,12 @@ public class Cockpit_Look : MonoBehaviour
 
 	public virtual void Start()
 	{
-		myCamPos = ((Component)this).transform.position;
-		if ((bool)(UnityEngine.Object)((Component)this).rigidbody)
+		myCamPos = transform.position;
+		if (rigidbody)
 		{
-			((Component)this).rigidbody.freezeRotation = true;
+			rigidbody.freezeRotation = true;
 		}
-		originalRotation = ((Component)this).transform.localRotation;
+		originalRotation = transform.localRotation;
 	}
 
 	public static float ClampAngle(float angle, float min, float max)
@@ -195,7 +195,7 @@ public class Cockpit_Look : MonoBehaviour
 
 	public virtual void Calibrate()
 	{
-		((Component)this).transform.position = myCamPos;
+		transform.position = myCamPos;
 		rotationX = 0f;
 		rotationY = 0f;
 	}

@@ -70,7 +70,7 @@ public class Cockpit_Look_HUD : MonoBehaviour
 			{
 				x = 0f;
 				y = 0f;
-				((Component)this).transform.localRotation = originalRotation;
+				transform.localRotation = originalRotation;
 				doKokpitu = false;
 			}
 			if (!Pause_script.pauseValue)
@@ -82,7 +82,7 @@ public class Cockpit_Look_HUD : MonoBehaviour
 				}
 				int num = 0;
 				Touch[] touches = Input.touches;
-				int num2 = ((Array)touches).Length;
+				int num2 = touches.Length;
 				while (num < num2)
 				{
 					if (Input.touchCount > 0 && Input.touchCount < 2 && Input.GetTouch(0).phase == TouchPhase.Moved && touches[num].position.x > (float)Screen.width / 5f && touches[num].position.x < (float)Screen.width - (float)Screen.width / 5f && touches[num].position.y > (float)Screen.height / 5f)
@@ -100,19 +100,19 @@ public class Cockpit_Look_HUD : MonoBehaviour
 				}
 				Quaternion quaternion = Quaternion.AngleAxis(x, Vector3.up);
 				Quaternion quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
-				((Component)this).transform.localRotation = originalRotation * quaternion * quaternion2;
+				transform.localRotation = originalRotation * quaternion * quaternion2;
 			}
 		}
 	}
 
 	public virtual void Start()
 	{
-		myCamPos = ((Component)this).transform.position;
-		if ((bool)(UnityEngine.Object)((Component)this).rigidbody)
+		myCamPos = transform.position;
+		if (rigidbody)
 		{
-			((Component)this).rigidbody.freezeRotation = true;
+			rigidbody.freezeRotation = true;
 		}
-		originalRotation = ((Component)this).transform.localRotation;
+		originalRotation = transform.localRotation;
 	}
 
 	public static float ClampAngle(float angle, float min, float max)
@@ -130,7 +130,7 @@ public class Cockpit_Look_HUD : MonoBehaviour
 
 	public virtual void Calibrate()
 	{
-		((Component)this).transform.position = myCamPos;
+		transform.position = myCamPos;
 		rotationX = 0f;
 		rotationY = 0f;
 	}
