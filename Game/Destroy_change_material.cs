@@ -15,7 +15,7 @@ public class Destroy_change_material : MonoBehaviour {
 		if(helicopter_script.crashedHelicopter == true){
 			bool done = false;
 			if(done == false){
-				(GetComponent(typeof(MeshFilter)) as MeshFilter).mesh = VrakMesh.mesh;
+				GetComponent<MeshFilter>().mesh = VrakMesh.mesh;
 				renderer.material = Vrak_Mat;
 				done = true;
 			}

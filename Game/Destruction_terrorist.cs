@@ -50,7 +50,7 @@ public class Destruction_terrorist : MonoBehaviour {
 	{
 		getHit = false;
 		
-        anim = (Animator) GetComponent(typeof(Animator));
+        anim = GetComponent<Animator>();
 
 		if(!walk)
 			rotY = transform.rotation.y;
