@@ -95,25 +95,22 @@ public class Cockpit_Look : MonoBehaviour
 					Calibrate();
 					calibrateFlir = false;
 				}
-				int num = 0;
-				Touch[] touches = Input.touches;
-				int num2 = touches.Length;
-				Quaternion quaternion;
-				Quaternion quaternion2;
-				while (num < num2)
+				Quaternion xQuaternion;
+				Quaternion yQuaternion;
+				foreach (Touch touch in Input.touches)
 				{
 					if (Input.touchCount > 0 && Input.touchCount < 3)
 					{
 						if (Input.touchCount > 1 && Input.GetTouch(1).phase == TouchPhase.Moved)
 						{
-							if (touches[num].position.x <= (float)Screen.width / 5f || touches[num].position.x >= (float)Screen.width - (float)Screen.width / 5f || touches[num].position.y <= (float)Screen.height / 5f)
+							if (touch.position.x <= Screen.width / 5f || touch.position.x >= Screen.width - Screen.width / 5f || touch.position.y <= Screen.height / 5f)
 							{
 								moving = false;
 							}
 							else
 							{
-								x += touches[num].deltaPosition.x / 10f;
-								y += touches[num].deltaPosition.y / 10f;
+								x += touch.deltaPosition.x / 10f;
+								y += touch.deltaPosition.y / 10f;
 								y = ClampAngle(y, minimumY, maximumY);
 								x = ClampAngle(x, minimumX, maximumX);
 								rotationX -= x / sensitivityY;
@@ -123,14 +120,14 @@ public class Cockpit_Look : MonoBehaviour
 								moving = true;
 							}
 						}
-						else if (touches[num].position.x <= (float)Screen.width / 5f || touches[num].position.x >= (float)Screen.width - (float)Screen.width / 5f || touches[num].position.y <= (float)Screen.height / 5f)
+						else if (touch.position.x <= Screen.width / 5f || touch.position.x >= Screen.width - Screen.width / 5f || touch.position.y <= Screen.height / 5f)
 						{
 							moving = false;
 						}
 						else
 						{
-							x += touches[num].deltaPosition.x / 10f;
-							y += touches[num].deltaPosition.y / 10f;
+							x += touch.deltaPosition.x / 10f;
+							y += touch.deltaPosition.y / 10f;
 							y = ClampAngle(y, minimumY, maximumY);
 							x = ClampAngle(x, minimumX, maximumX);
 							rotationX -= x / sensitivityY;
@@ -139,15 +136,14 @@ public class Cockpit_Look : MonoBehaviour
 							rotationY = ClampAngle(rotationY, minimumY, maximumY);
 							moving = true;
 						}
-						quaternion = Quaternion.AngleAxis(x, Vector3.up);
-						quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
-						transform.localRotation = originalRotation * quaternion * quaternion2;
+						xQuaternion = Quaternion.AngleAxis(x, Vector3.up);
+						yQuaternion = Quaternion.AngleAxis(y, Vector3.left);
+						transform.localRotation = originalRotation * xQuaternion * yQuaternion;
 					}
-					num++;
 				}
 			}
 		}
-		if (Input.GetMouseButtonDown(0) && Input.mousePosition.x > (float)Screen.width / 5f && Input.mousePosition.x < (float)Screen.width - (float)Screen.width / 5f && Input.mousePosition.y > (float)Screen.height / 5f)
+		if (Input.GetMouseButtonDown(0) && Input.mousePosition.x > Screen.width / 5f && Input.mousePosition.x < Screen.width - Screen.width / 5f && Input.mousePosition.y > Screen.height / 5f)
 		{
 			if (ButtonCooler > 0f && ButtonCount == 1)
 			{

@@ -80,12 +80,9 @@ public class Cockpit_Look_HUD : MonoBehaviour
 					Calibrate();
 					calibrateFlir = false;
 				}
-				int num = 0;
-				Touch[] touches = Input.touches;
-				int num2 = touches.Length;
-				while (num < num2)
+				foreach (Touch touch in Input.touches)
 				{
-					if (Input.touchCount > 0 && Input.touchCount < 2 && Input.GetTouch(0).phase == TouchPhase.Moved && touches[num].position.x > (float)Screen.width / 5f && touches[num].position.x < (float)Screen.width - (float)Screen.width / 5f && touches[num].position.y > (float)Screen.height / 5f)
+					if (Input.touchCount > 0 && Input.touchCount < 2 && Input.GetTouch(0).phase == TouchPhase.Moved && touch.position.x > Screen.width / 5f && touch.position.x < Screen.width - Screen.width / 5f && touch.position.y > Screen.height / 5f)
 					{
 						x += Input.GetTouch(0).deltaPosition.x / 10f;
 						y += Input.GetTouch(0).deltaPosition.y / 10f;
@@ -96,11 +93,10 @@ public class Cockpit_Look_HUD : MonoBehaviour
 						rotationX = ClampAngle(rotationX, minimumX, maximumX);
 						rotationY = ClampAngle(rotationY, minimumY, maximumY);
 					}
-					num++;
 				}
-				Quaternion quaternion = Quaternion.AngleAxis(x, Vector3.up);
-				Quaternion quaternion2 = Quaternion.AngleAxis(y, Vector3.left);
-				transform.localRotation = originalRotation * quaternion * quaternion2;
+				Quaternion xQuaternion = Quaternion.AngleAxis(x, Vector3.up);
+				Quaternion yQuaternion = Quaternion.AngleAxis(y, Vector3.left);
+				transform.localRotation = originalRotation * xQuaternion * yQuaternion;
 			}
 		}
 	}
