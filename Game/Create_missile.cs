@@ -171,11 +171,8 @@ public class Create_missile : MonoBehaviour
                 guiTexture.texture = helfireBtn;
                 if (helfire_number > 0)
                 {
-                    int num = 0;
-                    Touch[] touches = Input.touches;
-                    for (int length = touches.Length; num < length; num = num + 1)
+                    foreach (Touch touch in Input.touches)
                     {
-                        Touch touch = touches[num];
                         if (touch.phase != TouchPhase.Began || !guiTexture.HitTest(touch.position))
                         {
                             continue;

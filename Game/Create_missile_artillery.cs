@@ -153,11 +153,8 @@ public class Create_missile_artillery : MonoBehaviour
                 guiTexture.texture = helfireBtn;
                 if (helfire_number > 0)
                 {
-                    int num = 0;
-                    Touch[] touches = Input.touches;
-                    for (int length = touches.Length; num < length; num = num + 1)
+                    foreach (Touch touch in Input.touches)
                     {
-                        Touch touch = touches[num];
                         if (touch.phase != TouchPhase.Began || !guiTexture.HitTest(touch.position))
                         {
                             continue;
@@ -173,10 +170,10 @@ public class Create_missile_artillery : MonoBehaviour
                         {
                             if (target_helfires.targetPos != null)
                             {
-                                float num2 = target_helfires.targetPos.position.x;
-                                float num3 = target_helfires.targetPos.position.y + 2500f;
+                                float spawnX = target_helfires.targetPos.position.x;
+                                float spawnY = target_helfires.targetPos.position.y + 2500f;
                                 Vector3 targetPosition = target_helfires.targetPos.position;
-                                Vector3 spawnPosition = new Vector3(num2, num3, targetPosition.z);
+                                Vector3 spawnPosition = new Vector3(spawnX, spawnY, targetPosition.z);
                                 Instantiate(projectile, spawnPosition, playerHelicopter.transform.rotation);
                             }
 
