@@ -21,47 +21,39 @@ public class ControlsInfo : MonoBehaviour
         float height = guiTexture.pixelInset.height;
         if (Screen.width == 2048)
         {
-            float num = width * 2f;
             Rect pixelInset = guiTexture.pixelInset;
-            pixelInset.width = num;
+            pixelInset.width = width * 2f;
             guiTexture.pixelInset = pixelInset;
-            float num2 = height * 2f;
             Rect pixelInset2 = guiTexture.pixelInset;
-            pixelInset2.height = num2;
+            pixelInset2.height = height * 2f;
             guiTexture.pixelInset = pixelInset2;
         }
         else if (Screen.width == 2560)
         {
-            float num3 = width * 2f;
             Rect pixelInset3 = guiTexture.pixelInset;
-            pixelInset3.width = num3;
+            pixelInset3.width = width * 2f;
             guiTexture.pixelInset = pixelInset3;
-            float num4 = height * 2f;
             Rect pixelInset4 = guiTexture.pixelInset;
-            pixelInset4.height = num4;
+            pixelInset4.height = height * 2f;
             guiTexture.pixelInset = pixelInset4;
         }
         else if (Screen.width == 2732)
         {
-            float num5 = width * 2.7f;
             Rect pixelInset5 = guiTexture.pixelInset;
-            pixelInset5.width = num5;
+            pixelInset5.width = width * 2.7f;
             guiTexture.pixelInset = pixelInset5;
-            float num6 = height * 2.7f;
             Rect pixelInset6 = guiTexture.pixelInset;
-            pixelInset6.height = num6;
+            pixelInset6.height = height * 2.7f;
             guiTexture.pixelInset = pixelInset6;
         }
 
         if (Screen.width == 1136)
         {
-            float num7 = width * 1.14f;
             Rect pixelInset7 = guiTexture.pixelInset;
-            pixelInset7.width = num7;
+            pixelInset7.width = width * 1.14f;
             guiTexture.pixelInset = pixelInset7;
-            float num8 = height * 1.14f;
             Rect pixelInset8 = guiTexture.pixelInset;
-            pixelInset8.height = num8;
+            pixelInset8.height = height * 1.14f;
             guiTexture.pixelInset = pixelInset8;
         }
     }

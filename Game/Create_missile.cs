@@ -25,104 +25,84 @@ public class Create_missile : MonoBehaviour
         {
             if (Screen.width == 2732)
             {
-                float num = 251.1f;
                 Rect pixelInset = guiTexture.pixelInset;
-                pixelInset.width = num;
+                pixelInset.width = 251.1f;
                 guiTexture.pixelInset = pixelInset;
-                float num2 = 172.8f;
                 Rect pixelInset2 = guiTexture.pixelInset;
-                pixelInset2.height = num2;
+                pixelInset2.height = 172.8f;
                 guiTexture.pixelInset = pixelInset2;
             }
             else
             {
-                int num3 = 186;
                 Rect pixelInset3 = guiTexture.pixelInset;
-                pixelInset3.width = num3;
+                pixelInset3.width = 186;
                 guiTexture.pixelInset = pixelInset3;
-                int num4 = 128;
                 Rect pixelInset4 = guiTexture.pixelInset;
-                pixelInset4.height = num4;
+                pixelInset4.height = 128;
                 guiTexture.pixelInset = pixelInset4;
             }
         }
         else if (Screen.width == 1920)
         {
-            float num5 = -32.11f;
             Rect pixelInset5 = guiTexture.pixelInset;
-            pixelInset5.x = num5;
+            pixelInset5.x = -32.11f;
             guiTexture.pixelInset = pixelInset5;
-            float num6 = 20.28f;
             Rect pixelInset6 = guiTexture.pixelInset;
-            pixelInset6.y = num6;
+            pixelInset6.y = 20.28f;
             guiTexture.pixelInset = pixelInset6;
-            float num7 = 185.9f;
             Rect pixelInset7 = guiTexture.pixelInset;
-            pixelInset7.width = num7;
+            pixelInset7.width = 185.9f;
             guiTexture.pixelInset = pixelInset7;
-            float num8 = 126.75f;
             Rect pixelInset8 = guiTexture.pixelInset;
-            pixelInset8.height = num8;
+            pixelInset8.height = 126.75f;
             guiTexture.pixelInset = pixelInset8;
         }
         else if (Screen.width == 1334)
         {
-            float num9 = -22.23f;
             Rect pixelInset9 = guiTexture.pixelInset;
-            pixelInset9.x = num9;
+            pixelInset9.x = -22.23f;
             guiTexture.pixelInset = pixelInset9;
-            float num10 = 14.04f;
             Rect pixelInset10 = guiTexture.pixelInset;
-            pixelInset10.y = num10;
+            pixelInset10.y = 14.04f;
             guiTexture.pixelInset = pixelInset10;
-            float num11 = 128.7f;
             Rect pixelInset11 = guiTexture.pixelInset;
-            pixelInset11.width = num11;
+            pixelInset11.width = 128.7f;
             guiTexture.pixelInset = pixelInset11;
-            float num12 = 87.75f;
             Rect pixelInset12 = guiTexture.pixelInset;
-            pixelInset12.height = num12;
+            pixelInset12.height = 87.75f;
             guiTexture.pixelInset = pixelInset12;
         }
         else if (Screen.width == 1136)
         {
-            int num13 = -19;
             Rect pixelInset13 = guiTexture.pixelInset;
-            pixelInset13.x = num13;
+            pixelInset13.x = -19;
             guiTexture.pixelInset = pixelInset13;
-            int num14 = 12;
             Rect pixelInset14 = guiTexture.pixelInset;
-            pixelInset14.y = num14;
+            pixelInset14.y = 12;
             guiTexture.pixelInset = pixelInset14;
-            int num15 = 110;
             Rect pixelInset15 = guiTexture.pixelInset;
-            pixelInset15.width = num15;
+            pixelInset15.width = 110;
             guiTexture.pixelInset = pixelInset15;
-            int num16 = 75;
             Rect pixelInset16 = guiTexture.pixelInset;
-            pixelInset16.height = num16;
+            pixelInset16.height = 75;
             guiTexture.pixelInset = pixelInset16;
         }
         else if (Screen.width == 960)
         {
-            int num17 = 110;
             Rect pixelInset17 = guiTexture.pixelInset;
-            pixelInset17.width = num17;
+            pixelInset17.width = 110;
             guiTexture.pixelInset = pixelInset17;
-            int num18 = 75;
             Rect pixelInset18 = guiTexture.pixelInset;
-            pixelInset18.height = num18;
+            pixelInset18.height = 75;
             guiTexture.pixelInset = pixelInset18;
         }
         else
         {
-            int num19 = 93;
             Rect pixelInset19 = guiTexture.pixelInset;
-            pixelInset19.width = num19;
+            pixelInset19.width = 93;
             guiTexture.pixelInset = pixelInset19;
-            int num20 = 64;
             Rect pixelInset20 = guiTexture.pixelInset;
-            pixelInset20.height = num20;
+            pixelInset20.height = 64;
             guiTexture.pixelInset = pixelInset20;
         }
     }

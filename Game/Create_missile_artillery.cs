@@ -23,92 +23,74 @@ public class Create_missile_artillery : MonoBehaviour
     {
         if (Screen.width > 2000)
         {
-            int num = 184;
             Rect pixelInset = guiTexture.pixelInset;
-            pixelInset.width = num;
+            pixelInset.width = 184;
             guiTexture.pixelInset = pixelInset;
-            int num2 = 130;
             Rect pixelInset2 = guiTexture.pixelInset;
-            pixelInset2.height = num2;
+            pixelInset2.height = 130;
             guiTexture.pixelInset = pixelInset2;
         }
         else if (Screen.width == 1920)
         {
-            float num3 = -32.11f;
             Rect pixelInset3 = guiTexture.pixelInset;
-            pixelInset3.x = num3;
+            pixelInset3.x = -32.11f;
             guiTexture.pixelInset = pixelInset3;
-            float num4 = -72.67f;
             Rect pixelInset4 = guiTexture.pixelInset;
-            pixelInset4.y = num4;
+            pixelInset4.y = -72.67f;
             guiTexture.pixelInset = pixelInset4;
-            float num5 = 185.9f;
             Rect pixelInset5 = guiTexture.pixelInset;
-            pixelInset5.width = num5;
+            pixelInset5.width = 185.9f;
             guiTexture.pixelInset = pixelInset5;
-            float num6 = 126.75f;
             Rect pixelInset6 = guiTexture.pixelInset;
-            pixelInset6.height = num6;
+            pixelInset6.height = 126.75f;
             guiTexture.pixelInset = pixelInset6;
         }
         else if (Screen.width == 1334)
         {
-            float num7 = -22.23f;
             Rect pixelInset7 = guiTexture.pixelInset;
-            pixelInset7.x = num7;
+            pixelInset7.x = -22.23f;
             guiTexture.pixelInset = pixelInset7;
-            float num8 = -50.31f;
             Rect pixelInset8 = guiTexture.pixelInset;
-            pixelInset8.y = num8;
+            pixelInset8.y = -50.31f;
             guiTexture.pixelInset = pixelInset8;
-            float num9 = 128.7f;
             Rect pixelInset9 = guiTexture.pixelInset;
-            pixelInset9.width = num9;
+            pixelInset9.width = 128.7f;
             guiTexture.pixelInset = pixelInset9;
-            float num10 = 87.75f;
             Rect pixelInset10 = guiTexture.pixelInset;
-            pixelInset10.height = num10;
+            pixelInset10.height = 87.75f;
             guiTexture.pixelInset = pixelInset10;
         }
         else if (Screen.width == 1136)
         {
-            int num11 = -19;
             Rect pixelInset11 = guiTexture.pixelInset;
-            pixelInset11.x = num11;
+            pixelInset11.x = -19;
             guiTexture.pixelInset = pixelInset11;
-            int num12 = -43;
             Rect pixelInset12 = guiTexture.pixelInset;
-            pixelInset12.y = num12;
+            pixelInset12.y = -43;
             guiTexture.pixelInset = pixelInset12;
-            int num13 = 110;
             Rect pixelInset13 = guiTexture.pixelInset;
-            pixelInset13.width = num13;
+            pixelInset13.width = 110;
             guiTexture.pixelInset = pixelInset13;
-            int num14 = 75;
             Rect pixelInset14 = guiTexture.pixelInset;
-            pixelInset14.height = num14;
+            pixelInset14.height = 75;
             guiTexture.pixelInset = pixelInset14;
         }
         else if (Screen.width == 960)
         {
-            int num15 = 110;
             Rect pixelInset15 = guiTexture.pixelInset;
-            pixelInset15.width = num15;
+            pixelInset15.width = 110;
             guiTexture.pixelInset = pixelInset15;
-            int num16 = 75;
             Rect pixelInset16 = guiTexture.pixelInset;
-            pixelInset16.height = num16;
+            pixelInset16.height = 75;
             guiTexture.pixelInset = pixelInset16;
         }
         else
         {
-            int num17 = 92;
             Rect pixelInset17 = guiTexture.pixelInset;
-            pixelInset17.width = num17;
+            pixelInset17.width = 92;
             guiTexture.pixelInset = pixelInset17;
-            int num18 = 65;
             Rect pixelInset18 = guiTexture.pixelInset;
-            pixelInset18.height = num18;
+            pixelInset18.height = 65;
             guiTexture.pixelInset = pixelInset18;
         }
     }
