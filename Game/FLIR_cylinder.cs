@@ -23,9 +23,7 @@ public class FLIR_cylinder : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool isTrue = true;
-
-		if(Flir_script.inFlir == isTrue)
+		if(Flir_script.inFlir)
 		{
 			Camera_FlirHeading.active = true;
 			// The yaw is shifted by 180, wrapped above 360, then scaled down sixfold. Camera yaw

@@ -139,8 +139,6 @@ public class Flare_script : MonoBehaviour
 // Update is called once per frame
 	public virtual void Update () 
 	{
-		bool isTrue = true;
-
 		if(helicopter_script.crashedHelicopter == false)
 		{
 			Touch[] myTouches= Input.touches;
@@ -149,7 +147,7 @@ public class Flare_script : MonoBehaviour
 			for(int  i = 0, iMax = myTouches.Length; i < iMax; i++)
 				if (myTouches[i].phase == TouchPhase.Began && guiTexture.HitTest(myTouches[i].position) && flare_number > 0){
 					flare_launch = true;
-					if(flare_launch == isTrue){
+					if(flare_launch){
 						
 						Instantiate(flare_prefab_right, spawnPoint.transform.position, spawnPoint.transform.rotation);
 						Instantiate(flare_prefab_left, spawnPoint.transform.position, spawnPoint.transform.rotation);

@@ -82,7 +82,6 @@ public class Flir_fov : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!Flir_script.inFlir)
 		{
 			guiTexture.enabled = false;
@@ -93,7 +92,7 @@ public class Flir_fov : MonoBehaviour
 			guiTexture.texture = fov_btn;
 			if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(UnityEngine.Input.mousePosition))
 			{
-				if (Flir_fov.wide == flag)
+				if (Flir_fov.wide)
 				{
 					flir_camera.fieldOfView = 4f;
 					Flir_fov.wide = false;

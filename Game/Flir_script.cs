@@ -174,7 +174,6 @@ public class Flir_script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (ThirdPersonCamera.active)
 		{
 			CockpitCamera.active = false;
@@ -232,7 +231,7 @@ public class Flir_script : MonoBehaviour
 			}
 			foreach (Touch touch in UnityEngine.Input.touches)
 			{
-				if (touch.phase != TouchPhase.Began || !guiTexture.HitTest(touch.position) || Flir_script.FlirPossible != flag)
+				if (touch.phase != TouchPhase.Began || !guiTexture.HitTest(touch.position) || !Flir_script.FlirPossible)
 				{
 					continue;
 				}

@@ -106,20 +106,19 @@ public class GUI_FLIR_tutorial : MonoBehaviour
     
     public virtual void Update ()
     {
-        bool yesDoIt = true;
-        if (NOTE_refuel.refuel_gone == yesDoIt && !show)
+        if (NOTE_refuel.refuel_gone && !show)
         {
         StartCoroutine( Fade(0.0f, 1.0f, 2.0f) );
         pause_camera_switch = true;
         show = true;
         }
-        if (show == yesDoIt && !delayed)
+        if (show && !delayed)
         {
             if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)) 
                 StartCoroutine ( Wait());
             StartCoroutine( Delay()); 
         }
-        if (delayed == yesDoIt && !flir_gone)
+        if (delayed && !flir_gone)
         {
             flir_gone = true;
             StartCoroutine( Fade(1.0f, 0.0f, 2.0f) );  

@@ -9,7 +9,6 @@ public class GUI_GameOver : MonoBehaviour
     [System.NonSerialized] public static bool gameOver;
     public virtual void Awake()
     {
-        bool yesDoIt = true;
         gameOver = false;
     
         guiTexture.texture = gameOverTexture;
@@ -93,7 +92,7 @@ public class GUI_GameOver : MonoBehaviour
         guiTexture.pixelInset = yInset;
         }
         
-        if ( GUI_rotor.simLevel == yesDoIt)
+        if ( GUI_rotor.simLevel)
         {
             helicopter_script.crashedHelicopter = false;
         }
@@ -101,8 +100,7 @@ public class GUI_GameOver : MonoBehaviour
     
     public virtual void Update () 
     {
-        bool yesDoIt = true;
-        if(helicopter_script.crashedHelicopter == yesDoIt )
+        if(helicopter_script.crashedHelicopter )
         {
             if(!guiTexture.enabled) StartCoroutine(Delay());        
         

@@ -18,22 +18,20 @@ public class GUI_Hud : MonoBehaviour
     }
     public virtual void Update ()
     {
-        bool yesDoIt = true;
-        
         // if flir is activated
-        if ((Flir_script.inCockpit == yesDoIt) && (!Map_script.showMap))
+        if ((Flir_script.inCockpit) && (!Map_script.showMap))
         {   // if helicopter didnt crash, hud is on                    
             if  ((!helicopter_script.crashedHelicopter)&&(!GUI_GameOver.gameOver))
             {   // enable flir hud in cockpit
                 guiTexture.enabled = true;
-                if (greenHud == yesDoIt)
+                if (greenHud)
                 guiTexture.texture = hud;
                     
 
                 if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)) 
                 {
                     fingerOnHud = true;
-                    if (greenHud == yesDoIt)    // if hud is green change it to red
+                    if (greenHud)    // if hud is green change it to red
                     {
                         guiTexture.texture = hudRed;
                         greenHud = false;
@@ -53,9 +51,8 @@ public class GUI_Hud : MonoBehaviour
     }
     public virtual IEnumerator Delay()
     {
-        bool yesDoIt = true;
         yield return new WaitForSeconds(0.25f);
-        if (greenHud == yesDoIt)
+        if (greenHud)
         {
             guiTexture.texture = hudRed;
             greenHud = false;

@@ -150,8 +150,7 @@ public class GUI_OtherSims_background : MonoBehaviour
     
     public virtual void Update () 
     {
-        bool yesDoIt = true;
-        if(OtherSims.otherSims == yesDoIt)
+        if(OtherSims.otherSims)
         {
         guiTexture.enabled = true;
         }

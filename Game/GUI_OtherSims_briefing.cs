@@ -12,8 +12,7 @@ public class GUI_OtherSims_briefing : MonoBehaviour
     }
     public virtual void Update () 
     {
-        bool yesDoIt = true;
-        if(OtherSims.otherSims == yesDoIt)
+        if(OtherSims.otherSims)
         {
         guiTexture.enabled = true;
         }

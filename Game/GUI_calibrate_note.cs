@@ -23,9 +23,7 @@ public class GUI_calibrate_note : MonoBehaviour
 
     public virtual void Update ()
     {
-        bool yesDoIt = true;
-        
-        if(Tutorial.tutorialOn == yesDoIt)
+        if(Tutorial.tutorialOn)
         {
             if (!GUI_pause_note.guiPauseNotePaused && !Pause_script.pauseValue)
             {
@@ -36,7 +34,7 @@ public class GUI_calibrate_note : MonoBehaviour
         }
         else {guiTexture.enabled = false;}
     
-        if (calibrateNoteCancel == yesDoIt)
+        if (calibrateNoteCancel)
         {guiTexture.enabled = false;}
     }
 

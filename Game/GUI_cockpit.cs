@@ -9,8 +9,7 @@ public class GUI_cockpit : MonoBehaviour
     }
     public virtual void Update ()
     {
-        bool yesDoIt = true;
-        if (Flir_script.inCockpit == yesDoIt)
+        if (Flir_script.inCockpit)
         {
         }
     }

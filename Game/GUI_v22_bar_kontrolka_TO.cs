@@ -134,16 +134,15 @@ public class GUI_v22_bar_kontrolka_TO : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The early return skips recolouring while the bar is hidden. The current ready state is
 		// applied on the first visible frame after the flag clears.
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
 			this.guiTexture.enabled = false;
 			return;
 		}
 		this.guiTexture.enabled = true;
-		if (ready == flag)
+		if (ready)
 		{
 			ChangeColorGreen();
 		}

@@ -136,15 +136,13 @@ public class GUI_v22_bar_kontrolka_VERTI : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
 			this.guiTexture.enabled = false;
 			return;
 		}
 		this.guiTexture.enabled = true;
-		// flag is always true, so this comparison is the same as testing ready itself.
-		if (ready == flag)
+		if (ready)
 		{
 			ChangeColorGreen();
 		}
