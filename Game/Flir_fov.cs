@@ -11,10 +11,6 @@ public class Flir_fov : MonoBehaviour
 
 	public Camera flir_camera;
 
-	public Flir_fov()
-	{
-	}
-
 	public virtual void Start()
 	{
 		if (UnityEngine.Screen.width > 2000)

@@ -6,10 +6,6 @@ public class Flir_fov_sniper : MonoBehaviour
 {
 	public Texture2D fov_btn;
 
-	public Flir_fov_sniper()
-	{
-	}
-
 	public virtual void Start()
 	{
 		if (UnityEngine.Screen.width > 2000)

@@ -8,10 +8,6 @@ public class Flir_screen_activator : MonoBehaviour
 
 	public GameObject flirScreenCamera;
 
-	public Flir_screen_activator()
-	{
-	}
-
 	public virtual void Start()
 	{
 		flirScreen.active = false;

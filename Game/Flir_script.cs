@@ -47,10 +47,6 @@ public class Flir_script : MonoBehaviour
 
 	private bool disable_btn;
 
-	public Flir_script()
-	{
-	}
-
 	public virtual void Start()
 	{
 		if (UnityEngine.Screen.width > 2000)

@@ -19,10 +19,6 @@ public class Flir_script_gun : MonoBehaviour
 	[NonSerialized]
 	public static bool FlirPossible;
 
-	public Flir_script_gun()
-	{
-	}
-
 	public virtual void Start()
 	{
 		if (UnityEngine.Screen.width > 2000 || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)

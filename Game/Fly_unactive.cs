@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Fly_unactive : MonoBehaviour
 {
-	public Fly_unactive()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		float width = guiTexture.pixelInset.width;

@@ -12,10 +12,6 @@ public class Fov_note : MonoBehaviour
 	[NonSerialized]
 	public static bool fov_note_gone;
 
-	public Fov_note()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		guiTexture.enabled = false;

@@ -31,14 +31,6 @@ public class GUI_tail_rotor : MonoBehaviour
 	/// </summary>
 	private Color defaultColor;
 
-	public GUI_tail_rotor()
-	{
-	}
-
-	static GUI_tail_rotor()
-	{
-	}
-
 	public virtual void Start()
 	{
 		Rect inset;

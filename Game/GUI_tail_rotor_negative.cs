@@ -27,14 +27,6 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 
 	private Color defaultColor;
 
-	public GUI_tail_rotor_negative()
-	{
-	}
-
-	static GUI_tail_rotor_negative()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		base.useGUILayout = false;
