@@ -164,12 +164,12 @@ public void  Update ()
 	// Set each frame so the button returns to tex after leaving the Flir view.
 	GetComponent<GUITexture>().texture = tex;
 	
-		foreach (Touch i in Input.touches) {
+		foreach (Touch touch in Input.touches) {
 			// Only Stationary touches count, so a finger must stay still on the button for a frame
 			// after it lands; a moving touch never sets the flag.
-			if (i.phase == TouchPhase.Stationary) {
+			if (touch.phase == TouchPhase.Stationary) {
 			
-				if(GetComponent<GUITexture>().HitTest(i.position) && shooting == false) {
+				if(GetComponent<GUITexture>().HitTest(touch.position) && shooting == false) {
 				
 				// Nothing in this class clears shooting, so it stays true after the touch ends.
 				shooting = true;

@@ -203,10 +203,8 @@ public class GUI_tail_rotor : MonoBehaviour
 				this.guiTexture.enabled = true;
 				this.guiTexture.color = this.defaultColor;
 				GUI_tail_rotor.touched = false;
-				Touch[] touches = Input.touches;
-				for (int i = 0; i < (int)touches.Length; i++)
+				foreach (Touch touch in Input.touches)
 				{
-					Touch touch = touches[i];
 					// Only held touches count. A touch in its Began frame is ignored, so a press
 					// takes effect from the next frame. The flag is cleared each frame above, and
 					// any touch in Began, Ended or Canceled, on this button or elsewhere, clears it too.

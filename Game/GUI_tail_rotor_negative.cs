@@ -201,10 +201,8 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 				this.guiTexture.color = this.defaultColor;
 				this.guiTexture.enabled = true;
 				GUI_tail_rotor_negative.touched = false;
-				Touch[] touches = Input.touches;
-				for (int i = 0; i < (int)touches.Length; i++)
+				foreach (Touch touch in Input.touches)
 				{
-					Touch touch = touches[i];
 					// Touches in Began, Ended or Canceled clear the flag wherever they are on
 					// screen. With two fingers down, lifting or placing another finger drops this
 					// button's flag for that frame, unless a held touch on it comes later in the
