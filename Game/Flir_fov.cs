@@ -15,57 +15,47 @@ public class Flir_fov : MonoBehaviour
 	{
 		if (UnityEngine.Screen.width > 2000)
 		{
-			int width = 200;
 			Rect pixelInset = guiTexture.pixelInset;
-			pixelInset.width = width;
+			pixelInset.width = 200;
 			guiTexture.pixelInset = pixelInset;
-			int height = 200;
 			Rect rect = guiTexture.pixelInset;
-			rect.height = height;
+			rect.height = 200;
 			guiTexture.pixelInset = rect;
 		}
 		else if (UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || UnityEngine.Screen.width == 1920)
 		{
-			float width1 = 169f;
 			Rect pixelInset1 = guiTexture.pixelInset;
-			pixelInset1.width = width1;
+			pixelInset1.width = 169f;
 			guiTexture.pixelInset = pixelInset1;
-			float height1 = 169f;
 			Rect rect1 = guiTexture.pixelInset;
-			rect1.height = height1;
+			rect1.height = 169f;
 			guiTexture.pixelInset = rect1;
 		}
 		else if (UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPhone6 || UnityEngine.Screen.width == 1334)
 		{
-			float single = 117f;
 			Rect rect2 = guiTexture.pixelInset;
-			rect2.width = single;
+			rect2.width = 117f;
 			guiTexture.pixelInset = rect2;
-			float height2 = 117f;
 			Rect rect3 = guiTexture.pixelInset;
-			rect3.height = height2;
+			rect3.height = 117f;
 			guiTexture.pixelInset = rect3;
 		}
 		else if (UnityEngine.Screen.width == 1024)
 		{
-			int width2 = 100;
 			Rect pixelInset2 = guiTexture.pixelInset;
-			pixelInset2.width = width2;
+			pixelInset2.width = 100;
 			guiTexture.pixelInset = pixelInset2;
-			int height3 = 100;
 			Rect rect4 = guiTexture.pixelInset;
-			rect4.height = height3;
+			rect4.height = 100;
 			guiTexture.pixelInset = rect4;
 		}
 		else
 		{
-			int width3 = 100;
 			Rect pixelInset3 = guiTexture.pixelInset;
-			pixelInset3.width = width3;
+			pixelInset3.width = 100;
 			guiTexture.pixelInset = pixelInset3;
-			int num = 100;
 			Rect rect5 = guiTexture.pixelInset;
-			rect5.height = num;
+			rect5.height = 100;
 			guiTexture.pixelInset = rect5;
 		}
 	}

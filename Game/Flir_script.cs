@@ -53,78 +53,64 @@ public class Flir_script : MonoBehaviour
 		{
 			if (UnityEngine.Screen.width == 2732)
 			{
-				float width = 266.8f;
 				Rect pixelInset = guiTexture.pixelInset;
-				pixelInset.width = width;
+				pixelInset.width = 266.8f;
 				guiTexture.pixelInset = pixelInset;
-				float single = 266.8f;
 				Rect rect = guiTexture.pixelInset;
-				rect.height = single;
+				rect.height = 266.8f;
 				guiTexture.pixelInset = rect;
 				return;
 			}
-			int width1 = 200;
 			Rect pixelInset1 = guiTexture.pixelInset;
-			pixelInset1.width = width1;
+			pixelInset1.width = 200;
 			guiTexture.pixelInset = pixelInset1;
-			int height = 200;
 			Rect rect1 = guiTexture.pixelInset;
-			rect1.height = height;
+			rect1.height = 200;
 			guiTexture.pixelInset = rect1;
 		}
 		else if (UnityEngine.Screen.width == 1920)
 		{
-			float width2 = 169f;
 			Rect pixelInset2 = guiTexture.pixelInset;
-			pixelInset2.width = width2;
+			pixelInset2.width = 169f;
 			guiTexture.pixelInset = pixelInset2;
-			float height1 = 169f;
 			Rect rect2 = guiTexture.pixelInset;
-			rect2.height = height1;
+			rect2.height = 169f;
 			guiTexture.pixelInset = rect2;
 		}
 		else if (UnityEngine.Screen.width == 1334)
 		{
-			float single1 = 117f;
 			Rect rect3 = guiTexture.pixelInset;
-			rect3.width = single1;
+			rect3.width = 117f;
 			guiTexture.pixelInset = rect3;
-			float height2 = 117f;
 			Rect rect4 = guiTexture.pixelInset;
-			rect4.height = height2;
+			rect4.height = 117f;
 			guiTexture.pixelInset = rect4;
 		}
 		else if (UnityEngine.Screen.width == 1024)
 		{
-			int width3 = 100;
 			Rect pixelInset3 = guiTexture.pixelInset;
-			pixelInset3.width = width3;
+			pixelInset3.width = 100;
 			guiTexture.pixelInset = pixelInset3;
-			int height3 = 100;
 			Rect rect5 = guiTexture.pixelInset;
-			rect5.height = height3;
+			rect5.height = 100;
 			guiTexture.pixelInset = rect5;
 		}
 		else if (UnityEngine.Screen.width == 1136)
 		{
-			int width4 = 100;
 			Rect pixelInset4 = guiTexture.pixelInset;
-			pixelInset4.width = width4;
+			pixelInset4.width = 100;
 			guiTexture.pixelInset = pixelInset4;
-			int num = 100;
 			Rect rect6 = guiTexture.pixelInset;
-			rect6.height = num;
+			rect6.height = 100;
 			guiTexture.pixelInset = rect6;
 		}
 		else if (UnityEngine.Screen.width == 960)
 		{
-			int width5 = 100;
 			Rect pixelInset5 = guiTexture.pixelInset;
-			pixelInset5.width = width5;
+			pixelInset5.width = 100;
 			guiTexture.pixelInset = pixelInset5;
-			int height4 = 100;
 			Rect rect7 = guiTexture.pixelInset;
-			rect7.height = height4;
+			rect7.height = 100;
 			guiTexture.pixelInset = rect7;
 		}
 	}

@@ -23,78 +23,62 @@ public class Flir_script_gun : MonoBehaviour
 	{
 		if (UnityEngine.Screen.width > 2000 || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)
 		{
-			int num = 840;
 			Rect pixelInset = guiTexture.pixelInset;
-			pixelInset.x = num;
+			pixelInset.x = 840;
 			guiTexture.pixelInset = pixelInset;
-			int top = -760;
 			Rect rect = guiTexture.pixelInset;
-			rect.y = top;
+			rect.y = -760;
 			guiTexture.pixelInset = rect;
-			int width = 200;
 			Rect pixelInsetW = guiTexture.pixelInset;
-			pixelInsetW.width = width;
+			pixelInsetW.width = 200;
 			guiTexture.pixelInset = pixelInsetW;
-			int height = 200;
 			Rect rectH = guiTexture.pixelInset;
-			rectH.height = height;
+			rectH.height = 200;
 			guiTexture.pixelInset = rectH;
 		}
 		else if (UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen)
 		{
-			int single = 420;
 			Rect pixelInset1 = guiTexture.pixelInset;
-			pixelInset1.x = single;
+			pixelInset1.x = 420;
 			guiTexture.pixelInset = pixelInset1;
-			int num2 = -280;
 			Rect rect1 = guiTexture.pixelInset;
-			rect1.y = num2;
+			rect1.y = -280;
 			guiTexture.pixelInset = rect1;
-			int width1 = 100;
 			Rect pixelInset2 = guiTexture.pixelInset;
-			pixelInset2.width = width1;
+			pixelInset2.width = 100;
 			guiTexture.pixelInset = pixelInset2;
-			int height1 = 100;
 			Rect rect2 = guiTexture.pixelInset;
-			rect2.height = height1;
+			rect2.height = 100;
 			guiTexture.pixelInset = rect2;
 		}
 		else if (UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPhone5)
 		{
-			int single1 = 450;
 			Rect rect3 = guiTexture.pixelInset;
-			rect3.x = single1;
+			rect3.x = 450;
 			guiTexture.pixelInset = rect3;
-			int num3 = -310;
 			Rect rect4 = guiTexture.pixelInset;
-			rect4.y = num3;
+			rect4.y = -310;
 			guiTexture.pixelInset = rect4;
-			int width2 = 128;
 			Rect pixelInset3 = guiTexture.pixelInset;
-			pixelInset3.width = width2;
+			pixelInset3.width = 128;
 			guiTexture.pixelInset = pixelInset3;
-			int height2 = 128;
 			Rect rect5 = guiTexture.pixelInset;
-			rect5.height = height2;
+			rect5.height = 128;
 			guiTexture.pixelInset = rect5;
 		}
 		else if (UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPhone4 || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPhone4S || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || UnityEngine.iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen)
 		{
-			int single2 = 360;
 			Rect pixelInset4 = guiTexture.pixelInset;
-			pixelInset4.x = single2;
+			pixelInset4.x = 360;
 			guiTexture.pixelInset = pixelInset4;
-			int num4 = -310;
 			Rect rect6 = guiTexture.pixelInset;
-			rect6.y = num4;
+			rect6.y = -310;
 			guiTexture.pixelInset = rect6;
-			int width3 = 128;
 			Rect pixelInset5 = guiTexture.pixelInset;
-			pixelInset5.width = width3;
+			pixelInset5.width = 128;
 			guiTexture.pixelInset = pixelInset5;
-			int height3 = 128;
 			Rect rect7 = guiTexture.pixelInset;
-			rect7.height = height3;
+			rect7.height = 128;
 			guiTexture.pixelInset = rect7;
 		}
 	}
