@@ -17,131 +17,103 @@ public class GUI_cross : MonoBehaviour {
 		Rect inset;
 		if (Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen){
 			if(Screen.width == 2732){
-				float a = -1366;
 				inset = guiTexture.pixelInset;
-				inset.x = a;
+				inset.x = -1366;
 				guiTexture.pixelInset = inset;
-				float b = -1024; 
 				inset = guiTexture.pixelInset;
-				inset.y = b;
+				inset.y = -1024;
 				guiTexture.pixelInset = inset;
-				float c = 2732; 
 				inset = guiTexture.pixelInset;
-				inset.width = c;
+				inset.width = 2732;
 				guiTexture.pixelInset = inset;
-				float d = 2048; 
 				inset = guiTexture.pixelInset;
-				inset.height = d;
+				inset.height = 2048;
 				guiTexture.pixelInset = inset;
 			}
 			else{
-				float aa = -1024;
 				inset = guiTexture.pixelInset;
-				inset.x = aa;
+				inset.x = -1024;
 				guiTexture.pixelInset = inset;
-				float bb = -768; 
 				inset = guiTexture.pixelInset;
-				inset.y = bb;
+				inset.y = -768;
 				guiTexture.pixelInset = inset;
-				float cc = 2048; 
 				inset = guiTexture.pixelInset;
-				inset.width = cc;
+				inset.width = 2048;
 				guiTexture.pixelInset = inset;
-				float dd = 1536; 
 				inset = guiTexture.pixelInset;
-				inset.height = dd;
+				inset.height = 1536;
 				guiTexture.pixelInset = inset;
 			}
 
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920){
-			float abb = -959.92f;
 			inset = guiTexture.pixelInset;
-			inset.x = abb;
+			inset.x = -959.92f;
 			guiTexture.pixelInset = inset;
-			float bab = -540.8f; 
 			inset = guiTexture.pixelInset;
-			inset.y = bab;
+			inset.y = -540.8f;
 			guiTexture.pixelInset = inset;
-			float cab = 1919.84f; 
 			inset = guiTexture.pixelInset;
-			inset.width = cab;
+			inset.width = 1919.84f;
 			guiTexture.pixelInset = inset;
-			float dab = 1081.6f; 
 			inset = guiTexture.pixelInset;
-			inset.height = dab;
+			inset.height = 1081.6f;
 			guiTexture.pixelInset = inset;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334){
-			float abc = -667;
 			inset = guiTexture.pixelInset;
-			inset.x = abc;
+			inset.x = -667;
 			guiTexture.pixelInset = inset;
-			float bac = -375; 
 			inset = guiTexture.pixelInset;
-			inset.y = bac;
+			inset.y = -375;
 			guiTexture.pixelInset = inset;
-			float cac = 1334; 
 			inset = guiTexture.pixelInset;
-			inset.width = cac;
+			inset.width = 1334;
 			guiTexture.pixelInset = inset;
-			float dac = 750;
 			inset = guiTexture.pixelInset;
-			inset.height = dac;
+			inset.height = 750;
 			guiTexture.pixelInset = inset;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen){
-			float abd = -512;
 			inset = guiTexture.pixelInset;
-			inset.x = abd;
+			inset.x = -512;
 			guiTexture.pixelInset = inset;
-			float bad = -384; 
 			inset = guiTexture.pixelInset;
-			inset.y = bad;
+			inset.y = -384;
 			guiTexture.pixelInset = inset;
-			float cad = 1024; 
 			inset = guiTexture.pixelInset;
-			inset.width = cad;
+			inset.width = 1024;
 			guiTexture.pixelInset = inset;
-			float dad = 768;
 			inset = guiTexture.pixelInset;
-			inset.height = dad;
+			inset.height = 768;
 			guiTexture.pixelInset = inset;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136){
-			float abe = -568;
 			inset = guiTexture.pixelInset;
-			inset.x = abe;
+			inset.x = -568;
 			guiTexture.pixelInset = inset;
-			float bae = -320; 
 			inset = guiTexture.pixelInset;
-			inset.y = bae;
+			inset.y = -320;
 			guiTexture.pixelInset = inset;
-			float cae = 1136; 
 			inset = guiTexture.pixelInset;
-			inset.width = cae;
+			inset.width = 1136;
 			guiTexture.pixelInset = inset;
-			float dae = 640;
 			inset = guiTexture.pixelInset;
-			inset.height = dae;
+			inset.height = 640;
 			guiTexture.pixelInset = inset;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960){
-			float abf = -480;
 			inset = guiTexture.pixelInset;
-			inset.x = abf;
+			inset.x = -480;
 			guiTexture.pixelInset = inset;
-			float baf = -320; 
 			inset = guiTexture.pixelInset;
-			inset.y = baf;
+			inset.y = -320;
 			guiTexture.pixelInset = inset;
-			float caf = 960; 
 			inset = guiTexture.pixelInset;
-			inset.width = caf;
+			inset.width = 960;
 			guiTexture.pixelInset = inset;
-			float daf = 640;
 			inset = guiTexture.pixelInset;
-			inset.height = daf;
+			inset.height = 640;
 			guiTexture.pixelInset = inset;
 		}
 

@@ -11,35 +11,29 @@ public class GUI_flir_change : MonoBehaviour {
 	public virtual void  Start (){
 		Rect inset;
 		if(Screen.width > 2000){
-			float w = 160;
 			inset = guiTexture.pixelInset;
-			inset.width = w;
+			inset.width = 160;
 			guiTexture.pixelInset = inset;
-			float h = 160; 
 			inset = guiTexture.pixelInset;
-			inset.height = h;
+			inset.height = 160;
 			guiTexture.pixelInset = inset;
 			
 		}
 		else if(Screen.width == 1024){
-			float w2 = 80;
 			inset = guiTexture.pixelInset;
-			inset.width = w2;
+			inset.width = 80;
 			guiTexture.pixelInset = inset;
-			float h2 = 80; 
 			inset = guiTexture.pixelInset;
-			inset.height = h2;
+			inset.height = 80;
 			guiTexture.pixelInset = inset;
 			
 		}
 		else{
-			float w3 = 80;
 			inset = guiTexture.pixelInset;
-			inset.width = w3;
+			inset.width = 80;
 			guiTexture.pixelInset = inset;
-			float h3 = 80; 
 			inset = guiTexture.pixelInset;
-			inset.height = h3;
+			inset.height = 80;
 			guiTexture.pixelInset = inset;
 		}
 		guiTexture.texture = tex;

@@ -12,86 +12,70 @@ public class GUI_guit : MonoBehaviour {
 		Rect inset;
 		if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen){
 			if(Screen.width == 2732){
-				float w4 = 533.6f;
 				inset = guiTexture.pixelInset;
-				inset.width = w4;
+				inset.width = 533.6f;
 				guiTexture.pixelInset = inset;
-				float h4 = 240.12f;
 				inset = guiTexture.pixelInset;
-				inset.height = h4;
+				inset.height = 240.12f;
 				guiTexture.pixelInset = inset;
 			}
 			else{
-				float w = 400;
 				inset = guiTexture.pixelInset;
-				inset.width = w;
+				inset.width = 400;
 				guiTexture.pixelInset = inset;
-				float h = 180; 
 				inset = guiTexture.pixelInset;
-				inset.height = h;
+				inset.height = 180;
 				guiTexture.pixelInset = inset;
 			}
 			
 			
 		}
 		else if(Screen.width == 1600){
-			float w5 = 274;
 			inset = guiTexture.pixelInset;
-			inset.width = w5;
+			inset.width = 274;
 			guiTexture.pixelInset = inset;
-			float h5 = 123.3f; 
 			inset = guiTexture.pixelInset;
-			inset.height = h5;
+			inset.height = 123.3f;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920){
-			float w1 = 338;
 			inset = guiTexture.pixelInset;
-			inset.width = w1;
+			inset.width = 338;
 			guiTexture.pixelInset = inset;
-			float h1 = 152.1f; 
 			inset = guiTexture.pixelInset;
-			inset.height = h1;
+			inset.height = 152.1f;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334){
-			float w8 = 234;
 			inset = guiTexture.pixelInset;
-			inset.width = w8;
+			inset.width = 234;
 			guiTexture.pixelInset = inset;
-			float h8 = 105.3f; 
 			inset = guiTexture.pixelInset;
-			inset.height = h8;
+			inset.height = 105.3f;
 			guiTexture.pixelInset = inset;
 		}
 	  else if(Screen.width == 1024 || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen){
-			float w2 = 200;
 			inset = guiTexture.pixelInset;
-			inset.width = w2;
+			inset.width = 200;
 			guiTexture.pixelInset = inset;
-			float h2 = 90; 
 			inset = guiTexture.pixelInset;
-			inset.height = h2;
+			inset.height = 90;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136){
-			float w3 = 200;
 			inset = guiTexture.pixelInset;
-			inset.width = w3;
+			inset.width = 200;
 			guiTexture.pixelInset = inset;
-			float h3 = 90; 
 			inset = guiTexture.pixelInset;
-			inset.height = h3;
+			inset.height = 90;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960){
-			float w4 = 200;
 			inset = guiTexture.pixelInset;
-			inset.width = w4;
+			inset.width = 200;
 			guiTexture.pixelInset = inset;
-			float h4 = 90; 
 			inset = guiTexture.pixelInset;
-			inset.height = h4;
+			inset.height = 90;
 			guiTexture.pixelInset = inset;
 		}
 	}
