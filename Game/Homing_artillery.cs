@@ -127,5 +127,4 @@ public class Homing_artillery : MonoBehaviour
 		transform.collider.isTrigger = false;		//aby nespadla skor na zem
 		yield return null;
 	}
-	public virtual  void  Main (){}
 }

@@ -153,5 +153,4 @@ public class Hover : MonoBehaviour
 		}
 	}
 	
-	public  virtual  void  Main (){}
 }

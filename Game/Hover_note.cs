@@ -40,5 +40,4 @@ public class Hover_note : MonoBehaviour
 		}
 	}
 	
-	public  virtual  void  Main (){}
 }

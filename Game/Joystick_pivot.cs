@@ -36,5 +36,4 @@ public class Joystick_pivot : MonoBehaviour
 		transform.eulerAngles = angles;
 	}
 	
-	public  virtual  void  Main (){}
 }

@@ -88,5 +88,4 @@ public class Joystick_pivot_simple : MonoBehaviour
 		rotationY = 0;
 	}
 	
-	public  virtual  void  Main (){}
 }

@@ -25,5 +25,4 @@ public class Kour_script : MonoBehaviour
 	
 	
 	
-	public  virtual  void  Main (){}
 }

@@ -28,5 +28,4 @@ public class Kour_vrtule : MonoBehaviour
 		}
 	}
 	
-	public  virtual  void  Main (){}
 }

@@ -64,5 +64,4 @@ public class Land_capture : MonoBehaviour
 
 	}
 	
-	public  virtual  void  Main (){}
 }

@@ -57,5 +57,4 @@ public class Land_rescue : MonoBehaviour
 
 	}
 	
-	public  virtual  void  Main (){}
 }

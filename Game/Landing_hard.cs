@@ -7,8 +7,6 @@ public class Landing_hard : MonoBehaviour {
 
     public bool landing, landing_hard, landing_perfect, takeoff_done, touched;
     public GameObject achievement_audio;
-    public Landing_hard() {
-    }
     // Use this for initialization
     public virtual void Awake() {
         takeoff_done = false;
@@ -113,7 +111,5 @@ public class Landing_hard : MonoBehaviour {
             touched = false;
 
         }
-    }
-    public virtual void Main() {
     }
 }

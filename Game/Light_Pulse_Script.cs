@@ -2,12 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public class Light_Pulse_Script : MonoBehaviour {
-    public Light_Pulse_Script() {
-    }
     // Update is called once per frame
     public virtual void Update() {
         light.intensity = Mathf.Sin(Time.time * 2) - 0.5f;
-    }
-    public virtual void Main() {
     }
 }

@@ -4,8 +4,6 @@ using UnityEngine;
 public class Loading_img : MonoBehaviour {
     public static bool backPressed;
 
-    public Loading_img() {
-    }
     // Use this for initialization
     public virtual void Start() {
         backPressed = Input.GetKey(KeyCode.Escape);
@@ -35,7 +33,5 @@ public class Loading_img : MonoBehaviour {
             }
         }
         else backPressed = false;
-    }
-    public virtual void Main() {
     }
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Map_Icon : MonoBehaviour {
     public Texture2D mapIcon;
-    public Map_Icon() {
-    }
     public virtual void Awake() {
         useGUILayout = false;
         guiTexture.texture = mapIcon;
@@ -92,7 +90,5 @@ public class Map_Icon : MonoBehaviour {
                 Map_script.showMap = false;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -4,8 +4,6 @@ using UnityEngine;
 public class Map_camera_follow : MonoBehaviour {
     public Transform Target;
 
-    public Map_camera_follow() {
-    }
     // Use this for initialization
     public virtual void Start() {
         float yRot = Target.eulerAngles.y;
@@ -22,7 +20,5 @@ public class Map_camera_follow : MonoBehaviour {
         Vector3 targetEulerAngles = transform.eulerAngles;
         targetEulerAngles.y = yRot;
         transform.eulerAngles = targetEulerAngles;
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class Map_note : MonoBehaviour {
     public Texture2D map_note;
     public static bool map_note_gone;
     public bool map_note_show;
-    public Map_note() {
-    }
     public virtual void Awake() {
         guiTexture.enabled = false;
         map_note_show = false;
@@ -43,7 +41,5 @@ public class Map_note : MonoBehaviour {
         guiTexture.enabled = false;
         yield return null;
         map_note_gone = true;
-    }
-    public virtual void Main() {
     }
 }

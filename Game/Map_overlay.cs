@@ -4,9 +4,6 @@ using UnityEngine;
 public class Map_overlay : MonoBehaviour {
     public Texture2D mapOverlay;
 
-    public Map_overlay() {
-    }
-
     // Use this for initialization
     public virtual void Start() {
         Rect inset = guiTexture.pixelInset;
@@ -128,7 +125,5 @@ public class Map_overlay : MonoBehaviour {
                 i++;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class Map_script : MonoBehaviour {
     public GameObject camera_map_MFD;
 
     public static bool showMap;
-    public Map_script() {
-    }
     public virtual void Awake() {
         camera_map = GameObject.Find("minimap");
         camera_map_MFD = GameObject.Find("minimapMFD");
@@ -25,7 +23,5 @@ public class Map_script : MonoBehaviour {
             camera_map.active = true;
         }
         else { camera_map.active = false; }
-    }
-    public virtual void Main() {
     }
 }

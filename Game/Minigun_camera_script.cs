@@ -55,7 +55,4 @@ public class Minigun_camera_script : MonoBehaviour
         transform.position = new Vector3(transform.position.x, transform.position.y, helicopter.transform.position.z);
     }
 
-    public virtual void Main()
-    {
-    }
 }

@@ -20,10 +20,6 @@ public class Mission1 : MonoBehaviour
 
 
 
-    public Mission1()
-    {
-    }
-
     public virtual void Awake()
     {
         // These defaults hold only until the first Update, which replaces vehicle with whatever is
@@ -41,7 +37,4 @@ public class Mission1 : MonoBehaviour
         location = PlayerPrefs.GetString("location");
     }
 
-    public virtual void Main()
-    {
-    }
 }

@@ -885,7 +885,4 @@ public class Mission_complete : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
 }

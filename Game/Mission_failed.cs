@@ -248,7 +248,4 @@ public class Mission_failed : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
 }

@@ -59,7 +59,4 @@ public class Mission_failed_targets : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
 }

@@ -63,9 +63,6 @@ public class MouseLook : MonoBehaviour {
 		this.yQuaternion = Quaternion.AngleAxis(MouseLook.rotationY, Vector3.left);
 	}
 	
-	static MouseLook() {
-	}
-	
 	public virtual void Awake() {
 		this.Flir_Camera = GameObject.Find("Flir_camera");
 		if (PlayerPrefs.GetString("vehicle") == "apache" | PlayerPrefs.GetString("vehicle") == "cobra" | PlayerPrefs.GetString("vehicle") == "kiowa" | PlayerPrefs.GetString("vehicle") == "tiger") {

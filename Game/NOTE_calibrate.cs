@@ -7,9 +7,6 @@ public class NOTE_calibrate : MonoBehaviour {
 	
 	public Texture2D tex;
 	
-	public NOTE_calibrate() {
-	}
-	
 	public virtual IEnumerator Start() {
 		float sirka = default(float);
 		float vyska = default(float);

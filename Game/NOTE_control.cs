@@ -98,9 +98,4 @@ public class NOTE_control : MonoBehaviour {
 		UnityEngine.Object.Destroy(this.gameObject);
 	}
 	
-	public NOTE_control() {
-	}
-	
-	static NOTE_control() {
-	}
 }

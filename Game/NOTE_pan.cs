@@ -112,7 +112,4 @@ public class NOTE_pan : MonoBehaviour
 		Destroy(gameObject);
 	}
 	
-	public void Main()
-	{
-	}
 }

@@ -92,7 +92,4 @@ public class NOTE_pedals : MonoBehaviour
 		Destroy(gameObject);
 	}
 	
-	public void Main()
-	{
-	}
 }

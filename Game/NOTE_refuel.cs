@@ -123,7 +123,4 @@ public class NOTE_refuel : MonoBehaviour
 		Destroy(gameObject);
 	}
 	
-	public void Main()
-	{
-	}
 }
