@@ -24,9 +24,8 @@ public class Gear_collision : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool destroyed = true;
 		
-			if (helicopter_script.gearDestroyed == destroyed) {
+			if (helicopter_script.gearDestroyed) {
 				renderer.enabled = false; 
 				Destroy (collid);		
 				Destroy (gameObject);

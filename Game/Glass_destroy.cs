@@ -16,9 +16,8 @@ public class Glass_destroy : MonoBehaviour
 
 	public void Update ()
 	{
-		bool shouldBeDestroyed = true;
 		 
-		if (helicopter_script.podVodou == shouldBeDestroyed) {
+		if (helicopter_script.podVodou) {
 			Destroy (gameObject);
 		}
 	}

@@ -15,9 +15,7 @@ public class Gun_disable : MonoBehaviour
 	public void Update () {
 
 
-		bool flir_setupTrue = true;
-
-		if (Flir_script.inFlir == flir_setupTrue) {
+		if (Flir_script.inFlir) {
 			Gun_icon.active = false; 
 		} else {
 			Gun_icon.active = true;

@@ -7,9 +7,7 @@ public class Gun_orbitView_enable : MonoBehaviour
 
 	public void Update () {
 
-		bool thirdSetupOn = true;
-
-		if (Flir_script.inThird == thirdSetupOn) {
+		if (Flir_script.inThird) {
 			gunOrbitView_model.active = true; 
 				} else {
 				gunOrbitView_model.active = false;

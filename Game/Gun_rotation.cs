@@ -9,9 +9,8 @@ public class Gun_rotation : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool mouseBtn = true;
 		    		
-		if (GUI_gun_UH60.shooting == mouseBtn) {		
+		if (GUI_gun_UH60.shooting) {		
 			transform.Rotate (0, 0, 90);
 			i = 50;
 		} else if (i > 0) {

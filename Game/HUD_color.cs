@@ -136,9 +136,7 @@ public class HUD_color : MonoBehaviour
 	public void Update ()
 	{
 
-		bool flirCam = true;
-
-		if (Flir_script.inCockpit == flirCam && !Pause_script.pauseValue) {
+		if (Flir_script.inCockpit && !Pause_script.pauseValue) {
 			guiTexture.enabled=true;
 			guiTexture.texture = hudIcon;
 			

@@ -13,9 +13,7 @@ public class HUD_fpm : MonoBehaviour
 		
 	public void Update () {
 
-		bool inCockP = true;
-
-		if (Flir_script.inCockpit == inCockP) {
+		if (Flir_script.inCockpit) {
 			if (helicopter_script.crashedHelicopter == false) {
 			
 				guiTexture.enabled= true;

@@ -55,7 +55,6 @@ public class Homing_artillery : MonoBehaviour
 		//---------------------------------------------------------------
 	}
 	public  virtual  void  Update (){
-		var lookForward = true;
 		if(target_helfires.mytargets.Length > 0)			//ak je nejaky cil tak vyber poslednu hodnotu 
 		{
 			
@@ -83,7 +82,7 @@ public class Homing_artillery : MonoBehaviour
 				}
 				else if ((hellfirePos >= 200) && (hellfirePos <= 500))
 				{
-					if(closeOk == lookForward)
+					if(closeOk)
 					{
 						
 						StartCoroutine(LaunchForward());
@@ -91,7 +90,7 @@ public class Homing_artillery : MonoBehaviour
 						transform.LookAt(target.transform.position);
 					}
 				}
-				else if ((hellfirePos < 200) && closeOk == lookForward)
+				else if ((hellfirePos < 200) && closeOk)
 				{
 					StartCoroutine(LaunchForward());
 					transform.position += transform.forward * Speed / 5 * Time.deltaTime;
@@ -107,7 +106,7 @@ public class Homing_artillery : MonoBehaviour
 				
 			}
 			
-			if(Create_missile_artillery.justFired == lookForward)
+			if(Create_missile_artillery.justFired)
 				StartCoroutine(HelfireFly());
 			
 		}

@@ -114,7 +114,6 @@ public class Hover : MonoBehaviour
 	}
 	
 	public  virtual  void  Update (){
-		var lookForward = true;
 		if(Flir_script.inFlir == false)
 		{
 			guiTexture.enabled = true;
@@ -142,7 +141,7 @@ public class Hover : MonoBehaviour
 					hoverIsOn = false;
 				}
 			}
-			if((helicopter_script.rotor_Velocity < 0.45f) ||(helicopter_script.crashedHelicopter == lookForward))
+			if((helicopter_script.rotor_Velocity < 0.45f) ||(helicopter_script.crashedHelicopter))
 			{
 				hoverIsOn = false;
 			}

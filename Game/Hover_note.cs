@@ -14,14 +14,13 @@ public class Hover_note : MonoBehaviour
 	}
 	
 	public  virtual  void  Update (){
-		var lookForward = true;
 		if(Dashboard_Gauges_Script.groundHit.distance <= 1)
 		{
 			guiTexture.enabled = false;
 		}
 		else
 		{
-			if(Tutorial.tutorialOn == lookForward)
+			if(Tutorial.tutorialOn)
 			{
 				if(Hover.hoverIsOn == false)
 				{

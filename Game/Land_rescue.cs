@@ -13,10 +13,9 @@ public class Land_rescue : MonoBehaviour
 	}
 	
 	public  virtual  void  Update (){
-		var lookForward = true;
 		if(Mission_failed.missionFailed == false)
 		{
-			if(Complete_mission_5.splneno == lookForward)
+			if(Complete_mission_5.splneno)
 			{
 				if(helicopter_script.crashedHelicopter == false)
 				{

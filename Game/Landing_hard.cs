@@ -36,7 +36,6 @@ public class Landing_hard : MonoBehaviour {
     }
 
     public virtual void OnCollisionEnter(Collision collision) {
-        bool engineShutdown = true;
 
         if (collision.relativeVelocity.magnitude <= 1) { }
         // Landing Hard
@@ -53,7 +52,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown) && (helicopter_script.crashedHelicopter == false)) {
+                if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     Landing();
                     takeoff_done = false;
 
@@ -66,7 +65,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown) && (helicopter_script.crashedHelicopter == false)) {
+                if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     LandingHard();
                     takeoff_done = false;
 
@@ -80,7 +79,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown)) {
+                if (takeoff_done && touched) {
                     LandingPerfect();
                     takeoff_done = false;
 

@@ -73,9 +73,8 @@ public class Map_Icon : MonoBehaviour {
 
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
 
-        if (Flir_script.inThird != isTrue) {
+        if (!Flir_script.inThird) {
             guiTexture.enabled = false;
             return;
         }

@@ -14,12 +14,11 @@ public class Map_note : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
 
-        if (Tutorial.tutorialOn == isTrue) {
-            if (waypoint_note.waypoint_note_gone == isTrue) {
+        if (Tutorial.tutorialOn) {
+            if (waypoint_note.waypoint_note_gone) {
                 StartCoroutine(Delay());
-                if (map_note_show == isTrue) {
+                if (map_note_show) {
                     StartCoroutine(mapNoteTurnOff());
                 }
             }

@@ -103,8 +103,7 @@ public class Map_overlay : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
-        if (!(Flir_script.inThird == isTrue)) {
+        if (!Flir_script.inThird) {
             guiTexture.enabled = false;
             return;
         }

@@ -14,12 +14,11 @@ public class Map_script : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
         if ((bool)camera_map_MFD) {
             if (!Flir_script.inThird) { camera_map_MFD.active = true; }
             else { camera_map_MFD.active = true; }
         }
-        if (showMap == isTrue && !(bool)Pause_script.pauseValue && Flir_script.inThird == isTrue) {
+        if (showMap && !Pause_script.pauseValue && Flir_script.inThird) {
             camera_map.active = true;
         }
         else { camera_map.active = false; }

@@ -35,10 +35,9 @@ public class Mission_failed : MonoBehaviour
 
     public virtual void Update()
     {
-        bool yo = true;
         // Only a press inside the visible panel counts, and it loads the menu scene whatever
         // lowRes holds.
-        if (showGUI == yo)
+        if (showGUI)
         {
             if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
             {
@@ -51,7 +50,7 @@ public class Mission_failed : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("freeflight", 1);
                 }
-                if (Resolution_script.lowRes == yo)
+                if (Resolution_script.lowRes)
                 {
                     Application.LoadLevel("temp_scene_menu");
                 }
@@ -62,7 +61,7 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             // Mission 2 fails when trigger_landing_vip.splneno is still false and target's
             // renderer has been switched off. target must be assigned for this check.
@@ -79,7 +78,7 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 3)
             {
@@ -93,7 +92,7 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 4)
             {
@@ -105,13 +104,13 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 5)
             {
                 // Mission 5 fails on Mission_failed_targets.friendly_fire, which that script sets
                 // from the state of its enemy array.
-                if (Mission_failed_targets.friendly_fire == yo)
+                if (Mission_failed_targets.friendly_fire)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -119,12 +118,12 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 11)
             {
                 // Mission 11 fails as soon as City_trigger.inTrigger is true.
-                if (City_trigger.inTrigger == yo)
+                if (City_trigger.inTrigger)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -132,12 +131,12 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 17)
             {
                 // Missions 17 to 19 fail when boat_collision.boat_lost turns true.
-                if (boat_collision.boat_lost == yo)
+                if (boat_collision.boat_lost)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -145,11 +144,11 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 18)
             {
-                if (boat_collision.boat_lost == yo)
+                if (boat_collision.boat_lost)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -157,11 +156,11 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 19)
             {
-                if (boat_collision.boat_lost == yo)
+                if (boat_collision.boat_lost)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -173,9 +172,9 @@ public class Mission_failed : MonoBehaviour
         // reported by either boat_collision or boat_collision1 fails mission 20 once.
         if (target_waypoint.missionNr == 20)
         {
-            if (boat_collision.boat_lost == yo || boat_collision1.boat_lost == yo)
+            if (boat_collision.boat_lost || boat_collision1.boat_lost)
             {
-                if (missionFailed != yo)
+                if (!missionFailed)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -183,13 +182,13 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 26)
             {
                 // Mission 26 reuses friendly_fire. For this mission, Mission_failed_targets sets
                 // it when its first four enemies are all gone.
-                if (Mission_failed_targets.friendly_fire == yo)
+                if (Mission_failed_targets.friendly_fire)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());
@@ -197,12 +196,12 @@ public class Mission_failed : MonoBehaviour
             }
         }
 
-        if (missionFailed != yo)
+        if (!missionFailed)
         {
             if (target_waypoint.missionNr == 28)
             {
                 // Mission 28 fails when radar_trigger.spotted is true.
-                if (radar_trigger.spotted == yo)
+                if (radar_trigger.spotted)
                 {
                     missionFailed = true;
                     StartCoroutine_Auto(Delay());

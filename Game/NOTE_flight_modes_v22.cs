@@ -82,9 +82,8 @@ public class NOTE_flight_modes_v22 : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool flag = true;
 
-		if(NOTE_paka_v22.paka_gone == flag && !show){
+		if(NOTE_paka_v22.paka_gone && !show){
 			show = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());

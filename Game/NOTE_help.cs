@@ -72,9 +72,8 @@ public class NOTE_help : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool flag = true;
 		
-		if(help_button.show_help == flag){
+		if(help_button.show_help){
 			guiTexture.enabled = true;
 
 			if (Input.GetMouseButtonDown (0)&&guiTexture.HitTest(Input.mousePosition))

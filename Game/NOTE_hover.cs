@@ -85,16 +85,15 @@ public class NOTE_hover : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool flag = true;
 
-		if(!(Dashboard_Gauges_Script.groundHit.distance <= 10) && (Hover.hoverIsOn!=flag) && show==false)
+		if(!(Dashboard_Gauges_Script.groundHit.distance <= 10) && (!Hover.hoverIsOn) && show==false)
 		{
 			StartCoroutine(Fade(0, 1, 2.0f));
 			show = true;
 		}
 
 
-		if(Hover.hoverIsOn == flag && !hover_gone){
+		if(Hover.hoverIsOn && !hover_gone){
 			hover_gone = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());

@@ -82,9 +82,8 @@ public class NOTE_paka : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool flag = true;
 
-		if(Calibrate_Script.showNote == flag){
+		if(Calibrate_Script.showNote){
 			StartCoroutine(Fade(0, 1, 2.0f));
 			Calibrate_Script.showNote = false;
 		}
