@@ -141,12 +141,8 @@ public class GUI_v22_btn_flight : MonoBehaviour
 			this.guiTexture.enabled = false;
 		}
 		guiTexture.texture = v22_paka.current_mode == 3 ? On_texture : Off_texture;
-		Touch[] touches = Input.touches;
-		int num = 0;
-		int num2 = touches.Length;
-		for (; num < num2; num++)
+		foreach (Touch touch in Input.touches)
 		{
-			Touch touch = touches[num];
 			// A touch counts only on its first frame, inside the button's screen rectangle,
 			// outside FLIR view and while current_mode is not already 3. Once mode 3 is set, later
 			// taps do nothing.

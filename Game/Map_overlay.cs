@@ -113,15 +113,11 @@ public class Map_overlay : MonoBehaviour {
             }
             else { guiTexture.enabled = true; }
             // Multi-touch movements...
-            int i = 0;
-            Touch[] touch = Input.touches;
-            int touchLength = touch.Length;
-            while (i < touchLength) {
+            foreach (Touch touch in Input.touches) {
                 // Turning off based on the map hit
-                if ((touch[i].phase == TouchPhase.Stationary) && guiTexture.HitTest(touch[i].position)) {
+                if ((touch.phase == TouchPhase.Stationary) && guiTexture.HitTest(touch.position)) {
                     Map_script.showMap = false;
                 }
-                i++;
             }
         }
     }
