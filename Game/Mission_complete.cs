@@ -59,9 +59,7 @@ public class Mission_complete : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // yo is always true, so every comparison with it is a plain test for true.
-        bool yo = true;
-        if (showGUI == yo)
+        if (showGUI)
         {
             // GetMouseButtonDown(0) is true only on the frame the primary button goes down, and
             // HitTest checks that the pointer is inside the panel's screen rectangle. A held
@@ -82,7 +80,7 @@ public class Mission_complete : MonoBehaviour
                 }
                 // Both branches load temp_scene_menu, so lowRes does not change which scene
                 // follows a tap.
-                if (Resolution_script.lowRes == yo)
+                if (Resolution_script.lowRes)
                 {
                     Application.LoadLevel("temp_scene_menu");
                 }
@@ -100,7 +98,7 @@ public class Mission_complete : MonoBehaviour
         // Delay starts once.
         if (target_waypoint.missionNr == 0)
         {
-            if (Complete_mission_0.complete == yo)
+            if (Complete_mission_0.complete)
             {
                 // While the helicopter has crashed the win is not recorded. The check runs again
                 // every frame while the goal flag stays true.
@@ -108,7 +106,7 @@ public class Mission_complete : MonoBehaviour
                 {
                     // Without this latch the block would run again every frame while complete
                     // stays true, starting another Delay and rewriting the keys each time.
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         // For mission 0 this value is the same 0 that Delay writes at its end, so
                         // a stored 0 alone cannot tell a mission 0 win from a reset.
@@ -130,11 +128,11 @@ public class Mission_complete : MonoBehaviour
         // stores mission_complete 1 and sets level1.
         if (target_waypoint.missionNr == 1)
         {
-            if (Complete_mission_1.complete == yo)
+            if (Complete_mission_1.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 1);
                         PlayerPrefs.SetInt("level1", 1);
@@ -149,11 +147,11 @@ public class Mission_complete : MonoBehaviour
         // then starts Delay.
         if (target_waypoint.missionNr == 2)
         {
-            if (Complete_mission_2.complete == yo)
+            if (Complete_mission_2.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 2);
                         PlayerPrefs.SetInt("level2", 1);
@@ -168,11 +166,11 @@ public class Mission_complete : MonoBehaviour
         // scene changes nothing.
         if (target_waypoint.missionNr == 3)
         {
-            if (Complete_mission_3.complete == yo)
+            if (Complete_mission_3.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 3);
                         PlayerPrefs.SetInt("level3", 1);
@@ -187,11 +185,11 @@ public class Mission_complete : MonoBehaviour
         // about 24 s later.
         if (target_waypoint.missionNr == 4)
         {
-            if (Complete_mission_4.complete == yo)
+            if (Complete_mission_4.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 4);
                         PlayerPrefs.SetInt("level4", 1);
@@ -206,11 +204,11 @@ public class Mission_complete : MonoBehaviour
         // and level5.
         if (target_waypoint.missionNr == 5)
         {
-            if (Complete_mission_5.complete == yo)
+            if (Complete_mission_5.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 5);
                         PlayerPrefs.SetInt("level5", 1);
@@ -225,11 +223,11 @@ public class Mission_complete : MonoBehaviour
         // latch.
         if (target_waypoint.missionNr == 6)
         {
-            if (Complete_mission_6.complete == yo)
+            if (Complete_mission_6.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 6);
                         PlayerPrefs.SetInt("level6", 1);
@@ -243,11 +241,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 7 records 7 and level7 on the first frame that all three conditions hold.
         if (target_waypoint.missionNr == 7)
         {
-            if (Complete_mission_7.complete == yo)
+            if (Complete_mission_7.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 7);
                         PlayerPrefs.SetInt("level7", 1);
@@ -261,11 +259,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 8 follows the same pattern, using the key level8.
         if (target_waypoint.missionNr == 8)
         {
-            if (Complete_mission_8.complete == yo)
+            if (Complete_mission_8.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 8);
                         PlayerPrefs.SetInt("level8", 1);
@@ -279,11 +277,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 9 stores mission_complete 9 and sets level9 to 1.
         if (target_waypoint.missionNr == 9)
         {
-            if (Complete_mission_9.complete == yo)
+            if (Complete_mission_9.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 9);
                         PlayerPrefs.SetInt("level9", 1);
@@ -298,11 +296,11 @@ public class Mission_complete : MonoBehaviour
         // in every block.
         if (target_waypoint.missionNr == 10)
         {
-            if (Complete_mission_10.complete == yo)
+            if (Complete_mission_10.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 10);
                         PlayerPrefs.SetInt("level10", 1);
@@ -316,11 +314,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 11 saves 11 and level11 on a win without a crash.
         if (target_waypoint.missionNr == 11)
         {
-            if (Complete_mission_11.complete == yo)
+            if (Complete_mission_11.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 11);
                         PlayerPrefs.SetInt("level11", 1);
@@ -334,11 +332,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 12 uses Complete_mission_12.complete and the key level12.
         if (target_waypoint.missionNr == 12)
         {
-            if (Complete_mission_12.complete == yo)
+            if (Complete_mission_12.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 12);
                         PlayerPrefs.SetInt("level12", 1);
@@ -352,11 +350,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 13 records 13 and level13, then hands the panel over to Delay.
         if (target_waypoint.missionNr == 13)
         {
-            if (Complete_mission_13.complete == yo)
+            if (Complete_mission_13.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 13);
                         PlayerPrefs.SetInt("level13", 1);
@@ -370,11 +368,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 14 stores 14 and sets level14 to 1 once.
         if (target_waypoint.missionNr == 14)
         {
-            if (Complete_mission_14.complete == yo)
+            if (Complete_mission_14.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 14);
                         PlayerPrefs.SetInt("level14", 1);
@@ -388,11 +386,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 15: a crash blocks the save of 15 and level15 even when the goal flag is true.
         if (target_waypoint.missionNr == 15)
         {
-            if (Complete_mission_15.complete == yo)
+            if (Complete_mission_15.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 15);
                         PlayerPrefs.SetInt("level15", 1);
@@ -406,11 +404,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 16 writes 16 and level16 on the first qualifying frame.
         if (target_waypoint.missionNr == 16)
         {
-            if (Complete_mission_16.complete == yo)
+            if (Complete_mission_16.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 16);
                         PlayerPrefs.SetInt("level16", 1);
@@ -424,11 +422,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 17 follows the same pattern, with the key level17.
         if (target_waypoint.missionNr == 17)
         {
-            if (Complete_mission_17.complete == yo)
+            if (Complete_mission_17.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 17);
                         PlayerPrefs.SetInt("level17", 1);
@@ -442,11 +440,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 18 stores 18 and sets level18.
         if (target_waypoint.missionNr == 18)
         {
-            if (Complete_mission_18.complete == yo)
+            if (Complete_mission_18.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 18);
                         PlayerPrefs.SetInt("level18", 1);
@@ -460,11 +458,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 19 records 19 and level19, then starts Delay.
         if (target_waypoint.missionNr == 19)
         {
-            if (Complete_mission_19.complete == yo)
+            if (Complete_mission_19.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 19);
                         PlayerPrefs.SetInt("level19", 1);
@@ -478,11 +476,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 20 uses Complete_mission_20.complete and saves 20 and level20.
         if (target_waypoint.missionNr == 20)
         {
-            if (Complete_mission_20.complete == yo)
+            if (Complete_mission_20.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 20);
                         PlayerPrefs.SetInt("level20", 1);
@@ -496,11 +494,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 21 writes 21 and level21 once per scene, because of the latch.
         if (target_waypoint.missionNr == 21)
         {
-            if (Complete_mission_21.complete == yo)
+            if (Complete_mission_21.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 21);
                         PlayerPrefs.SetInt("level21", 1);
@@ -514,11 +512,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 22 stores 22 and sets level22 to 1.
         if (target_waypoint.missionNr == 22)
         {
-            if (Complete_mission_22.complete == yo)
+            if (Complete_mission_22.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 22);
                         PlayerPrefs.SetInt("level22", 1);
@@ -532,11 +530,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 23 saves 23 and level23 on a win without a crash.
         if (target_waypoint.missionNr == 23)
         {
-            if (Complete_mission_23.complete == yo)
+            if (Complete_mission_23.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 23);
                         PlayerPrefs.SetInt("level23", 1);
@@ -550,11 +548,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 24 records 24 and level24.
         if (target_waypoint.missionNr == 24)
         {
-            if (Complete_mission_24.complete == yo)
+            if (Complete_mission_24.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 24);
                         PlayerPrefs.SetInt("level24", 1);
@@ -568,11 +566,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 25 follows the same pattern, with the key level25.
         if (target_waypoint.missionNr == 25)
         {
-            if (Complete_mission_25.complete == yo)
+            if (Complete_mission_25.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 25);
                         PlayerPrefs.SetInt("level25", 1);
@@ -586,11 +584,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 26 writes 26 and level26 once its goal flag is true.
         if (target_waypoint.missionNr == 26)
         {
-            if (Complete_mission_26.complete == yo)
+            if (Complete_mission_26.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 26);
                         PlayerPrefs.SetInt("level26", 1);
@@ -604,11 +602,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 27 stores 27 and sets level27.
         if (target_waypoint.missionNr == 27)
         {
-            if (Complete_mission_27.complete == yo)
+            if (Complete_mission_27.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 27);
                         PlayerPrefs.SetInt("level27", 1);
@@ -622,11 +620,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 28 saves 28 and level28 on the first qualifying frame.
         if (target_waypoint.missionNr == 28)
         {
-            if (Complete_mission_28.complete == yo)
+            if (Complete_mission_28.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 28);
                         PlayerPrefs.SetInt("level28", 1);
@@ -640,11 +638,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 29 records 29 and level29.
         if (target_waypoint.missionNr == 29)
         {
-            if (Complete_mission_29.complete == yo)
+            if (Complete_mission_29.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 29);
                         PlayerPrefs.SetInt("level29", 1);
@@ -658,11 +656,11 @@ public class Mission_complete : MonoBehaviour
         // Mission 30 uses Complete_mission_30.complete and the key level30.
         if (target_waypoint.missionNr == 30)
         {
-            if (Complete_mission_30.complete == yo)
+            if (Complete_mission_30.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 30);
                         PlayerPrefs.SetInt("level30", 1);
@@ -677,11 +675,11 @@ public class Mission_complete : MonoBehaviour
         // nothing is recorded for it.
         if (target_waypoint.missionNr == 31)
         {
-            if (Complete_mission_31.complete == yo)
+            if (Complete_mission_31.complete)
             {
                 if (helicopter_script.crashedHelicopter == false)
                 {
-                    if (missionComplete != yo)
+                    if (!missionComplete)
                     {
                         PlayerPrefs.SetInt("mission_complete", 31);
                         PlayerPrefs.SetInt("level31", 1);
@@ -751,8 +749,7 @@ public class Mission_complete : MonoBehaviour
     /// </summary>
     public virtual void OnApplicationQuit()
     {
-        bool test = true;
-        if (missionComplete == test)
+        if (missionComplete)
         {
             if (target_waypoint.missionNr == 0)
             {
