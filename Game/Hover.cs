@@ -21,14 +21,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.8f;
 			transform.position = position;
 			
-			var xScale = 160;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale;
+			inset.width = 160;
 			guiTexture.pixelInset = inset;
 			
-			var yScale = 160;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale;
+			inset.height = 160;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
@@ -37,14 +35,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.8f;
 			transform.position = position;
 			
-			var xScale3 = 120;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale3;
+			inset.width = 120;
 			guiTexture.pixelInset = inset;
 			
-			var yScale3 = 120;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale3;
+			inset.height = 120;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
@@ -53,14 +49,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.82f;
 			transform.position = position;
 			
-			var xScale4 = 93.6f;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale4;
+			inset.width = 93.6f;
 			guiTexture.pixelInset = inset;
 			
-			var yScale4 = 93.6f;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale4;
+			inset.height = 93.6f;
 			guiTexture.pixelInset = inset;
 		}
 		else if(Screen.width == 1024 || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen)
@@ -69,14 +63,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.8f;
 			transform.position = position;
 			
-			var xScale1 = 80;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale1;
+			inset.width = 80;
 			guiTexture.pixelInset = inset;
 			
-			var yScale1 = 80;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale1;
+			inset.height = 80;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136)
@@ -85,14 +77,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.82f;
 			transform.position = position;
 			
-			var xScale2 = 80;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale2;
+			inset.width = 80;
 			guiTexture.pixelInset = inset;
 			
-			var yScale2 = 80;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale2;
+			inset.height = 80;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
@@ -101,14 +91,12 @@ public class Hover : MonoBehaviour
 			position.y = 0.82f;
 			transform.position = position;
 			
-			var xScale5 = 80;
 			var inset = guiTexture.pixelInset;
-			inset.width = xScale5;
+			inset.width = 80;
 			guiTexture.pixelInset = inset;
 			
-			var yScale5 = 80;
 			inset = guiTexture.pixelInset;
-			inset.height = yScale5;
+			inset.height = 80;
 			guiTexture.pixelInset = inset;
 		}
 	}

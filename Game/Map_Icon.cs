@@ -13,49 +13,38 @@ public class Map_Icon : MonoBehaviour {
         // Ipad 2048 x 1536 (retina)
         if ((Screen.width > 2000) || (iPhoneSettings.generation == iPhoneGeneration.iPad3Gen)
             || (iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)) {
-            int width = 100;
-            inset.width = width;
-            int height = 100;
-            inset.height = height;
+            inset.width = 100;
+            inset.height = 100;
         }
 
         // iPhone 6 Plus x 1920
         else if ((iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus)
             || (Screen.width == 1920)) {
-            float yPos = .78f;
 
             Vector3 transformPos = transform.position;
-            transformPos.y = yPos;
+            transformPos.y = .78f;
             transform.position = transformPos;
 
-            int width = 100;
-            inset.width = width;
-            int height = 100;
-            inset.height = height;
+            inset.width = 100;
+            inset.height = 100;
         }
         // iPhone 6 x 1334
         else if ((iPhoneSettings.generation == iPhoneGeneration.iPhone6)
             || (Screen.width == 1334)) {
-            float width = 58.5f;
-            inset.width = width;
-            float height = 58.5f;
-            inset.height = height;
+            inset.width = 58.5f;
+            inset.height = 58.5f;
         }
         // Mini Ipad 1024 x 768 (non retina)
         else if ((Screen.width == 1024) || (iPhoneSettings.generation == iPhoneGeneration.iPad2Gen)
             || (iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen)) {
-            int width = 50;
-            inset.width = width;
-            int height = 50;
-            inset.height = height;
+            inset.width = 50;
+            inset.height = 50;
         }
         // iPhone 5 1136 x 640
         else if ((iPhoneSettings.generation == iPhoneGeneration.iPhone5)
             || (Screen.width == 1136)) {
-            int width = 50;
-            inset.width = width;
-            int height = 50;
-            inset.height = height;
+            inset.width = 50;
+            inset.height = 50;
         }
         // iPhone 4 / iPod touch  960 x 640
         else if ((iPhoneSettings.generation == iPhoneGeneration.iPhone4)
@@ -63,10 +52,8 @@ public class Map_Icon : MonoBehaviour {
             || (iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen)
             || (iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen)
             || (Screen.width == 960)) {
-            int width = 50;
-            inset.width = width;
-            int height = 50;
-            inset.height = height;
+            inset.width = 50;
+            inset.height = 50;
         }
         guiTexture.pixelInset = inset;
     }

@@ -63,21 +63,18 @@ public class NOTE_flight_modes_v22 : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.05f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.05f;
 			transform.position = temp;
 
-			float py = 0.22f;
 			Vector3 temp_2 = transform.position;
-			temp_2.y = py;
+			temp_2.y = 0.22f;
 			transform.position = temp_2;
 		}
 		
 		guiTexture.texture = tex;
-		float texalpha = 0;
 		Color texColor = guiTexture.color;
-		texColor.a = texalpha;
+		texColor.a = 0;
 		guiTexture.color = texColor;
 	}
 

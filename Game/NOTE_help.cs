@@ -61,9 +61,8 @@ public class NOTE_help : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.27f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.27f;
 			transform.position = temp;
 			
 		}

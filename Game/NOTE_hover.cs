@@ -65,21 +65,18 @@ public class NOTE_hover : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.07f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.07f;
 			transform.position = temp;
 
-			float py = 0.82f;
 			Vector3 temp_2 = transform.position;
-			temp_2.y = py;
+			temp_2.y = 0.82f;
 			transform.position = temp_2;
 		}
 		
 		guiTexture.texture = tex;
-		float texalpha = 0;
 		Color texColor = guiTexture.color;
-		texColor.a = texalpha;
+		texColor.a = 0;
 		guiTexture.color = texColor;
 		hover_gone = false;
 	}

@@ -65,21 +65,18 @@ public class NOTE_paka_v22 : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.08f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.08f;
 			transform.position = temp;
 
-			float py = 0.18f;
 			Vector3 temp_2 = transform.position;
-			temp_2.y = py;
+			temp_2.y = 0.18f;
 			transform.position = temp_2;
 		}
 		
 		guiTexture.texture = tex;
-		float texalpha = 0;
 		Color texColor = guiTexture.color;
-		texColor.a = texalpha;
+		texColor.a = 0;
 		guiTexture.color = texColor;
 		paka_gone = false;
 	}
