@@ -67,9 +67,9 @@ public class NOTE_flight_modes_v22 : MonoBehaviour {
 			temp.x = 0.05f;
 			transform.position = temp;
 
-			Vector3 temp_2 = transform.position;
-			temp_2.y = 0.22f;
-			transform.position = temp_2;
+			temp = transform.position;
+			temp.y = 0.22f;
+			transform.position = temp;
 		}
 		
 		guiTexture.texture = tex;

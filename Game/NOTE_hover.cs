@@ -69,9 +69,9 @@ public class NOTE_hover : MonoBehaviour {
 			temp.x = 0.07f;
 			transform.position = temp;
 
-			Vector3 temp_2 = transform.position;
-			temp_2.y = 0.82f;
-			transform.position = temp_2;
+			temp = transform.position;
+			temp.y = 0.82f;
+			transform.position = temp;
 		}
 		
 		guiTexture.texture = tex;

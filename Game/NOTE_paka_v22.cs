@@ -69,9 +69,9 @@ public class NOTE_paka_v22 : MonoBehaviour {
 			temp.x = 0.08f;
 			transform.position = temp;
 
-			Vector3 temp_2 = transform.position;
-			temp_2.y = 0.18f;
-			transform.position = temp_2;
+			temp = transform.position;
+			temp.y = 0.18f;
+			transform.position = temp;
 		}
 		
 		guiTexture.texture = tex;
