@@ -36,9 +36,9 @@ public class Homing_artillery : MonoBehaviour
 	}
 	public virtual  IEnumerator  LaunchUp (){
 		//---------------------------------------------------------------
-		var hellfirePos = Vector3.Distance(transform.position, target.transform.position);
-		var myPos = Vector3.Distance(player.transform.position, target.transform.position);
-		if (myPos > 400)
+		var missileDistance = Vector3.Distance(transform.position, target.transform.position);
+		var playerDistance = Vector3.Distance(player.transform.position, target.transform.position);
+		if (playerDistance > 400)
 		{
 			closeOk = true;
 			transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(target.transform.position - transform.position), Turn * Time.deltaTime);
@@ -67,20 +67,20 @@ public class Homing_artillery : MonoBehaviour
 				
 				StartCoroutine(LaunchUp());
 				
-				var hellfirePos = Vector3.Distance(transform.position, target.transform.position);
-				var myPos = Vector3.Distance(player.transform.position, target.transform.position);
+				var missileDistance = Vector3.Distance(transform.position, target.transform.position);
+				var playerDistance = Vector3.Distance(player.transform.position, target.transform.position);
 				//--------------------
-				if (hellfirePos > 1000)
+				if (missileDistance > 1000)
 				{
 					transform.position += transform.forward * Speed / 2 * Time.deltaTime;
 					StartCoroutine(LaunchForward());
 				}
-				else if((hellfirePos > 500) && (hellfirePos < 1000))
+				else if((missileDistance > 500) && (missileDistance < 1000))
 				{
 					transform.position += transform.forward * Speed / 3 * Time.deltaTime;
 					StartCoroutine(LaunchForward());
 				}
-				else if ((hellfirePos >= 200) && (hellfirePos <= 500))
+				else if ((missileDistance >= 200) && (missileDistance <= 500))
 				{
 					if(closeOk)
 					{
@@ -90,7 +90,7 @@ public class Homing_artillery : MonoBehaviour
 						transform.LookAt(target.transform.position);
 					}
 				}
-				else if ((hellfirePos < 200) && closeOk)
+				else if ((missileDistance < 200) && closeOk)
 				{
 					StartCoroutine(LaunchForward());
 					transform.position += transform.forward * Speed / 5 * Time.deltaTime;
