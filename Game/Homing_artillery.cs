@@ -36,9 +36,9 @@ public class Homing_artillery : MonoBehaviour
 	}
 	public virtual  IEnumerator  LaunchUp (){
 		//---------------------------------------------------------------
-		var hellfirePos = Vector3.Distance(transform.position, target.transform.position);
-		var myPos = Vector3.Distance(player.transform.position, target.transform.position);
-		if (myPos > 400)
+		var missileDistance = Vector3.Distance(transform.position, target.transform.position);
+		var playerDistance = Vector3.Distance(player.transform.position, target.transform.position);
+		if (playerDistance > 400)
 		{
 			closeOk = true;
 			transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(target.transform.position - transform.position), Turn * Time.deltaTime);
@@ -55,7 +55,6 @@ public class Homing_artillery : MonoBehaviour
 		//---------------------------------------------------------------
 	}
 	public  virtual  void  Update (){
-		var lookForward = true;
 		if(target_helfires.mytargets.Length > 0)			//ak je nejaky cil tak vyber poslednu hodnotu 
 		{
 			
@@ -68,22 +67,22 @@ public class Homing_artillery : MonoBehaviour
 				
 				StartCoroutine(LaunchUp());
 				
-				var hellfirePos = Vector3.Distance(transform.position, target.transform.position);
-				var myPos = Vector3.Distance(player.transform.position, target.transform.position);
+				var missileDistance = Vector3.Distance(transform.position, target.transform.position);
+				var playerDistance = Vector3.Distance(player.transform.position, target.transform.position);
 				//--------------------
-				if (hellfirePos > 1000)
+				if (missileDistance > 1000)
 				{
 					transform.position += transform.forward * Speed / 2 * Time.deltaTime;
 					StartCoroutine(LaunchForward());
 				}
-				else if((hellfirePos > 500) && (hellfirePos < 1000))
+				else if((missileDistance > 500) && (missileDistance < 1000))
 				{
 					transform.position += transform.forward * Speed / 3 * Time.deltaTime;
 					StartCoroutine(LaunchForward());
 				}
-				else if ((hellfirePos >= 200) && (hellfirePos <= 500))
+				else if ((missileDistance >= 200) && (missileDistance <= 500))
 				{
-					if(closeOk == lookForward)
+					if(closeOk)
 					{
 						
 						StartCoroutine(LaunchForward());
@@ -91,7 +90,7 @@ public class Homing_artillery : MonoBehaviour
 						transform.LookAt(target.transform.position);
 					}
 				}
-				else if ((hellfirePos < 200) && closeOk == lookForward)
+				else if ((missileDistance < 200) && closeOk)
 				{
 					StartCoroutine(LaunchForward());
 					transform.position += transform.forward * Speed / 5 * Time.deltaTime;
@@ -107,7 +106,7 @@ public class Homing_artillery : MonoBehaviour
 				
 			}
 			
-			if(Create_missile_artillery.justFired == lookForward)
+			if(Create_missile_artillery.justFired)
 				StartCoroutine(HelfireFly());
 			
 		}
@@ -127,5 +126,4 @@ public class Homing_artillery : MonoBehaviour
 		transform.collider.isTrigger = false;		//aby nespadla skor na zem
 		yield return null;
 	}
-	public virtual  void  Main (){}
 }

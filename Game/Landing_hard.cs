@@ -7,8 +7,6 @@ public class Landing_hard : MonoBehaviour {
 
     public bool landing, landing_hard, landing_perfect, takeoff_done, touched;
     public GameObject achievement_audio;
-    public Landing_hard() {
-    }
     // Use this for initialization
     public virtual void Awake() {
         takeoff_done = false;
@@ -38,7 +36,6 @@ public class Landing_hard : MonoBehaviour {
     }
 
     public virtual void OnCollisionEnter(Collision collision) {
-        bool engineShutdown = true;
 
         if (collision.relativeVelocity.magnitude <= 1) { }
         // Landing Hard
@@ -55,7 +52,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown) && (helicopter_script.crashedHelicopter == false)) {
+                if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     Landing();
                     takeoff_done = false;
 
@@ -68,7 +65,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown) && (helicopter_script.crashedHelicopter == false)) {
+                if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     LandingHard();
                     takeoff_done = false;
 
@@ -82,7 +79,7 @@ public class Landing_hard : MonoBehaviour {
             // Engine
             if ((Dashboard_Gauges_Script.fYz < 99)) {
                 touched = true;
-                if ((takeoff_done == engineShutdown) && (touched == engineShutdown)) {
+                if (takeoff_done && touched) {
                     LandingPerfect();
                     takeoff_done = false;
 
@@ -113,7 +110,5 @@ public class Landing_hard : MonoBehaviour {
             touched = false;
 
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class Map_note : MonoBehaviour {
     public Texture2D map_note;
     public static bool map_note_gone;
     public bool map_note_show;
-    public Map_note() {
-    }
     public virtual void Awake() {
         guiTexture.enabled = false;
         map_note_show = false;
@@ -16,12 +14,11 @@ public class Map_note : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
 
-        if (Tutorial.tutorialOn == isTrue) {
-            if (waypoint_note.waypoint_note_gone == isTrue) {
+        if (Tutorial.tutorialOn) {
+            if (waypoint_note.waypoint_note_gone) {
                 StartCoroutine(Delay());
-                if (map_note_show == isTrue) {
+                if (map_note_show) {
                     StartCoroutine(mapNoteTurnOff());
                 }
             }
@@ -43,7 +40,5 @@ public class Map_note : MonoBehaviour {
         guiTexture.enabled = false;
         yield return null;
         map_note_gone = true;
-    }
-    public virtual void Main() {
     }
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class Map_overlay : MonoBehaviour {
     public Texture2D mapOverlay;
 
-    public Map_overlay() {
-    }
-
     // Use this for initialization
     public virtual void Start() {
         Rect inset = guiTexture.pixelInset;
@@ -106,8 +103,7 @@ public class Map_overlay : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
-        if (!(Flir_script.inThird == isTrue)) {
+        if (!Flir_script.inThird) {
             guiTexture.enabled = false;
             return;
         }
@@ -117,18 +113,12 @@ public class Map_overlay : MonoBehaviour {
             }
             else { guiTexture.enabled = true; }
             // Multi-touch movements...
-            int i = 0;
-            Touch[] touch = Input.touches;
-            int touchLength = touch.Length;
-            while (i < touchLength) {
+            foreach (Touch touch in Input.touches) {
                 // Turning off based on the map hit
-                if ((touch[i].phase == TouchPhase.Stationary) && guiTexture.HitTest(touch[i].position)) {
+                if ((touch.phase == TouchPhase.Stationary) && guiTexture.HitTest(touch.position)) {
                     Map_script.showMap = false;
                 }
-                i++;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

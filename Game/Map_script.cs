@@ -6,8 +6,6 @@ public class Map_script : MonoBehaviour {
     public GameObject camera_map_MFD;
 
     public static bool showMap;
-    public Map_script() {
-    }
     public virtual void Awake() {
         camera_map = GameObject.Find("minimap");
         camera_map_MFD = GameObject.Find("minimapMFD");
@@ -16,16 +14,13 @@ public class Map_script : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        bool isTrue = true;
         if ((bool)camera_map_MFD) {
             if (!Flir_script.inThird) { camera_map_MFD.active = true; }
             else { camera_map_MFD.active = true; }
         }
-        if (showMap == isTrue && !(bool)Pause_script.pauseValue && Flir_script.inThird == isTrue) {
+        if (showMap && !Pause_script.pauseValue && Flir_script.inThird) {
             camera_map.active = true;
         }
         else { camera_map.active = false; }
-    }
-    public virtual void Main() {
     }
 }

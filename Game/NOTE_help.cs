@@ -61,9 +61,8 @@ public class NOTE_help : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.27f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.27f;
 			transform.position = temp;
 			
 		}
@@ -72,9 +71,8 @@ public class NOTE_help : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool flag = true;
 		
-		if(help_button.show_help == flag){
+		if(help_button.show_help){
 			guiTexture.enabled = true;
 
 			if (Input.GetMouseButtonDown (0)&&guiTexture.HitTest(Input.mousePosition))

@@ -65,36 +65,32 @@ public class NOTE_hover : MonoBehaviour {
 			rect.height = height;
 			guiTexture.pixelInset = rect;
 			
-			float px = 0.07f;
 			Vector3 temp = transform.position;
-			temp.x = px;
+			temp.x = 0.07f;
 			transform.position = temp;
 
-			float py = 0.82f;
-			Vector3 temp_2 = transform.position;
-			temp_2.y = py;
-			transform.position = temp_2;
+			temp = transform.position;
+			temp.y = 0.82f;
+			transform.position = temp;
 		}
 		
 		guiTexture.texture = tex;
-		float texalpha = 0;
 		Color texColor = guiTexture.color;
-		texColor.a = texalpha;
+		texColor.a = 0;
 		guiTexture.color = texColor;
 		hover_gone = false;
 	}
 
 	public void Update () {
-		bool flag = true;
 
-		if(!(Dashboard_Gauges_Script.groundHit.distance <= 10) && (Hover.hoverIsOn!=flag) && show==false)
+		if(!(Dashboard_Gauges_Script.groundHit.distance <= 10) && (!Hover.hoverIsOn) && show==false)
 		{
 			StartCoroutine(Fade(0, 1, 2.0f));
 			show = true;
 		}
 
 
-		if(Hover.hoverIsOn == flag && !hover_gone){
+		if(Hover.hoverIsOn && !hover_gone){
 			hover_gone = true;
 			StartCoroutine(Fade(1, 0, 2.0f));
 			StartCoroutine(Wait());
