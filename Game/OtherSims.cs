@@ -63,10 +63,6 @@ public class OtherSims : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool myBool;//varable for read
-		
-		myBool = true;//read true from varable
-		
 		if(otherSims == false)
 			guiTexture.texture = guiFreeFlight;
 		else
@@ -88,8 +84,8 @@ public class OtherSims : MonoBehaviour
 				Mission1.mission = 0;
 				
 				
-				// myBool is always true here, so this turns free flight off whenever it was on.
-				if(ControlsInfo.freeflight == myBool)
+				// Turns free flight off whenever it was on.
+				if(ControlsInfo.freeflight)
 					ControlsInfo.freeflight = false;
 				
 				//animate

@@ -63,11 +63,8 @@ public class OtherSims_ApacheInfo : MonoBehaviour
 
 	public virtual void Update () 
 	{
-		bool myBool;
-		myBool = true;
-		
 		// Taps count only while the panel flag is set; with the panel closed the click is ignored.
-		if(OtherSims.otherSims == myBool)
+		if(OtherSims.otherSims)
 		{
 			if (Input.GetMouseButtonDown(0))
 			{

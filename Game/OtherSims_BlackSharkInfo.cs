@@ -65,11 +65,8 @@ public class OtherSims_BlackSharkInfo : MonoBehaviour
 
 	public virtual void Update () 
 	{
-		bool myBool;
-		myBool = true;
-		
 		// The panel flag gates every tap, so the page opens only while the panel is shown.
-		if(OtherSims.otherSims == myBool)
+		if(OtherSims.otherSims)
 		{
 			if (Input.GetMouseButtonDown(0))
 			{

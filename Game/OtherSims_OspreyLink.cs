@@ -64,11 +64,8 @@ public class OtherSims_OspreyLink : MonoBehaviour
 
 	public virtual void Update () 
 	{
-		bool myBool;
-		myBool = true;
-		
 		// Nothing happens unless the panel flag is set, even when the tap lands on this button.
-		if(OtherSims.otherSims == myBool)
+		if(OtherSims.otherSims)
 		{
 			if (Input.GetMouseButtonDown(0))
 			{

@@ -138,13 +138,9 @@ public class PauseMenu_banner : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool myBool;//varable for read
-		
-		myBool = true;//read true from varable
-		
 		// Checked every frame, so the banner shows while paused and hides again as soon as the
 		// flag clears.
-		if(Pause_script.pauseValue == myBool)
+		if(Pause_script.pauseValue)
 		{
 			guiTexture.enabled = true;
 			guiTexture.texture = guiResume;

@@ -69,9 +69,8 @@ public class Refuel_button_script : MonoBehaviour
 
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 	
-		if(Refuel_Script.inRefuelCollider == isTrue){
+		if(Refuel_Script.inRefuelCollider){
 			guiTexture.enabled = true;
 			guiTexture.texture = refuelBtn;
 			

@@ -12,9 +12,8 @@ public class Rescue_rope_windUp : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		
-		if(Rescue_trigger.rescuing == isTrue){
+		if(Rescue_trigger.rescuing){
 			transform.Translate(Vector3.up * Time.deltaTime * 10);
 		} 
 	}

@@ -14,9 +14,8 @@ public class Rescue_target_moveDown : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		
-		if(Rescue_trigger.rescuing == isTrue){		
+		if(Rescue_trigger.rescuing){		
 			if(Dashboard_Gauges_Script.rychlostInt/2.532f >= 15){
 				vojak.active = false;
 			}
@@ -30,7 +29,7 @@ public class Rescue_target_moveDown : MonoBehaviour
 			vojak.active = false;
 		}
 		
-		if(Rescue_trigger.rescued == isTrue){
+		if(Rescue_trigger.rescued){
 			vojak.active = false;
 		}
 		

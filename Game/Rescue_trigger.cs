@@ -13,8 +13,7 @@ public class Rescue_trigger : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool isTrue = true;
-		if(rescuing == isTrue){
+		if(rescuing){
 			Destroy(rescue_target);
 		}
 	}

@@ -24,9 +24,7 @@ public class Rope_trigger : MonoBehaviour {
 
 	public virtual void Update () {
 
-		bool die = true;
-
-		if (rescuing == die) {
+		if (rescuing) {
 		}
 
 	}

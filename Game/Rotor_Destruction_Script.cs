@@ -101,9 +101,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 
 	public virtual void Update (){
 		
-		bool yes = true;
-
-		if(repaired == yes) {
+		if(repaired) {
 
 			health = defaultHealth;
 			smoke.active = false;
@@ -128,7 +126,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 
 		}
 
-		if(helicopter_script.crashedHelicopter == yes) {
+		if(helicopter_script.crashedHelicopter) {
 
 			if(smoke)
 			
@@ -150,7 +148,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 
 		}
 
-		if(main_Rotor_Crashed == yes && down_Rotor_Crashed == yes) {
+		if(main_Rotor_Crashed && down_Rotor_Crashed) {
 
 			helicopter_script.rotor_Velocity = 0;
 

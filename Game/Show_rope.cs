@@ -13,9 +13,7 @@ public class Show_rope : MonoBehaviour {
 
 	public virtual void Update (){
 		
-		bool yes = true;
-
-		if(waypoint1.inWaypoint == yes) {
+		if(waypoint1.inWaypoint) {
 
 			if(Dashboard_Gauges_Script.rychlostInt/2.532f < 15 )
 
@@ -33,7 +31,7 @@ public class Show_rope : MonoBehaviour {
 
 		}
 
-		if(Rescue_trigger.rescued == yes) {
+		if(Rescue_trigger.rescued) {
 
 			rope.active = false;
 

@@ -8,8 +8,7 @@ public class Sipka : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inThird == flag && Map_script.showMap == flag)
+		if (Flir_script.inThird && Map_script.showMap)
 		{
 			base.renderer.enabled = true;
 		}

@@ -23,9 +23,8 @@ public class Sniper_gun : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (
-			sniper_gun_icon.active == flag &&
+			sniper_gun_icon.active &&
 			Input.GetMouseButtonDown(0) &&
 			sniper_gun_icon.guiTexture.HitTest(Input.mousePosition)
 		)
@@ -34,7 +33,7 @@ public class Sniper_gun : MonoBehaviour
 			sniper_gun_icon.active = false;
 			Invoke("Reload", 1);
 		}
-		if (shoot == flag)
+		if (shoot)
 		{
 			Physics.Raycast(base.transform.position, base.transform.forward, out hit);
 		}

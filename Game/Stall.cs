@@ -5,10 +5,9 @@ public class Stall : UnityEngine.MonoBehaviour
 {
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Rotor_angle.angle_value > 0.4f && Dashboard_Gauges_Script.groundHit.distance > 30 && !helicopter_script.crashedHelicopter)
 		{
-			if (helicopter_script.stalling == flag)
+			if (helicopter_script.stalling)
 			{
 				if (!base.audio.isPlaying) base.audio.Play();
 			}

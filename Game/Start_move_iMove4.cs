@@ -9,8 +9,7 @@ public class Start_move_iMove4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (spustit == flag)
+		if (spustit)
 		{
 			base.gameObject.SendMessage("StartMove");
 			spustit = false;

@@ -476,7 +476,6 @@ public class SwipeControl_mission : MonoBehaviour {
 	/// its order against other OnGUI scripts.
 	/// </summary>
 	public void OnGUI () {
-		bool True=true;
 		GUI.depth = 0;
 		if(OtherSims.otherSims==false&&(simulation_btn.flySimulation==false)&&ControlsInfo.flyTutorial==false){
 			if (debug==true) {
@@ -491,8 +490,7 @@ public class SwipeControl_mission : MonoBehaviour {
 				GUI.Box(mouseRect,GUIContent.none);
 				
 			}
-			// True is a local that holds true, so this just tests the active flag.
-			if(mission_unactive_btn.active==True){
+			if(mission_unactive_btn.active){
 				// Screens under 1900 pixels wide draw the texture at half size. A 512x256 texture
 				// becomes 256x128, placed at width/2.5 and height/1.7, e.g. (454.4, 376.5) on
 				// 1136x640.

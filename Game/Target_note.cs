@@ -21,15 +21,14 @@ public class Target_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inThird == flag)
+		if (Flir_script.inThird)
 		{
 			base.guiTexture.enabled = false;
 		}
-		if (Target_view_note.target_view_note_gone == flag)
+		if (Target_view_note.target_view_note_gone)
 		{
 			StartCoroutine(Delay());
-			if (target_note_show == flag)
+			if (target_note_show)
 			{
 				StartCoroutine(TargetNoteTurnOff());
 			}

@@ -21,9 +21,8 @@ public class Target_view_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		StartCoroutine(Delay());
-		if (target_view_note_show == flag)
+		if (target_view_note_show)
 		{
 			StartCoroutine(TargetViewNoteTurnOff());
 		}

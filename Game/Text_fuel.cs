@@ -29,10 +29,9 @@ public class Text_fuel : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
-			if (Flir_script.Apache == flag)
+			if (Flir_script.Apache)
 			{
 				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1f;
 			}
@@ -59,7 +58,7 @@ public class Text_fuel : MonoBehaviour
 				base.renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == flag)
+		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");

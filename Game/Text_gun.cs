@@ -24,8 +24,7 @@ public class Text_gun : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -42,7 +41,7 @@ public class Text_gun : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				if (Text_hellfire.apache == flag)
+				if (Text_hellfire.apache)
 				{
 					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("CAN", ": "), apache_gun.bullet_amount);
 				}

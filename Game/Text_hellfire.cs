@@ -47,16 +47,15 @@ public class Text_hellfire : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
-				if (base.renderer.enabled != flag)
+				if (!base.renderer.enabled)
 				{
 					base.renderer.enabled = true;
 				}
-				if (apache == flag)
+				if (apache)
 				{
 					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), Create_missile.helfire_number);
 				}
@@ -66,14 +65,14 @@ public class Text_hellfire : MonoBehaviour
 				}
 				Text.text = gunCount;
 			}
-			else if (base.renderer.enabled == flag)
+			else if (base.renderer.enabled)
 			{
 				base.renderer.enabled = false;
 			}
 		}
 		else
 		{
-			if (base.renderer.enabled != flag)
+			if (!base.renderer.enabled)
 			{
 				base.renderer.enabled = true;
 			}

@@ -47,16 +47,15 @@ public class Text_laser : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
-			if (!helicopter_script.crashedHelicopter && Create_missile_artillery.justFired == flag)
+			if (!helicopter_script.crashedHelicopter && Create_missile_artillery.justFired)
 			{
-				if (base.renderer.enabled != flag)
+				if (!base.renderer.enabled)
 				{
 					base.renderer.enabled = true;
 				}
-				if (apache == flag)
+				if (apache)
 				{
 					count = Homing_artillery.cas.ToString("F1");
 				}
@@ -66,7 +65,7 @@ public class Text_laser : MonoBehaviour
 				}
 				Text.text = count;
 			}
-			else if (base.renderer.enabled == flag)
+			else if (base.renderer.enabled)
 			{
 				base.renderer.enabled = false;
 			}

@@ -45,8 +45,7 @@ public class Text_rockets : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -63,7 +62,7 @@ public class Text_rockets : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				if (apache == flag)
+				if (apache)
 				{
 					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), apache_rockets.bullet_amount);
 				}
@@ -78,7 +77,7 @@ public class Text_rockets : MonoBehaviour
 				base.renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == flag)
+		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			base.renderer.enabled = true;

@@ -12,8 +12,7 @@ public class Text_rpm : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 			{

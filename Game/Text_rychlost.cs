@@ -26,15 +26,13 @@ public class Text_rychlost : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Flir_script.inCockpit == boolTrue) {
+		if (Flir_script.inCockpit) {
 			
-			if (Flir_script.Apache == boolTrue){
+			if (Flir_script.Apache){
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 1f;
 			}
 			
-			if (Text_vyska.ka50 == boolTrue){
+			if (Text_vyska.ka50){
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 0.8f;
 			}
 			
@@ -54,12 +52,12 @@ public class Text_rychlost : MonoBehaviour {
 					renderer.material.color = Color.yellow;
 				}
 					
-				if (Flir_script.Apache == boolTrue){
+				if (Flir_script.Apache){
 					rychlost = string.Empty + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
 				}
 				
-				else if (Text_vyska.ka50 == boolTrue){
+				else if (Text_vyska.ka50){
 					rychlost = string.Empty + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f) + string.Empty; 
 					Text.text = rychlost;
 				}
@@ -74,7 +72,7 @@ public class Text_rychlost : MonoBehaviour {
 			}
 		} 
 		
-		else if (Flir_script.inThird == boolTrue){
+		else if (Flir_script.inThird){
 				
 			if (!Text_vyska.ka50){
 				renderer.material.color = new Color (0, 1, 0, 2);

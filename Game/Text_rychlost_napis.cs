@@ -8,9 +8,7 @@ public class Text_rychlost_napis : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Flir_script.inCockpit == boolTrue) {
+		if (Flir_script.inCockpit) {
 		
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920) {
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 1.2f;
@@ -31,7 +29,7 @@ public class Text_rychlost_napis : MonoBehaviour {
 					renderer.material.color = Color.yellow;
 				}
 
-				if (Flir_script.Apache == boolTrue){
+				if (Flir_script.Apache){
 					rychlost = string.Empty + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f);
 					Text.text = rychlost;
 				}
@@ -47,7 +45,7 @@ public class Text_rychlost_napis : MonoBehaviour {
 			}
 		}
 		
-		else if (Flir_script.inThird == boolTrue){
+		else if (Flir_script.inThird){
 			
 			renderer.material.color = new Color (0, 1, 0, 2);
 			rychlost = "SPD: " + Mathf.Round(Dashboard_Gauges_Script.rychlostInt / 2.532f) + " kts"; 

@@ -53,15 +53,13 @@ public class Text_vyska : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Flir_script.inCockpit == boolTrue) {
+		if (Flir_script.inCockpit) {
 			
-			if (Flir_script.Apache == boolTrue){
+			if (Flir_script.Apache){
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 1f;
 			}
 			
-			if (ka50 == boolTrue){
+			if (ka50){
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 0.8f;
 			}
 			
@@ -81,12 +79,12 @@ public class Text_vyska : MonoBehaviour {
 					renderer.material.color = Color.yellow;
 				}
 
-				if (Flir_script.Apache == boolTrue){
+				if (Flir_script.Apache){
 					vyska = " " + Dashboard_Gauges_Script.vyskaInt;
 					Text.text = vyska;
 				}
 				
-				else if (ka50 == boolTrue){
+				else if (ka50){
 					vyska = " " + Dashboard_Gauges_Script.vyskaInt + string.Empty;
 					Text.text = vyska;
 				}
@@ -102,7 +100,7 @@ public class Text_vyska : MonoBehaviour {
 			}
 		}
 		
-		else if (Flir_script.inThird == boolTrue){
+		else if (Flir_script.inThird){
 				
 			if (!ka50){
 				renderer.material.color = new Color (0, 1, 0, 2);

@@ -8,9 +8,7 @@ public class Text_vyska_napis : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Flir_script.inCockpit == boolTrue) {
+		if (Flir_script.inCockpit) {
 		
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920) {
 				( GetComponent( "TextMesh" ) as TextMesh ).characterSize = 1.2f;
@@ -32,7 +30,7 @@ public class Text_vyska_napis : MonoBehaviour {
 					renderer.material.color = Color.yellow;
 				}
 
-				if (Flir_script.Apache == boolTrue){
+				if (Flir_script.Apache){
 					vyska = " " + Dashboard_Gauges_Script.vyskaInt;
 					Text.text = vyska;
 				}
@@ -48,7 +46,7 @@ public class Text_vyska_napis : MonoBehaviour {
 			}
 		}
 		
-		else if (Flir_script.inThird == boolTrue){
+		else if (Flir_script.inThird){
 			
 			renderer.material.color = new Color (0, 1, 0, 2);
 			vyska = "ALT: " + Dashboard_Gauges_Script.vyskaInt + " ft";

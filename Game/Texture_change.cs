@@ -36,18 +36,16 @@ public class Texture_change : MonoBehaviour {
 		
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
 		//FLIR Texture change
 		
-		if (apache == boolTrue){
+		if (apache){
 			
-			if (Flir_script.inFlir == boolTrue){
-				if (DTV_script.dtvOn == boolTrue){
+			if (Flir_script.inFlir){
+				if (DTV_script.dtvOn){
 					
 					gameObject.renderer.material.mainTexture = texture;
 					
-					if (noc == boolTrue){
+					if (noc){
 						gameObject.renderer.material.color = new Color(0.2f, 0.2f, 0.2f, 1);
 					}
 					else {
@@ -55,8 +53,8 @@ public class Texture_change : MonoBehaviour {
 					}
 				}
 				
-				else if (BHOT.active == boolTrue){
-					if (noc == boolTrue){
+				else if (BHOT.active){
+					if (noc){
 					gameObject.renderer.material.color = new Color(0.1f, 0.1f, 0.1f, 1);
 					}
 					else {
@@ -65,7 +63,7 @@ public class Texture_change : MonoBehaviour {
 				}
 				
 				else {
-					if (noc == boolTrue){
+					if (noc){
 						gameObject.renderer.material.mainTexture = whiteTex;
 						gameObject.renderer.material.color = new Color(2, 2, 2, 1.5f);
 					}
@@ -77,7 +75,7 @@ public class Texture_change : MonoBehaviour {
 			}
 			
 			else {
-				if (noc == boolTrue){
+				if (noc){
 					gameObject.renderer.material.color = new Color(0.2f, 0.2f, 0.2f, 1);
 					if (gameObject.renderer.material.mainTexture != texture){
 						gameObject.renderer.material.mainTexture = texture;
