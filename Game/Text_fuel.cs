@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -50,7 +49,7 @@ public class Text_fuel : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+				gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
 				Text.text = gunCount;
 			}
 			else
@@ -61,7 +60,7 @@ public class Text_fuel : MonoBehaviour
 		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+			gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
 			Text.text = gunCount;
 			base.renderer.enabled = true;
 		}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,11 +42,11 @@ public class Text_gun : MonoBehaviour
 				}
 				if (Text_hellfire.apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("CAN", ": "), apache_gun.bullet_amount);
+					gunCount = "CAN" + ": " + apache_gun.bullet_amount;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), apache_gun.bullet_amount);
+					gunCount = "Gun" + ": " + apache_gun.bullet_amount;
 				}
 				Text.text = gunCount;
 			}
@@ -60,7 +59,7 @@ public class Text_gun : MonoBehaviour
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			base.renderer.enabled = true;
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), apache_gun.bullet_amount);
+			gunCount = "Gun" + ": " + apache_gun.bullet_amount;
 			Text.text = gunCount;
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -57,11 +56,11 @@ public class Text_hellfire : MonoBehaviour
 				}
 				if (apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), Create_missile.helfire_number);
+					gunCount = napis_velky + ": " + Create_missile.helfire_number;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+					gunCount = napis + ": " + Create_missile.helfire_number;
 				}
 				Text.text = gunCount;
 			}
@@ -76,7 +75,7 @@ public class Text_hellfire : MonoBehaviour
 			{
 				base.renderer.enabled = true;
 			}
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+			gunCount = napis + ": " + Create_missile.helfire_number;
 			Text.text = gunCount;
 		}
 	}

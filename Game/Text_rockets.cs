@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -64,11 +63,11 @@ public class Text_rockets : MonoBehaviour
 				}
 				if (apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), apache_rockets.bullet_amount);
+					gunCount = napis_velky + ": " + apache_rockets.bullet_amount;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), apache_rockets.bullet_amount);
+					gunCount = napis + ": " + apache_rockets.bullet_amount;
 				}
 				Text.text = gunCount;
 			}
@@ -81,7 +80,7 @@ public class Text_rockets : MonoBehaviour
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			base.renderer.enabled = true;
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), apache_rockets.bullet_amount);
+			gunCount = napis + ": " + apache_rockets.bullet_amount;
 			Text.text = gunCount;
 		}
 	}

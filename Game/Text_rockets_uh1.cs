@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -28,7 +27,7 @@ public class Text_rockets_uh1 : MonoBehaviour
 		{
 			base.renderer.enabled = true;
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Rockets", ": "), apache_rockets.bullet_amount);
+			gunCount = "Rockets" + ": " + apache_rockets.bullet_amount;
 			Text.text = gunCount;
 		}
 		else

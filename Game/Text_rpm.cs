@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -21,7 +20,7 @@ public class Text_rpm : MonoBehaviour
 			if (!helicopter_script.crashedHelicopter)
 			{
 				base.renderer.enabled = true;
-				rpms = RuntimeServices.op_Addition(RuntimeServices.op_Addition("RPM:  ", Dashboard_Gauges_Script.rpmInt), " %");
+				rpms = "RPM:  " + Dashboard_Gauges_Script.rpmInt + " %";
 				Text.text = rpms;
 			}
 			else
