@@ -18,11 +18,11 @@ public class Text_fuel : MonoBehaviour
 		base.transform.position = position;
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
@@ -32,7 +32,7 @@ public class Text_fuel : MonoBehaviour
 		{
 			if (Flir_script.Apache)
 			{
-				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1f;
+				GetComponent<TextMesh>().characterSize = 1f;
 			}
 			if (!helicopter_script.crashedHelicopter)
 			{

@@ -15,7 +15,7 @@ public class Text_rpm : MonoBehaviour
 		{
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 			{
-				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1.5f;
+				GetComponent<TextMesh>().characterSize = 1.5f;
 			}
 			if (!helicopter_script.crashedHelicopter)
 			{
