@@ -10,8 +10,4 @@ public class NOTE_variables : MonoBehaviour
 	{
 		stav = 0;
 	}
-	
-	public void Main()
-	{
-	}
 }

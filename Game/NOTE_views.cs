@@ -91,8 +91,4 @@ public class NOTE_views : MonoBehaviour
 		yield return StartCoroutine(Fade(1.0f, 0.0f, 2.0f));
 		Destroy(gameObject);
 	}
-	
-	public void Main()
-	{
-	}
 }

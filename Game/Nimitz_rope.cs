@@ -62,8 +62,4 @@ public class Nimitz_rope : MonoBehaviour
 		drat4V.SetActive(false);
 		yield return null;
 	}
-
-	public void Main()
-	{
-	}
 }

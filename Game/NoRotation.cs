@@ -14,8 +14,4 @@ public class NoRotation : MonoBehaviour
 		rot.x = curX;
 		transform.rotation = rot;
 	}
-	
-	public void Main()
-	{
-	}
 }

@@ -83,6 +83,4 @@ public partial class Orbit_touch : MonoBehaviour
 			
 		return Mathf.Clamp(angle, min, max);
     }
-
-	public virtual void Main(){}
 }

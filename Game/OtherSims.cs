@@ -104,6 +104,4 @@ public class OtherSims : MonoBehaviour
 		yield return new WaitForSeconds((float)0.1);
 		guiTexture.texture = guiFreeFlight;
 	}
-	
-	public virtual void Main(){}
 }

@@ -76,6 +76,4 @@ public class OtherSims_ApacheInfo : MonoBehaviour
 			}//end if
 		}
 	}
-	
-	public virtual void Main(){}
 }

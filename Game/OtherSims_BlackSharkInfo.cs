@@ -78,6 +78,4 @@ public class OtherSims_BlackSharkInfo : MonoBehaviour
 			}//end if
 		}
 	}
-	
-	public virtual void Main(){}
 }

@@ -77,6 +77,4 @@ public class OtherSims_OspreyLink : MonoBehaviour
 			}//end if
 		}
 	}
-	
-	public virtual void Main(){}
 }

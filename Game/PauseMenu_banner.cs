@@ -176,6 +176,4 @@ public class PauseMenu_banner : MonoBehaviour
 		else
 			guiTexture.enabled = false;
 	}
-	
-	public virtual void Main(){}
 }

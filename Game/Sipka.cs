@@ -36,8 +36,4 @@ public class Sipka : MonoBehaviour
 			base.transform.rotation = rotation2;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -10,8 +10,4 @@ public class Sipka_camera_follow : MonoBehaviour
 	{
 		base.transform.position = new Vector3(Target.position.x, base.transform.position.y, Target.position.z);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

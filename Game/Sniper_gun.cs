@@ -43,8 +43,4 @@ public class Sniper_gun : MonoBehaviour
 	{
 		sniper_gun_icon.active = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

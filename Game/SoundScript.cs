@@ -20,8 +20,4 @@ public class SoundScript : MonoBehaviour
 			helicopterSound.time = currentSoundTime;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

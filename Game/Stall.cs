@@ -21,8 +21,4 @@ public class Stall : UnityEngine.MonoBehaviour
 			base.audio.Stop();
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class Start_move : MonoBehaviour
 		base.gameObject.SendMessage("StartMove");
 		yield return null;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

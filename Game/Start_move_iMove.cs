@@ -15,8 +15,4 @@ public class Start_move_iMove : MonoBehaviour
 			spustit = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class Start_move_iMove4 : MonoBehaviour
 			spustit = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -19,8 +19,4 @@ public class Sun_rotate : MonoBehaviour
 		rotation.y = y;
 		base.transform.rotation = rotation;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -61,8 +61,4 @@ public class Target_note : MonoBehaviour
 		yield return null;
 		target_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

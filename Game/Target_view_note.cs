@@ -47,8 +47,4 @@ public class Target_view_note : MonoBehaviour
 		yield return null;
 		target_view_note_gone = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -65,8 +65,4 @@ public class Text_fuel : MonoBehaviour
 			base.renderer.enabled = true;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

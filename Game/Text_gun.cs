@@ -63,8 +63,4 @@ public class Text_gun : MonoBehaviour
 			Text.text = gunCount;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

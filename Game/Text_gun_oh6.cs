@@ -35,8 +35,4 @@ public class Text_gun_oh6 : MonoBehaviour
 			base.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -35,8 +35,4 @@ public class Text_gun_uh60 : MonoBehaviour
 			base.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

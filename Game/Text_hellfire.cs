@@ -79,8 +79,4 @@ public class Text_hellfire : MonoBehaviour
 			Text.text = gunCount;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -74,8 +74,4 @@ public class Text_laser : MonoBehaviour
 			base.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -35,8 +35,4 @@ public class Text_rockets_uh1 : MonoBehaviour
 			base.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

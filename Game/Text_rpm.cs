@@ -33,8 +33,4 @@ public class Text_rpm : MonoBehaviour
 			base.renderer.enabled = false;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }
