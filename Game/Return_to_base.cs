@@ -20,11 +20,9 @@ public class Return_to_base : MonoBehaviour {
 
 	public virtual void  Update (){
 		
-		var helicopterLanded = true;
-		
 		if(target_waypoint.missionNr == 1){
 		
-			if(target_waypoint.waypoint3_reached == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true){
+			if(target_waypoint.waypoint3_reached && helicopter_script.crashedHelicopter == false && show != true){
 		
 				show = true;
 		
@@ -36,7 +34,7 @@ public class Return_to_base : MonoBehaviour {
 	
 		if(target_waypoint.missionNr == 2){
 		
-			if(trigger_landing_vip.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true){
+			if(trigger_landing_vip.splneno && helicopter_script.crashedHelicopter == false && show != true){
 		
 				show = true;
 		
@@ -48,7 +46,7 @@ public class Return_to_base : MonoBehaviour {
 	
 		if(target_waypoint.missionNr == 3){
 		
-			if(Mission_failed.missionFailed == false && most_vip.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true){
+			if(Mission_failed.missionFailed == false && most_vip.splneno && helicopter_script.crashedHelicopter == false && show != true){
 		
 				show = true;
 
@@ -60,7 +58,7 @@ public class Return_to_base : MonoBehaviour {
 	
 		if(target_waypoint.missionNr == 4){
 		
-			if(Mission_failed.missionFailed == false && lod_vip.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true){
+			if(Mission_failed.missionFailed == false && lod_vip.splneno && helicopter_script.crashedHelicopter == false && show != true){
 		
 				show = true;
 
@@ -72,7 +70,7 @@ public class Return_to_base : MonoBehaviour {
 	
 		if(target_waypoint.missionNr == 5){
 		
-			if(Mission_failed.missionFailed == false && trigger_landing_vip.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true){
+			if(Mission_failed.missionFailed == false && trigger_landing_vip.splneno && helicopter_script.crashedHelicopter == false && show != true){
 		
 				show = true;
 
@@ -84,7 +82,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 6){
 
-			if (Mission_failed.missionFailed == false && trigger_landing_in.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && trigger_landing_in.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -94,7 +92,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && trigger_landing.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && trigger_landing.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -108,7 +106,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 7) {
 
-			if (target_waypoint.waypoint2_reached == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (target_waypoint.waypoint2_reached && helicopter_script.crashedHelicopter == false && show != true) {
 
 				show = true;
 
@@ -120,7 +118,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 8) {
 
-			if (Complete_mission_8.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_8.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				show = true;
 
@@ -132,7 +130,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 9) {
 
-			if (Complete_mission_9.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_9.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 
@@ -146,7 +144,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 10) {
 
-			if (trigger_landing_vip.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (trigger_landing_vip.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -156,7 +154,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && Complete_mission_10.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Complete_mission_10.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -170,7 +168,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 11) {
 
-			if (Complete_mission_11.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_11.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -184,7 +182,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 12) {
 
-			if (Complete_mission_12.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_12.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -198,7 +196,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 13) {
 
-			if ((Complete_mission_13.splneno1 == helicopterLanded || Complete_mission_13.splneno2 == helicopterLanded) && helicopter_script.crashedHelicopter == false) if (show != true) {
+			if ((Complete_mission_13.splneno1 || Complete_mission_13.splneno2) && helicopter_script.crashedHelicopter == false) if (show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -207,7 +205,7 @@ public class Return_to_base : MonoBehaviour {
 				StartCoroutine (Delay ());
 			}
 
-			if (Complete_mission_13.splneno1 == helicopterLanded && Complete_mission_13.splneno2 == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if (Complete_mission_13.splneno1 && Complete_mission_13.splneno2 && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -221,7 +219,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 14) {
 
-			if (Complete_mission_14.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_14.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -235,7 +233,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 15) {
 
-			if (Mission_failed.missionFailed == false && trigger_landing_in.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && trigger_landing_in.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -245,7 +243,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && trigger_landing.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && trigger_landing.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -259,7 +257,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 16) {
 
-			if (Complete_mission_16.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_16.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -273,7 +271,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 17) {
 
-			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -283,7 +281,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -297,7 +295,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 18) {
 
-			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -307,7 +305,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -321,7 +319,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 19) {
 
-			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && Boat_trigger_1.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -331,7 +329,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Boat_trigger_2.inTrigger && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -345,7 +343,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 20) {
 
-			if (Mission_failed.missionFailed == false && Complete_mission_20.splneno1 == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && Complete_mission_20.splneno1 && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -355,7 +353,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && Complete_mission_20.splneno2 == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Complete_mission_20.splneno2 && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -369,7 +367,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 21) {
 
-			if (Mission_failed.missionFailed == false && trigger_landing_in_21.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && trigger_landing_in_21.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -379,7 +377,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if(Mission_failed.missionFailed == false && trigger_landing_21.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && trigger_landing_21.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -393,7 +391,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 22) {
 
-			if (Complete_mission_22.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_22.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -407,7 +405,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 23) {
 
-			if (Complete_mission_23.splneno1 == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_23.splneno1 && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -417,7 +415,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 			
-			if (Complete_mission_23.splneno1 == helicopterLanded && Complete_mission_23.splneno2 == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if (Complete_mission_23.splneno1 && Complete_mission_23.splneno2 && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -431,7 +429,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 24) {
 
-			if (Complete_mission_24.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_24.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -445,7 +443,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 25) {
 
-			if (Complete_mission_25.splneno1 == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_25.splneno1 && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -457,7 +455,7 @@ public class Return_to_base : MonoBehaviour {
 				StartCoroutine (Delay ());
 			}
 			
-			if (Complete_mission_25.splneno1 == helicopterLanded && Complete_mission_25.splneno2 == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if (Complete_mission_25.splneno1 && Complete_mission_25.splneno2 && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -471,7 +469,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 26) {
 
-			if (Complete_mission_26.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_26.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -485,7 +483,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 27) {
 
-			if (Complete_mission_27.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_27.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -495,7 +493,7 @@ public class Return_to_base : MonoBehaviour {
 			
 			}
 
-			if (trigger_landing_vip.splneno == helicopterLanded && Complete_mission_27.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if (trigger_landing_vip.splneno && Complete_mission_27.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 			
@@ -509,7 +507,7 @@ public class Return_to_base : MonoBehaviour {
 		
 		if (target_waypoint.missionNr == 28) {
 
-			if (Complete_mission_28.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Complete_mission_28.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 			
@@ -523,7 +521,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 30) {
 
-			if (trigger_landing_in_30.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (trigger_landing_in_30.splneno && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 
@@ -537,7 +535,7 @@ public class Return_to_base : MonoBehaviour {
 
 		if (target_waypoint.missionNr == 31) {
 
-			if (Mission_failed.missionFailed == false && trigger_landing_in_31.shownote == helicopterLanded && helicopter_script.crashedHelicopter == false && show != true) {
+			if (Mission_failed.missionFailed == false && trigger_landing_in_31.shownote && helicopter_script.crashedHelicopter == false && show != true) {
 
 				guiTexture.texture = tex;
 
@@ -547,7 +545,7 @@ public class Return_to_base : MonoBehaviour {
 				
 			}
 			
-			if(Mission_failed.missionFailed == false && Complete_mission_31.splneno == helicopterLanded && helicopter_script.crashedHelicopter == false && show2 != true) {
+			if(Mission_failed.missionFailed == false && Complete_mission_31.splneno && helicopter_script.crashedHelicopter == false && show2 != true) {
 
 				guiTexture.texture = tex_2;
 
