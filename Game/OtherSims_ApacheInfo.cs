@@ -26,14 +26,12 @@ public class OtherSims_ApacheInfo : MonoBehaviour
 			
 			// GUITexture transform positions are in viewport units, so x 0.37 and y 0.47 anchor
 			// the button 37% across and 47% up the screen.
-			float SetBtnPos = 0.37f; 
 			Vector3 pos = transform.position;
-			pos.x = SetBtnPos;
+			pos.x = 0.37f;
 			transform.position = pos;
 			
-			float SetBtnPos2 = 0.47f; 
 			pos = transform.position;
-			pos.y = SetBtnPos2;
+			pos.y = 0.47f;
 			transform.position = pos;
 		}
 		else if(Screen.width == 1920)

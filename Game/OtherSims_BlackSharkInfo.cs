@@ -26,16 +26,14 @@ public class OtherSims_BlackSharkInfo : MonoBehaviour
 			inset.height = imageSizeY * 2;
 			guiTexture.pixelInset = inset;
 			
-			float SetBtnPos = 0.37f; 
 			Vector3 pos = transform.position;
-			pos.x = SetBtnPos;
+			pos.x = 0.37f;
 			transform.position = pos;
 			
 			// y 0.6 places this button highest of the three panel links, which share x 0.37 and
 			// sit at 0.6, 0.47 and 0.32.
-			float SetBtnPos2 = 0.6f; 
 			pos = transform.position;
-			pos.y = SetBtnPos2;
+			pos.y = 0.6f;
 			transform.position = pos;
 		}
 		else if(Screen.width == 1920)

@@ -26,15 +26,13 @@ public class OtherSims_OspreyLink : MonoBehaviour
 			inset.height = imageSizeY * 2;
 			guiTexture.pixelInset = inset;
 			
-			float SetBtnPos = 0.37f; 
 			Vector3 pos = transform.position;
-			pos.x = SetBtnPos;
+			pos.x = 0.37f;
 			transform.position = pos;
 			
 			// y 0.32 puts this link lowest in the column the panel buttons share at x 0.37.
-			float SetBtnPos2 = 0.32f; 
 			pos = transform.position;
-			pos.y = SetBtnPos2;
+			pos.y = 0.32f;
 			transform.position = pos;
 		}
 		else if(Screen.width == 1920)

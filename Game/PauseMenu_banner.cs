@@ -27,24 +27,20 @@ public class PauseMenu_banner : MonoBehaviour
 			
 			// Inset offsets are pixels measured from the transform's viewport position, so x 480
 			// with width 512 covers 480 to 992 px to the right of that point.
-			int set = 480;
 			inset = guiTexture.pixelInset;
-			inset.x = set;
+			inset.x = 480;
 			guiTexture.pixelInset = inset;
 			
-			int set2 = 0;
 			inset = guiTexture.pixelInset;
-			inset.y = set2;
+			inset.y = 0;
 			guiTexture.pixelInset = inset;
 			
-			int set3 = 512;
 			inset = guiTexture.pixelInset;
-			inset.width = set3;
+			inset.width = 512;
 			guiTexture.pixelInset = inset;
 			
-			int set4 = 512;
 			inset = guiTexture.pixelInset;
-			inset.height = set4;
+			inset.height = 512;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen 
@@ -53,24 +49,20 @@ public class PauseMenu_banner : MonoBehaviour
 			Rect inset;
 			
 			// Half the values of the branch above: x 240 and a 256 px square against 480 and 512.
-			int set5 = 240;
 			inset = guiTexture.pixelInset;
-			inset.x = set5;
+			inset.x = 240;
 			guiTexture.pixelInset = inset;
 			
-			int set6 = 0;
 			inset = guiTexture.pixelInset;
-			inset.y = set6;
+			inset.y = 0;
 			guiTexture.pixelInset = inset;
 			
-			int set7 = 256;
 			inset = guiTexture.pixelInset;
-			inset.width = set7;
+			inset.width = 256;
 			guiTexture.pixelInset = inset;
 			
-			int set8 = 256;
 			inset = guiTexture.pixelInset;
-			inset.height = set8;
+			inset.height = 256;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5)
@@ -78,24 +70,20 @@ public class PauseMenu_banner : MonoBehaviour
 			Rect inset;
 			
 			// The same 256 px square as the branch above, placed 40 px further right at x 280.
-			int set9 = 280;
 			inset = guiTexture.pixelInset;
-			inset.x = set9;
+			inset.x = 280;
 			guiTexture.pixelInset = inset;
 			
-			int set10 = 0;
 			inset = guiTexture.pixelInset;
-			inset.y = set10;
+			inset.y = 0;
 			guiTexture.pixelInset = inset;
 			
-			int set11 = 256;
 			inset = guiTexture.pixelInset;
-			inset.width = set11;
+			inset.width = 256;
 			guiTexture.pixelInset = inset;
 			
-			int set12 = 256;
 			inset = guiTexture.pixelInset;
-			inset.height = set12;
+			inset.height = 256;
 			guiTexture.pixelInset = inset;
 		}
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone4 
@@ -106,24 +94,20 @@ public class PauseMenu_banner : MonoBehaviour
 			Rect inset;
 			
 			// The same 256 px square again, shifted left to x 215.
-			int set13 = 215;
 			inset = guiTexture.pixelInset;
-			inset.x = set13;
+			inset.x = 215;
 			guiTexture.pixelInset = inset;
 			
-			int set14 = 0;
 			inset = guiTexture.pixelInset;
-			inset.y = set14;
+			inset.y = 0;
 			guiTexture.pixelInset = inset;
 			
-			int set15 = 256;
 			inset = guiTexture.pixelInset;
-			inset.width = set15;
+			inset.width = 256;
 			guiTexture.pixelInset = inset;
 			
-			int set16 = 256;
 			inset = guiTexture.pixelInset;
-			inset.height = set16;
+			inset.height = 256;
 			guiTexture.pixelInset = inset;
 		}
 	}

@@ -19,21 +19,15 @@ public class Sipka : MonoBehaviour
 		if (!Flir_script.inFlir)
 		{
 			base.transform.position = new Vector3(Target.position.x, base.transform.position.y, Target.position.z);
-			int z = 0;
 			Quaternion rotation = base.transform.rotation;
-			float x = z;
-			rotation.x = x;
+			rotation.x = 0;
 			base.transform.rotation = rotation;
-			float y3 = Target.eulerAngles.y;
 			Vector3 eulerAngles = base.transform.eulerAngles;
-			float y4 = y3;
-			eulerAngles.y = y4;
+			eulerAngles.y = Target.eulerAngles.y;
 			base.transform.eulerAngles = eulerAngles;
-			int z2 = 0;
-			Quaternion rotation2 = base.transform.rotation;
-			float z3 = z2;
-			rotation2.z = z3;
-			base.transform.rotation = rotation2;
+			rotation = base.transform.rotation;
+			rotation.z = 0;
+			base.transform.rotation = rotation;
 		}
 	}
 }

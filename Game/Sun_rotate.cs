@@ -13,10 +13,8 @@ public class Sun_rotate : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float value = -player_helicopter.transform.rotation.y;
 		Quaternion rotation = base.transform.rotation;
-		float y = value;
-		rotation.y = y;
+		rotation.y = -player_helicopter.transform.rotation.y;
 		base.transform.rotation = rotation;
 	}
 }

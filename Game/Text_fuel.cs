@@ -11,10 +11,8 @@ public class Text_fuel : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float y = base.transform.position.y - 2;
 		Vector3 position = base.transform.position;
-		float y2 = y;
-		position.y = y2;
+		position.y -= 2;
 		base.transform.position = position;
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
