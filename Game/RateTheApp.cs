@@ -11,27 +11,21 @@ public Texture2D rateIconTapped;
 	// Use this for initialization 
 	void Start () 
 	{
-		float pixelInsetOne;
-		pixelInsetOne = 0;
-
-		float pixelInsetTwo;
-		pixelInsetTwo = 0;
-	
-		pixelInsetOne = guiTexture.pixelInset.width;
-    	pixelInsetTwo = guiTexture.pixelInset.height;
+		float imageSizeX = guiTexture.pixelInset.width;
+    	float imageSizeY = guiTexture.pixelInset.height;
 		Rect inset = guiTexture.pixelInset;
 		
 		// retina iPads
 		if(Screen.width > 2000)
 		{
-		inset.width = pixelInsetOne * 2;
-		inset.height = pixelInsetTwo  * 2;
+		inset.width = imageSizeX * 2;
+		inset.height = imageSizeY  * 2;
 		}
 		// 5.5in iphone
 		if(Screen.width == 1920)
 		{
-		inset.width = pixelInsetOne * 1.69f;
-		inset.height = pixelInsetTwo  * 1.69f;
+		inset.width = imageSizeX * 1.69f;
+		inset.height = imageSizeY  * 1.69f;
 		}
 		guiTexture.pixelInset = inset;
 		show_rate = true;

@@ -39,8 +39,8 @@ public class Rotor_angle : MonoBehaviour {
 								
 								else if(angle_value > 0.3f && angle_value < 0.4f){
 										
-										float xValue2 = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
-										transform.localEulerAngles = new Vector3(xValue2, transform.localEulerAngles.y, transform.localEulerAngles.z);
+										float xValue = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
+										transform.localEulerAngles = new Vector3(xValue, transform.localEulerAngles.y, transform.localEulerAngles.z);
 								}
 								
 						}
@@ -49,8 +49,8 @@ public class Rotor_angle : MonoBehaviour {
 								
 								GUI_v22_bar_kontrolka.ready = false;
 								
-								float xValue3 = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
-								transform.localEulerAngles = new Vector3(xValue3, transform.localEulerAngles.y, transform.localEulerAngles.z);
+								float xValue = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
+								transform.localEulerAngles = new Vector3(xValue, transform.localEulerAngles.y, transform.localEulerAngles.z);
 								
 						}
 						
@@ -59,13 +59,13 @@ public class Rotor_angle : MonoBehaviour {
 						
 						if(angle_value > 0.3f && angle_value < 0.4f){
 								
-								float xValue4 = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
-								transform.localEulerAngles = new Vector3(xValue4, transform.localEulerAngles.y, transform.localEulerAngles.z);
+								float xValue = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
+								transform.localEulerAngles = new Vector3(xValue, transform.localEulerAngles.y, transform.localEulerAngles.z);
 								
 						}else if(angle_value < 0.3f){
 							
-								float xValue5 = Mathf.LerpAngle(transform.localEulerAngles.x, -90, smoothTime);
-								transform.localEulerAngles = new Vector3(xValue5, transform.localEulerAngles.y, transform.localEulerAngles.z);
+								float xValue = Mathf.LerpAngle(transform.localEulerAngles.x, -90, smoothTime);
+								transform.localEulerAngles = new Vector3(xValue, transform.localEulerAngles.y, transform.localEulerAngles.z);
 							
 						}
 						
@@ -77,8 +77,8 @@ public class Rotor_angle : MonoBehaviour {
 					 
 						if(angle_value > 0.4f){
 								
-								float xValue6 = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
-								transform.localEulerAngles = new Vector3(xValue6, transform.localEulerAngles.y, transform.localEulerAngles.z);
+								float xValue = Mathf.LerpAngle(transform.localEulerAngles.x, -60, smoothTime);
+								transform.localEulerAngles = new Vector3(xValue, transform.localEulerAngles.y, transform.localEulerAngles.z);
 						}
 						
 				}

@@ -17,9 +17,9 @@ public class SplashScript : MonoBehaviour
         {
             if (particles[i].energy > particleEmitter.maxEnergy)
             {
-                Transform splasha = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
+                Transform splashClone = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
                 particles[i].energy = 0;
-                Destroy(splasha.gameObject, 0.5f);
+                Destroy(splashClone.gameObject, 0.5f);
             }
         }
         // Writing the array back is what applies the zeroed energies to the emitter.
