@@ -14,7 +14,7 @@ public class Texture_change : MonoBehaviour {
 	public static bool noc;
 	
 	public virtual void Awake () {
-		texture = (gameObject.renderer.material.mainTexture as Texture);
+		texture = gameObject.renderer.material.mainTexture;
 		
 		BHOT = GameObject.Find ("FLIR_BHOT");
 		WHOT = GameObject.Find ("FLIR_WHOT");
