@@ -21,9 +21,8 @@ public class Target_view_note : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		StartCoroutine(Delay());
-		if (target_view_note_show == flag)
+		if (target_view_note_show)
 		{
 			StartCoroutine(TargetViewNoteTurnOff());
 		}
@@ -47,9 +46,5 @@ public class Target_view_note : MonoBehaviour
 		base.guiTexture.enabled = false;
 		yield return null;
 		target_view_note_gone = true;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,29 +11,26 @@ public class Text_fuel : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float y = base.transform.position.y - 2;
 		Vector3 position = base.transform.position;
-		float y2 = y;
-		position.y = y2;
+		position.y -= 2;
 		base.transform.position = position;
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
-			if (Flir_script.Apache == flag)
+			if (Flir_script.Apache)
 			{
-				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1f;
+				GetComponent<TextMesh>().characterSize = 1f;
 			}
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -51,7 +47,7 @@ public class Text_fuel : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+				gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
 				Text.text = gunCount;
 			}
 			else
@@ -59,16 +55,12 @@ public class Text_fuel : MonoBehaviour
 				base.renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == flag)
+		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL", ":  "), Mathf.Round(Dashboard_Gauges_Script.fYz)), " %");
+			gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
 			Text.text = gunCount;
 			base.renderer.enabled = true;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -14,18 +13,17 @@ public class Text_gun : MonoBehaviour
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -42,13 +40,13 @@ public class Text_gun : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				if (Text_hellfire.apache == flag)
+				if (Text_hellfire.apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("CAN", ": "), apache_gun.bullet_amount);
+					gunCount = "CAN" + ": " + apache_gun.bullet_amount;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), apache_gun.bullet_amount);
+					gunCount = "Gun" + ": " + apache_gun.bullet_amount;
 				}
 				Text.text = gunCount;
 			}
@@ -61,12 +59,8 @@ public class Text_gun : MonoBehaviour
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			base.renderer.enabled = true;
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), apache_gun.bullet_amount);
+			gunCount = "Gun" + ": " + apache_gun.bullet_amount;
 			Text.text = gunCount;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -14,11 +13,11 @@ public class Text_gun_uh60 : MonoBehaviour
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
@@ -28,16 +27,12 @@ public class Text_gun_uh60 : MonoBehaviour
 		{
 			base.renderer.enabled = true;
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gun", ": "), uh60_gun.bullet_amount);
+			gunCount = "Gun" + ": " + uh60_gun.bullet_amount;
 			Text.text = gunCount;
 		}
 		else
 		{
 			base.renderer.enabled = false;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

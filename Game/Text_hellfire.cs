@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -21,11 +20,11 @@ public class Text_hellfire : MonoBehaviour
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
@@ -47,42 +46,37 @@ public class Text_hellfire : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
-				if (base.renderer.enabled != flag)
+				if (!base.renderer.enabled)
 				{
 					base.renderer.enabled = true;
 				}
-				if (apache == flag)
+				if (apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), Create_missile.helfire_number);
+					gunCount = napis_velky + ": " + Create_missile.helfire_number;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+					gunCount = napis + ": " + Create_missile.helfire_number;
 				}
 				Text.text = gunCount;
 			}
-			else if (base.renderer.enabled == flag)
+			else if (base.renderer.enabled)
 			{
 				base.renderer.enabled = false;
 			}
 		}
 		else
 		{
-			if (base.renderer.enabled != flag)
+			if (!base.renderer.enabled)
 			{
 				base.renderer.enabled = true;
 			}
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), Create_missile.helfire_number);
+			gunCount = napis + ": " + Create_missile.helfire_number;
 			Text.text = gunCount;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

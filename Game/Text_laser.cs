@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -21,11 +20,11 @@ public class Text_laser : MonoBehaviour
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
@@ -47,16 +46,15 @@ public class Text_laser : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
-			if (!helicopter_script.crashedHelicopter && Create_missile_artillery.justFired == flag)
+			if (!helicopter_script.crashedHelicopter && Create_missile_artillery.justFired)
 			{
-				if (base.renderer.enabled != flag)
+				if (!base.renderer.enabled)
 				{
 					base.renderer.enabled = true;
 				}
-				if (apache == flag)
+				if (apache)
 				{
 					count = Homing_artillery.cas.ToString("F1");
 				}
@@ -66,7 +64,7 @@ public class Text_laser : MonoBehaviour
 				}
 				Text.text = count;
 			}
-			else if (base.renderer.enabled == flag)
+			else if (base.renderer.enabled)
 			{
 				base.renderer.enabled = false;
 			}
@@ -75,9 +73,5 @@ public class Text_laser : MonoBehaviour
 		{
 			base.renderer.enabled = false;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,11 +19,11 @@ public class Text_rockets : MonoBehaviour
 	{
 		if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.49f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.49f;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4S || Screen.width == 1334)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).characterSize = ((TextMesh)GetComponent(typeof(TextMesh))).characterSize * 1.39f;
+			GetComponent<TextMesh>().characterSize = GetComponent<TextMesh>().characterSize * 1.39f;
 		}
 	}
 
@@ -45,8 +44,7 @@ public class Text_rockets : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -63,13 +61,13 @@ public class Text_rockets : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				if (apache == flag)
+				if (apache)
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis_velky, ": "), apache_rockets.bullet_amount);
+					gunCount = napis_velky + ": " + apache_rockets.bullet_amount;
 				}
 				else
 				{
-					gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), apache_rockets.bullet_amount);
+					gunCount = napis + ": " + apache_rockets.bullet_amount;
 				}
 				Text.text = gunCount;
 			}
@@ -78,16 +76,12 @@ public class Text_rockets : MonoBehaviour
 				base.renderer.enabled = false;
 			}
 		}
-		else if (Flir_script.inThird == flag)
+		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
 			base.renderer.enabled = true;
-			gunCount = RuntimeServices.op_Addition(RuntimeServices.op_Addition(napis, ": "), apache_rockets.bullet_amount);
+			gunCount = napis + ": " + apache_rockets.bullet_amount;
 			Text.text = gunCount;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,17 +11,16 @@ public class Text_rpm : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag)
+		if (Flir_script.inCockpit)
 		{
 			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1920)
 			{
-				((TextMesh)GetComponent(typeof(TextMesh))).characterSize = 1.5f;
+				GetComponent<TextMesh>().characterSize = 1.5f;
 			}
 			if (!helicopter_script.crashedHelicopter)
 			{
 				base.renderer.enabled = true;
-				rpms = RuntimeServices.op_Addition(RuntimeServices.op_Addition("RPM:  ", Dashboard_Gauges_Script.rpmInt), " %");
+				rpms = "RPM:  " + Dashboard_Gauges_Script.rpmInt + " %";
 				Text.text = rpms;
 			}
 			else
@@ -34,9 +32,5 @@ public class Text_rpm : MonoBehaviour
 		{
 			base.renderer.enabled = false;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
