@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -7,7 +5,6 @@ using System;
 
 
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class cross_active : MonoBehaviour
 {
@@ -16,9 +13,8 @@ public class cross_active : MonoBehaviour
 	public static bool cobra_chopper;
 	public virtual void Start()
 	{
-		bool flag = true;
 		GetComponent<GUITexture>().enabled = false;
-		if (RuntimeServices.EqualityOperator(Resolution_script.lowRes, flag))
+		if (Resolution_script.lowRes)
 		{
 			Rect inset = GetComponent<GUITexture>().pixelInset;
 			inset.x = -75f;
@@ -29,7 +25,7 @@ public class cross_active : MonoBehaviour
 		}
 		else
 		{
-			if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4S) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch4Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch5Gen) || RuntimeServices.EqualityOperator(Screen.width, 960))
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
 			{
 				Rect inset = GetComponent<GUITexture>().pixelInset;
 				inset.x = -64f;
@@ -38,7 +34,7 @@ public class cross_active : MonoBehaviour
 				inset.height = 128f;
 				GetComponent<GUITexture>().pixelInset = inset;
 			}
-			if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6Plus) || RuntimeServices.EqualityOperator(Screen.width, 1920))
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
 			{
 				Rect inset = GetComponent<GUITexture>().pixelInset;
 				inset.x = -108.16f;
@@ -47,7 +43,7 @@ public class cross_active : MonoBehaviour
 				inset.height = 216.32f;
 				GetComponent<GUITexture>().pixelInset = inset;
 			}
-			if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6) || RuntimeServices.EqualityOperator(Screen.width, 1334))
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
 			{
 				Rect inset = GetComponent<GUITexture>().pixelInset;
 				inset.x = -74.88f;
@@ -56,7 +52,7 @@ public class cross_active : MonoBehaviour
 				inset.height = 149.76f;
 				GetComponent<GUITexture>().pixelInset = inset;
 			}
-			if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone5) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhoneUnknown) || RuntimeServices.EqualityOperator(Screen.width, 1136))
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || iPhoneSettings.generation == iPhoneGeneration.iPhoneUnknown || Screen.width == 1136)
 			{
 				Rect inset = GetComponent<GUITexture>().pixelInset;
 				inset.x = -64f;
@@ -65,7 +61,7 @@ public class cross_active : MonoBehaviour
 				inset.height = 128f;
 				GetComponent<GUITexture>().pixelInset = inset;
 			}
-			if (RuntimeServices.EqualityOperator(Screen.width, 1024))
+			if (Screen.width == 1024)
 			{
 				Rect inset = GetComponent<GUITexture>().pixelInset;
 				inset.x = -64f;
@@ -76,7 +72,7 @@ public class cross_active : MonoBehaviour
 			}
 			if (!(Screen.width < 2000))
 			{
-				if (RuntimeServices.EqualityOperator(Screen.width, 2732))
+				if (Screen.width == 2732)
 				{
 					Rect inset = GetComponent<GUITexture>().pixelInset;
 					inset.x = -213.376f;
@@ -108,8 +104,7 @@ public class cross_active : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (RuntimeServices.EqualityOperator(target_helfires.cross_active, flag) && RuntimeServices.EqualityOperator(Flir_script.inFlir, flag))
+		if (target_helfires.cross_active && Flir_script.inFlir)
 		{
 			if (!cobra_chopper)
 			{
@@ -122,7 +117,7 @@ public class cross_active : MonoBehaviour
 				GetComponent<GUITexture>().color = Color.black;
 			}
 		}
-		else if (RuntimeServices.EqualityOperator(target_helfires.cross_active, flag) && RuntimeServices.EqualityOperator(Flir_script.inCockpit, flag))
+		else if (target_helfires.cross_active && Flir_script.inCockpit)
 		{
 			GetComponent<GUITexture>().enabled = true;
 			GetComponent<GUITexture>().color = Color.green;

@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -7,7 +5,6 @@ using System;
 
 
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class crosshair : MonoBehaviour
 {

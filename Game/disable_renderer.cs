@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -7,15 +5,13 @@ using System;
 
 
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class disable_renderer : MonoBehaviour
 {
 	public GameObject packa;
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (RuntimeServices.EqualityOperator(Pause_script.pauseValue, flag))
+		if (Pause_script.pauseValue)
 		{
 			packa.active = false;
 		}

@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -9,7 +7,6 @@ using System.Collections;
 
 using System.Collections.Generic;
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class enemy_machine_gun_bullet_collision : MonoBehaviour
 {

@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -7,7 +5,6 @@ using System;
 
 
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class engine_button : MonoBehaviour
 {
@@ -35,7 +32,7 @@ public class engine_button : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		if (Screen.width > 2000 || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad3Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad4Gen))
+		if (Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.8f;
@@ -45,7 +42,7 @@ public class engine_button : MonoBehaviour
 			inset.height = 160f;
 			GetComponent<GUITexture>().pixelInset = inset;
 		}
-		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6Plus) || RuntimeServices.EqualityOperator(Screen.width, 1920))
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.8f;
@@ -55,7 +52,7 @@ public class engine_button : MonoBehaviour
 			inset.height = 120f;
 			GetComponent<GUITexture>().pixelInset = inset;
 		}
-		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone6) || RuntimeServices.EqualityOperator(Screen.width, 1334))
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.82f;
@@ -65,7 +62,7 @@ public class engine_button : MonoBehaviour
 			inset.height = 93.6f;
 			GetComponent<GUITexture>().pixelInset = inset;
 		}
-		else if (RuntimeServices.EqualityOperator(Screen.width, 1024) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPad2Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPadMini1Gen))
+		else if (Screen.width == 1024 || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.8f;
@@ -75,7 +72,7 @@ public class engine_button : MonoBehaviour
 			inset.height = 80f;
 			GetComponent<GUITexture>().pixelInset = inset;
 		}
-		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone5) || RuntimeServices.EqualityOperator(Screen.width, 1136))
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.82f;
@@ -85,7 +82,7 @@ public class engine_button : MonoBehaviour
 			inset.height = 80f;
 			GetComponent<GUITexture>().pixelInset = inset;
 		}
-		else if (RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPhone4S) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch4Gen) || RuntimeServices.EqualityOperator(iPhoneSettings.generation, iPhoneGeneration.iPodTouch5Gen) || RuntimeServices.EqualityOperator(Screen.width, 960))
+		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
 		{
 			Vector3 position = transform.position;
 			position.y = 0.82f;
@@ -98,7 +95,6 @@ public class engine_button : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter)
 		{
 			if (!(paka.hodnota >= 0.35f) && Dashboard_Gauges_Script.vyskaInt < 10)
@@ -111,7 +107,7 @@ public class engine_button : MonoBehaviour
 				{
 					GetComponent<GUITexture>().enabled = false;
 				}
-				if (RuntimeServices.EqualityOperator(engineOff, flag))
+				if (engineOff)
 				{
 					GetComponent<GUITexture>().texture = Off_texture;
 					if (Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !Flir_script.inFlir)

@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -9,7 +7,6 @@ using System.Collections;
 
 using System.Collections.Generic;
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class entering_note : MonoBehaviour
 {
@@ -22,11 +19,10 @@ public class entering_note : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (RuntimeServices.EqualityOperator(entering_trigger.show_note, flag))
+		if (entering_trigger.show_note)
 		{
 			entering_trigger.show_note = false;
-			if (RuntimeServices.EqualityOperator(Complete_mission_28.splneno, flag))
+			if (Complete_mission_28.splneno)
 			{
 				StartCoroutine_Auto(Delay_out());
 			}

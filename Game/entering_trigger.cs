@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 using UnityEngine;
 
 using System;
@@ -7,7 +5,6 @@ using System;
 
 
 
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 [Serializable]
 public class entering_trigger : MonoBehaviour
 {
@@ -19,7 +16,7 @@ public class entering_trigger : MonoBehaviour
 	}
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (RuntimeServices.EqualityOperator(other.gameObject.name, "Collider"))
+		if (other.gameObject.name == "Collider")
 		{
 			show_note = true;
 		}
