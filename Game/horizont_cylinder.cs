@@ -39,9 +39,7 @@ public class horizont_cylinder : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (Flir_script.inCockpit == boolean && !helicopter_script.crashedHelicopter)
+		if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)
 		{
 			if (!ka50)
 			{
@@ -70,7 +68,7 @@ public class horizont_cylinder : MonoBehaviour
 				compassCam.active = true;
 				renderer.enabled = true;
 				renderer.material.mainTexture = hudTex;
-				if (GUI_Hud.greenHud == boolean)
+				if (GUI_Hud.greenHud)
 				{
 					renderer.material.color = Color.green;
 				}
@@ -91,7 +89,7 @@ public class horizont_cylinder : MonoBehaviour
 				compassCam.active = true;
 				renderer.enabled = true;
 				renderer.material.mainTexture = hudTex;
-				if (GUI_Hud.greenHud == boolean)
+				if (GUI_Hud.greenHud)
 				{
 					renderer.material.color = Color.green;
 				}

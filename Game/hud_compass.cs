@@ -31,10 +31,8 @@ public class hud_compass : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
 		stupne = transform.eulerAngles.y;
-		if (Flir_script.inCockpit == boolean)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{

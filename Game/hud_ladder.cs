@@ -54,8 +54,6 @@ public class hud_ladder : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
 		stupne.x = transform.eulerAngles.x;
 		float num;
 		float num2;
@@ -81,7 +79,7 @@ public class hud_ladder : MonoBehaviour
 		{
 			stupne.x = stupne.x + 360;
 		}
-		if (Flir_script.inCockpit == boolean)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{

@@ -14,9 +14,7 @@ public class hydra_collision : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (Flir_script.inFlir == boolean)
+		if (Flir_script.inFlir)
 		{
 			renderer.enabled = true;
 		}

@@ -64,11 +64,9 @@ public class incoming_missile : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (raketomet_rotation.fired == boolean || raketomet_rotation_short.fired == boolean || raketomet_rotation_short_2.fired == boolean)
+		if (raketomet_rotation.fired || raketomet_rotation_short.fired || raketomet_rotation_short_2.fired)
 		{
-			if (showNote == boolean)
+			if (showNote)
 			{
 				guiTexture.enabled = true;
 			}
@@ -94,9 +92,7 @@ public class incoming_missile : MonoBehaviour
 
 	public virtual IEnumerator SearchForRocket()
 	{
-		bool boolean;
-		boolean = true;
-		if (rocket == boolean)
+		if (rocket)
 		{
 			yield return new WaitForSeconds((float)1);
 			rocketClone = GameObject.Find("rocket(Clone)");

@@ -16,9 +16,7 @@ public class ladder_rotation : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (Flir_script.inCockpit == boolean)
+		if (Flir_script.inCockpit)
 		{
 			float f;
 			f = -player.transform.eulerAngles.z;

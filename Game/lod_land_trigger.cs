@@ -36,15 +36,13 @@ public class lod_land_trigger : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool boolean;
-		boolean = true;
 		if (target_waypoint.missionNr == 4)
 		{
 			if ((UnityEngine.Object)other.gameObject == (UnityEngine.Object)player || other.gameObject.name == "coll_lod")
 			{
 				if (!helicopter_script.crashedHelicopter)
 				{
-					if (lod_vip.splneno == boolean)
+					if (lod_vip.splneno)
 					{
 						landed = true;
 					}

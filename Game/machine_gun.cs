@@ -49,9 +49,7 @@ public class machine_gun : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (machine_gun_radius.inRadius == boolean)
+		if (machine_gun_radius.inRadius)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -78,11 +76,9 @@ public class machine_gun : MonoBehaviour
 
 	public virtual IEnumerator FireAgain()
 	{
-		bool boolean;
-		boolean = true;
 		yield return StartCoroutine(Delay());
 		yield return new WaitForSeconds((float)3);
-		if (fired == boolean)
+		if (fired)
 		{
 			audio.Stop();
 			fired = false;

@@ -48,9 +48,7 @@ public class machine_gun_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (machine_gun_radius_2.inRadius == boolean)
+		if (machine_gun_radius_2.inRadius)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -77,11 +75,9 @@ public class machine_gun_2 : MonoBehaviour
 
 	public virtual IEnumerator FireAgain()
 	{
-		bool boolean;
-		boolean = true;
 		yield return StartCoroutine(Delay());
 		yield return new WaitForSeconds((float)4);
-		if (fired == boolean)
+		if (fired)
 		{
 			audio.Stop();
 			fired = false;
