@@ -30,14 +30,12 @@ public class Texture_change_ambient : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (helicopter_script.crashedHelicopter == boolTrue){
+		if (helicopter_script.crashedHelicopter){
 			RenderSettings.ambientLight = new Color(0.13f, 0.13f, 0.13f, 1);
 			RenderSettings.skybox.SetColor("_Tint", new Color(0.5f, 0.5f, 0.5f, 1));
 		}
 		
-		else if (Flir_script.inCockpit == boolTrue){
+		else if (Flir_script.inCockpit){
 			RenderSettings.ambientLight = Color.Lerp(RenderSettings.ambientLight, Color.green, changeTime * Time.deltaTime);
 			RenderSettings.skybox.SetColor("_Tint", new Color(0.1f, 0.6f, 0, 1));
 		}

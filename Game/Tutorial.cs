@@ -17,13 +17,11 @@ public class Tutorial : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
 		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
 			
 			audio.Play();
 			
-			if (tutorialOn == boolTrue){
+			if (tutorialOn){
 				tutorialOn = false;
 				( guiTexture as GUITexture ).texture = tutorialOfftex;
 			}

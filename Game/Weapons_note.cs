@@ -17,11 +17,9 @@ public class Weapons_note : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Fov_note.fov_note_gone == boolTrue){
+		if (Fov_note.fov_note_gone){
 			StartCoroutine("Delay");
-			if (weapons_note_show == boolTrue){
+			if (weapons_note_show){
 				StartCoroutine("WeaponsNoteTurnOff");
 			}
 		}

@@ -11,8 +11,7 @@ player = GameObject.Find("player_Helicopter");
 }
 
 public virtual void  Update (){
-bool boolT = true;
-if (Flir_script.inCockpit == boolT){
+if (Flir_script.inCockpit){
 if(helicopter_script.crashedHelicopter == false) {
 renderer.enabled = true;
 if (HUD_color.hudColor == 1) {

@@ -7,11 +7,10 @@ renderer.enabled = true;
 }
 
 public virtual void  Update (){
-bool boolT = true;
-if (helicopter_script.crashedHelicopter == boolT){
+if (helicopter_script.crashedHelicopter){
 renderer.enabled = false;
 }
-if (Flir_script.inCockpit == boolT) {
+if (Flir_script.inCockpit) {
 if (HUD_color.hudColor == 1) {
 	renderer.material.color = Color.green;
 }

@@ -126,10 +126,9 @@ anim.SetBool("gateDown",false);
 }
 
 public virtual void  Update (){
-	bool boolT = true;
 	if (Flir_script.inFlir == false){
 		guiTexture.enabled = true;
-		if (gearIsOn == boolT){
+		if (gearIsOn){
 		guiTexture.texture = gearOn;		
 			if (Input.GetMouseButtonDown (0) && guiTexture.HitTest (Input.mousePosition)) {
 			audio.Play();

@@ -16,8 +16,7 @@ public class marine_triger: MonoBehaviour {
 				marines_waiting.active = false;
 				}
 				public void Update (){
-				bool spnato = true;
-				if (trigger_landing_vip.splneno==spnato) StartCoroutine (Vyloz ());
+				if (trigger_landing_vip.splneno) StartCoroutine (Vyloz ());
 				}
 				public void OnTriggerEnter (Collider other){
 				if (other.gameObject.name == "trigger"){

@@ -28,10 +28,9 @@ public class marine_triger_in : MonoBehaviour {
 				soldier6.active = true;
 				}
 				public void Update (){
-				bool spnato = true;
 				
-				if (Rope_trigger.rescuing==spnato && !vylozeno ) StartCoroutine (Vyloz ());
-				if (trigger_landing_vip.splneno==spnato && !nalozeno ) StartCoroutine (Naloz ());
+				if (Rope_trigger.rescuing && !vylozeno ) StartCoroutine (Vyloz ());
+				if (trigger_landing_vip.splneno && !nalozeno ) StartCoroutine (Naloz ());
 				}
 
 

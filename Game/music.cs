@@ -27,9 +27,7 @@ public class music : MonoBehaviour {
 
     public void Update() {
 
-        bool activeMusic = true;
-
-        if (Menu_controls.stopMusic == activeMusic) {
+        if (Menu_controls.stopMusic) {
             variables_reset.musicPlay = false;
         }
         

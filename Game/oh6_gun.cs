@@ -32,9 +32,7 @@ public class oh6_gun : MonoBehaviour {
 	
 	public void Update () {
 
-        bool activeShooting = true;
-
-		if ( GUI_gun.shooting == activeShooting
+		if ( GUI_gun.shooting
 			&& weapon_Fire_Timer >= weapon_Fire_Delay
 			&& bullet_amount > 0 )  {
 			

@@ -79,13 +79,11 @@ public class planeMode : MonoBehaviour {
 	
 	public void Update (){
 
-        bool active = true;
-
 		if( Flir_script.inFlir == false ) {
 			
 			guiTexture.enabled = true;
 			
-			if( modeOn == active ){
+			if( modeOn ){
 				
 				guiTexture.texture = texOn;
 				

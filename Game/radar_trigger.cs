@@ -16,9 +16,7 @@ public class radar_trigger : MonoBehaviour {
 
     public void Update() {
 
-        bool active = true;
-
-        if (inTrigger == active && Dashboard_Gauges_Script.vyskaInt > 120)
+        if (inTrigger && Dashboard_Gauges_Script.vyskaInt > 120)
         {
 
             spotted = true;

@@ -15,11 +15,9 @@ public class raketomet_rotation_ai : MonoBehaviour
     public void Update()
     {
 
-        bool active = true;
-
         Quaternion rotation = new Quaternion();
 
-        if (rocket_radius.inRadius == active && helicopter_script.crashedHelicopter == false)
+        if (rocket_radius.inRadius && helicopter_script.crashedHelicopter == false)
         {
 
             if ((bool)target)
