@@ -27,8 +27,8 @@ public class gear : MonoBehaviour
 	{
 		if (
 			(Screen.width > 2000)
-			|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPad3Gen)
-			|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPad4Gen)
+			|| iPhoneSettings.generation == iPhoneGeneration.iPad3Gen
+			|| iPhoneSettings.generation == iPhoneGeneration.iPad4Gen
 		)
 		{
 			Vector3 position = transform.position;
@@ -44,8 +44,8 @@ public class gear : MonoBehaviour
 		else
 		{
 			if (
-				Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus)
-				|| Convert.ToBoolean(Screen.width == 1920)
+				iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus
+				|| Screen.width == 1920
 			)
 			{
 				Vector3 position = transform.position;
@@ -61,8 +61,8 @@ public class gear : MonoBehaviour
 			else
 			{
 				if (
-					Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPhone6)
-					|| Convert.ToBoolean(Screen.width == 1334)
+					iPhoneSettings.generation == iPhoneGeneration.iPhone6
+					|| Screen.width == 1334
 				)
 				{
 					Vector3 position = transform.position;
@@ -79,8 +79,8 @@ public class gear : MonoBehaviour
 				{
 					if (
 						(Screen.width == 1024)
-						|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen)
-						|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen)
+						|| iPhoneSettings.generation == iPhoneGeneration.iPad2Gen
+						|| iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen
 					)
 					{
 						Vector3 position = transform.position;
@@ -96,8 +96,8 @@ public class gear : MonoBehaviour
 					else
 					{
 						if (
-							Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPhone5)
-							|| Convert.ToBoolean(Screen.width == 1136)
+							iPhoneSettings.generation == iPhoneGeneration.iPhone5
+							|| Screen.width == 1136
 						)
 						{
 							Vector3 position = transform.position;
@@ -113,10 +113,10 @@ public class gear : MonoBehaviour
 						else
 						{
 							if (
-								(Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPhone4)
-								|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPhone4S))
-								|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen)
-								|| Convert.ToBoolean(iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen)
+								(iPhoneSettings.generation == iPhoneGeneration.iPhone4
+								|| iPhoneSettings.generation == iPhoneGeneration.iPhone4S)
+								|| iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen
+								|| iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen
 								|| Screen.width == 960
 							)
 							{
@@ -150,10 +150,10 @@ public class gear : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Convert.ToBoolean(Flir_script.inFlir) == false)
+		if (Flir_script.inFlir == false)
 		{
 			guiTexture.enabled = true;
-			if (Convert.ToBoolean(gearIsOn))
+			if (gearIsOn)
 			{
 				guiTexture.texture = gearOn;
 				if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))

@@ -21,13 +21,13 @@ public class gear_animation : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Convert.ToBoolean(gear.goDown))
+		if (gear.goDown)
 		{
 			Vysunout();
 		}
 		else
 		{
-			if (Convert.ToBoolean(gear.goUp))
+			if (gear.goUp)
 			{
 				Zasunout();
 			}

@@ -13,7 +13,7 @@ public class gun_Pevny : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Convert.ToBoolean(Flir_script.inFlir) == true)
+		if (Flir_script.inFlir == true)
 		{
 			gun.active = false;
 		}
