@@ -6,7 +6,7 @@ public class Tutorial : MonoBehaviour {
 	public static bool tutorialOn;
 	
 	public virtual void Awake () {
-		( guiTexture as GUITexture ).texture = tutorialOntex;
+		guiTexture.texture = tutorialOntex;
 		tutorialOn = true;
 	}
 	
@@ -17,18 +17,18 @@ public class Tutorial : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 			
 			audio.Play();
 			
 			if (tutorialOn){
 				tutorialOn = false;
-				( guiTexture as GUITexture ).texture = tutorialOfftex;
+				guiTexture.texture = tutorialOfftex;
 			}
 			
 			else {
 				tutorialOn = true;
-				( guiTexture as GUITexture ).texture = tutorialOntex;
+				guiTexture.texture = tutorialOntex;
 			}
 		}
 	}

@@ -32,7 +32,7 @@ public class Twitter : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 			Application.OpenURL("https://twitter.com/pelriRo");
 		}
 	}

@@ -24,7 +24,7 @@ public class Weapons_note : MonoBehaviour {
 			}
 		}
 		
-		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 			( GetComponent( "GUITexture" ) as GUITexture ).enabled = false;
 			StopCoroutine("Delay");
 		}
@@ -37,7 +37,7 @@ public class Weapons_note : MonoBehaviour {
 			
 			( GetComponent( "GUITexture" ) as GUITexture ).enabled = true;
 			
-			( guiTexture as GUITexture ).texture = weapons_note;
+			guiTexture.texture = weapons_note;
 			
 			yield return null;
 	

@@ -28,9 +28,9 @@ public class WheelBrake : MonoBehaviour {
 				
 				if (!wheelBrakeIsOn){
 					
-					( guiTexture as GUITexture ).texture = texOff;
+					guiTexture.texture = texOff;
 					
-					if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+					if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 						
 						audio.Play();
 						
@@ -40,9 +40,9 @@ public class WheelBrake : MonoBehaviour {
 				
 				else {
 					
-					( guiTexture as GUITexture ).texture = texOn;
+					guiTexture.texture = texOn;
 					
-					if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+					if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 						
 						audio.Play();
 						

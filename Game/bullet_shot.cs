@@ -9,7 +9,7 @@ public class bullet_shot : MonoBehaviour
     {
         if (theObject.gameObject.name == "main_Rotor" || theObject.gameObject.name == "rotor_Down")
         {
-            ((Rotor_Destruction_Script)theObject.gameObject.GetComponent(typeof(Rotor_Destruction_Script))).TakeDamage(damage);
+            theObject.gameObject.GetComponent<Rotor_Destruction_Script>().TakeDamage(damage);
             audio.Play();
         }
     }
