@@ -50,7 +50,7 @@ public class hud_compass : MonoBehaviour
 					renderer.material.color = Color.yellow;
 				}
 				float num;
-				renderer.material.SetTextureScale("_MainTex", new Vector2(0.1f, (float)1));
+				renderer.material.SetTextureScale("_MainTex", new Vector2(0.1f, 1));
 				num = stupne;
 				if (!(num >= 360) && !(num <= 180))
 				{
@@ -61,7 +61,7 @@ public class hud_compass : MonoBehaviour
 					stupne = num + 180;
 				}
 				offset = stupne * scrollSpeed;
-				renderer.material.SetTextureOffset("_MainTex", new Vector2(offset, (float)0));
+				renderer.material.SetTextureOffset("_MainTex", new Vector2(offset, 0));
 			}
 			else
 			{

@@ -96,14 +96,14 @@ public class hud_ladder : MonoBehaviour
 				{
 					renderer.material.color = Color.yellow;
 				}
-				renderer.material.SetTextureScale("_MainTex", new Vector2((float)1, 0.2f));
+				renderer.material.SetTextureScale("_MainTex", new Vector2(1, 0.2f));
 				offset = 0.8f + stupne.x * scrollSpeed;
 				prevOffset = offset;
 				if (!(offset > 1f))
 				{
 					offset = 2.599f + stupne.x * scrollSpeed;
 				}
-				renderer.material.SetTextureOffset("_MainTex", new Vector2((float)0, -offset));
+				renderer.material.SetTextureOffset("_MainTex", new Vector2(0, -offset));
 			}
 			else
 			{

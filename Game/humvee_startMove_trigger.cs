@@ -16,7 +16,7 @@ public class humvee_startMove_trigger : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if ((UnityEngine.Object)other.gameObject == (UnityEngine.Object)body_Collider)
+		if (other.gameObject == body_Collider)
 		{
 			Start_move_iMove.spustit = true;
 			Start_move_iMove2.spustit = true;

@@ -85,7 +85,7 @@ public class incoming_missile : MonoBehaviour
 	{
 		guiTexture.enabled = true;
 		guiTexture.texture = incoming_GUI;
-		yield return new WaitForSeconds((float)10);
+		yield return new WaitForSeconds(10);
 		showNote = false;
 		guiTexture.enabled = false;
 	}
@@ -94,7 +94,7 @@ public class incoming_missile : MonoBehaviour
 	{
 		if (rocket)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			rocketClone = GameObject.Find("rocket(Clone)");
 			rocketCloneBetterAim = GameObject.Find("rocket better aim(Clone)");
 			rocketCloneBetterAimShort = GameObject.Find("rocket better aim short(Clone)");

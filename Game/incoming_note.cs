@@ -24,7 +24,7 @@ public class incoming_note : MonoBehaviour
 
 	public virtual void DestroyNow()
 	{
-		if ((bool)(UnityEngine.Object)gameObject)
+		if (gameObject)
 		{
 			if (detachChildren)
 			{

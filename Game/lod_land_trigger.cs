@@ -28,7 +28,7 @@ public class lod_land_trigger : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider other)
 	{
-		if ((UnityEngine.Object)other.gameObject == (UnityEngine.Object)player)
+		if (other.gameObject == player)
 		{
 			landed = false;
 		}
@@ -38,7 +38,7 @@ public class lod_land_trigger : MonoBehaviour
 	{
 		if (target_waypoint.missionNr == 4)
 		{
-			if ((UnityEngine.Object)other.gameObject == (UnityEngine.Object)player || other.gameObject.name == "coll_lod")
+			if (other.gameObject == player || other.gameObject.name == "coll_lod")
 			{
 				if (!helicopter_script.crashedHelicopter)
 				{

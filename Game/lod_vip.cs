@@ -18,7 +18,7 @@ public class lod_vip : MonoBehaviour
 	{
 		if (!splneno)
 		{
-			if (!(bool)(UnityEngine.Object)enemy[0].rigidbody && !(bool)(UnityEngine.Object)enemy[1].rigidbody && !(bool)(UnityEngine.Object)enemy[2].rigidbody && !(bool)(UnityEngine.Object)enemy[3].rigidbody)
+			if (!enemy[0].rigidbody && !enemy[1].rigidbody && !enemy[2].rigidbody && !enemy[3].rigidbody)
 			{
 				splneno = true;
 			}

@@ -54,11 +54,11 @@ public class machine_gun : MonoBehaviour
 			if (!helicopter_script.crashedHelicopter)
 			{
 				damp = 0.3f;
-				if ((bool)(UnityEngine.Object)player)
+				if (player)
 				{
 					rocket_target = player.transform;
 				}
-				if ((bool)(UnityEngine.Object)rocket_target)
+				if (rocket_target)
 				{
 					transform.LookAt(player.transform.position);
 					Shoot();
@@ -69,7 +69,7 @@ public class machine_gun : MonoBehaviour
 
 	public virtual IEnumerator Delay()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		fired = true;
 		yield return null;
 	}
@@ -77,7 +77,7 @@ public class machine_gun : MonoBehaviour
 	public virtual IEnumerator FireAgain()
 	{
 		yield return StartCoroutine(Delay());
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3);
 		if (fired)
 		{
 			audio.Stop();
@@ -96,7 +96,7 @@ public class machine_gun : MonoBehaviour
 				nextFire = Time.time + fireRate;
 				Transform bullet;
 				bullet = (Transform)UnityEngine.Object.Instantiate(rocketPrefab, GameObject.Find("GUNspawnPoint").transform.position, transform.rotation);
-				bullet.rigidbody.AddForce(transform.forward * (float)4000);
+				bullet.rigidbody.AddForce(transform.forward * 4000);
 				UnityEngine.Object.Instantiate(machine_gun_effect, GameObject.Find("GUNspawnPoint").transform.position, GameObject.Find("GUNspawnPoint").transform.rotation);
 			}
 			if (!burst)

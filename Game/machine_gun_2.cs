@@ -53,11 +53,11 @@ public class machine_gun_2 : MonoBehaviour
 			if (!helicopter_script.crashedHelicopter)
 			{
 				damp = 0.3f;
-				if ((bool)(UnityEngine.Object)player)
+				if (player)
 				{
 					rocket_target = player.transform;
 				}
-				if ((bool)(UnityEngine.Object)rocket_target)
+				if (rocket_target)
 				{
 					transform.LookAt(player.transform.position);
 					Shoot();
@@ -68,7 +68,7 @@ public class machine_gun_2 : MonoBehaviour
 
 	public virtual IEnumerator Delay()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		fired = true;
 		yield return null;
 	}
@@ -76,7 +76,7 @@ public class machine_gun_2 : MonoBehaviour
 	public virtual IEnumerator FireAgain()
 	{
 		yield return StartCoroutine(Delay());
-		yield return new WaitForSeconds((float)4);
+		yield return new WaitForSeconds(4);
 		if (fired)
 		{
 			audio.Stop();
@@ -95,7 +95,7 @@ public class machine_gun_2 : MonoBehaviour
 				nextFire = Time.time + fireRate;
 				Transform bullet;
 				bullet = (Transform)UnityEngine.Object.Instantiate(rocketPrefab, GameObject.Find("GUNspawnPoint_2").transform.position, transform.rotation);
-				bullet.rigidbody.AddForce(transform.forward * (float)2000);
+				bullet.rigidbody.AddForce(transform.forward * 2000);
 				UnityEngine.Object.Instantiate(machine_gun_effect, GameObject.Find("GUNspawnPoint_2").transform.position, GameObject.Find("GUNspawnPoint_2").transform.rotation);
 			}
 			if (!burst)

@@ -20,10 +20,10 @@ public class raketomet_rotation_ai : MonoBehaviour
         if (rocket_radius.inRadius && helicopter_script.crashedHelicopter == false)
         {
 
-            if ((bool)target)
+            if (target)
                 raketomet_rotation.rocket_target = target.transform;
 
-            if ((bool)raketomet_rotation.rocket_target)
+            if (raketomet_rotation.rocket_target)
             {
 
                 rotation = Quaternion.LookRotation(raketomet_rotation.rocket_target.position - this.transform.position);
