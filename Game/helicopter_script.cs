@@ -151,8 +151,8 @@ public class helicopter_script : MonoBehaviour {
         stalling = false;
         
         
-        GameObject vrtule_Up_GameObject_mt = GameObject.Find("mi8");
-        if (vrtule_Up_GameObject_mt != null)
+        GameObject mi8 = GameObject.Find("mi8");
+        if (mi8 != null)
             tail_normal_rot = true;
         else
             tail_normal_rot = false;

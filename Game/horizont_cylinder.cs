@@ -48,23 +48,22 @@ public class horizont_cylinder : MonoBehaviour
 				{
 					normRot %= 360;
 				}
-				float f;
-				f = -normRot;
-				Vector3 vector;
-				vector = transform.eulerAngles;
-				vector.x = f;
-				transform.eulerAngles = vector;
+				float pitch;
+				pitch = -normRot;
+				Vector3 angles;
+				angles = transform.eulerAngles;
+				angles.x = pitch;
+				transform.eulerAngles = angles;
 				normRotZ = Mathf.Abs(mainCamera.transform.eulerAngles.z);
 				if (!(normRotZ <= 360))
 				{
 					normRotZ %= 360;
 				}
-				float f2;
-				f2 = -normRotZ;
-				Vector3 vector2;
-				vector2 = transform.eulerAngles;
-				vector2.z = f2;
-				transform.eulerAngles = vector2;
+				float roll;
+				roll = -normRotZ;
+				angles = transform.eulerAngles;
+				angles.z = roll;
+				transform.eulerAngles = angles;
 				compassCam.active = true;
 				renderer.enabled = true;
 				renderer.material.mainTexture = hudTex;
@@ -80,12 +79,12 @@ public class horizont_cylinder : MonoBehaviour
 				{
 					normRot %= 360;
 				}
-				float f3;
-				f3 = -normRot;
-				Vector3 vector3;
-				vector3 = transform.eulerAngles;
-				vector3.x = f3;
-				transform.eulerAngles = vector3;
+				float pitch;
+				pitch = -normRot;
+				Vector3 angles;
+				angles = transform.eulerAngles;
+				angles.x = pitch;
+				transform.eulerAngles = angles;
 				compassCam.active = true;
 				renderer.enabled = true;
 				renderer.material.mainTexture = hudTex;

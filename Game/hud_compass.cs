@@ -49,16 +49,16 @@ public class hud_compass : MonoBehaviour
 				{
 					renderer.material.color = Color.yellow;
 				}
-				float num;
+				float heading;
 				renderer.material.SetTextureScale("_MainTex", new Vector2(0.1f, 1));
-				num = stupne;
-				if (!(num >= 360) && !(num <= 180))
+				heading = stupne;
+				if (!(heading >= 360) && !(heading <= 180))
 				{
-					stupne = num - 180;
+					stupne = heading - 180;
 				}
-				else if (!(num >= 180) && !(num <= 0))
+				else if (!(heading >= 180) && !(heading <= 0))
 				{
-					stupne = num + 180;
+					stupne = heading + 180;
 				}
 				offset = stupne * scrollSpeed;
 				renderer.material.SetTextureOffset("_MainTex", new Vector2(offset, 0));

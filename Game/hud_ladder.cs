@@ -55,26 +55,26 @@ public class hud_ladder : MonoBehaviour
 	public virtual void Update()
 	{
 		stupne.x = transform.eulerAngles.x;
-		float num;
-		float num2;
-		num = 40;
-		num2 = -50;
+		float maxAngle;
+		float minAngle;
+		maxAngle = 40;
+		minAngle = -50;
 		if (stupne.x < 90 || !(stupne.x <= 270))
 		{
 			if (!(stupne.x <= 180))
 			{
 				stupne.x = stupne.x - 360;
 			}
-			if (!(num <= 180))
+			if (!(maxAngle <= 180))
 			{
-				num -= 360;
+				maxAngle -= 360;
 			}
-			if (!(num2 <= 180))
+			if (!(minAngle <= 180))
 			{
-				num2 -= 360;
+				minAngle -= 360;
 			}
 		}
-		stupne.x = Mathf.Clamp(stupne.x, num2, num);
+		stupne.x = Mathf.Clamp(stupne.x, minAngle, maxAngle);
 		if (!(stupne.x >= 0))
 		{
 			stupne.x = stupne.x + 360;

@@ -18,12 +18,12 @@ public class ladder_rotation : MonoBehaviour
 	{
 		if (Flir_script.inCockpit)
 		{
-			float f;
-			f = -player.transform.eulerAngles.z;
-			Vector3 vector;
-			vector = transform.eulerAngles;
-			vector.z = f;
-			transform.eulerAngles = vector;
+			float roll;
+			roll = -player.transform.eulerAngles.z;
+			Vector3 angles;
+			angles = transform.eulerAngles;
+			angles.z = roll;
+			transform.eulerAngles = angles;
 		}
 	}
 }

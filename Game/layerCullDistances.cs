@@ -6,12 +6,12 @@ public class layerCullDistances : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		float[] array;
-		array = new float[32];
-		array[24] = 500;
-		array[29] = 500;
-		array[30] = 500;
-		array[31] = 500;
-		camera.layerCullDistances = array;
+		float[] distances;
+		distances = new float[32];
+		distances[24] = 500;
+		distances[29] = 500;
+		distances[30] = 500;
+		distances[31] = 500;
+		camera.layerCullDistances = distances;
 	}
 }
