@@ -10,28 +10,20 @@ public class bHot_napis : MonoBehaviour
             if (Screen.width == 2732)
             {
                 Rect inset = guiTexture.pixelInset;
-                float x = 2001f;
-                inset.x = x;
-                float y = 533.6f;
-                inset.y = y;
-                float width = 213.44f;
-                inset.width = width;
-                float height = 66.7f;
-                inset.height = height;
+                inset.x = 2001f;
+                inset.y = 533.6f;
+                inset.width = 213.44f;
+                inset.height = 66.7f;
                 guiTexture.pixelInset = inset;
 
             }
             else
             {
                 Rect inset = guiTexture.pixelInset;
-                int x = 1500;
-                inset.x = x;
-                int y = 400;
-                inset.y = y;
-                int width = 160;
-                inset.width = width;
-                int height = 50;
-                inset.height = height;
+                inset.x = 1500;
+                inset.y = 400;
+                inset.width = 160;
+                inset.height = 50;
                 guiTexture.pixelInset = inset;
             }
 
@@ -39,49 +31,35 @@ public class bHot_napis : MonoBehaviour
         else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
         {
             Rect inset = guiTexture.pixelInset;
-            float x = guiTexture.pixelInset.x * 1.69f;
-            inset.x = x;
-            float y = guiTexture.pixelInset.y * 1.69f;
-            inset.y = y;
-            float width = 135.2f;
-            inset.width = width;
-            float height = 42.25f;
-            inset.height = height;
+            inset.x = guiTexture.pixelInset.x * 1.69f;
+            inset.y = guiTexture.pixelInset.y * 1.69f;
+            inset.width = 135.2f;
+            inset.height = 42.25f;
             guiTexture.pixelInset = inset;
         }
         else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
         {
             Rect inset = guiTexture.pixelInset;
-            float x = guiTexture.pixelInset.x * 1.17f;
-            inset.x = x;
-            float y = guiTexture.pixelInset.y * 1.17f;
-            inset.y = y;
-            float width = 93.6f;
-            inset.width = width;
-            float height = 29.25f;
-            inset.height = height;
+            inset.x = guiTexture.pixelInset.x * 1.17f;
+            inset.y = guiTexture.pixelInset.y * 1.17f;
+            inset.width = 93.6f;
+            inset.height = 29.25f;
             guiTexture.pixelInset = inset;
         }
         else if (Screen.width == 1024)
         {
             Rect inset = guiTexture.pixelInset;
-            int x = 750;
-            inset.x = x;
-            int y = 200;
-            inset.y = y;
-            int width = 80;
-            inset.width = width;
-            int height = 25;
-            inset.height = height;
+            inset.x = 750;
+            inset.y = 200;
+            inset.width = 80;
+            inset.height = 25;
             guiTexture.pixelInset = inset;
         }
         else
         {
             Rect inset = guiTexture.pixelInset;
-            int width = 80;
-            inset.width = width;
-            int height = 25;
-            inset.height = height;
+            inset.width = 80;
+            inset.height = 25;
             guiTexture.pixelInset = inset;
         }
     }
