@@ -7,38 +7,34 @@ public class Tutorial_unactive : MonoBehaviour {
 		
 		float newWidth;
 		float newHeight;
-		float multiplier1;
-		float multiplier2;
-		float multiplier3;
-		float multiplier4;
-		float multiplier5;
-		float multiplier6;
+		float scaledWidth;
+		float scaledHeight;
 	
 		newWidth = guiTexture.pixelInset.width;
 		newHeight = guiTexture.pixelInset.height;
 		
 		if (Screen.width == 2048) {
-			multiplier1 = newWidth * 2;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, multiplier1, guiTexture.pixelInset.height);
+			scaledWidth = newWidth * 2;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, scaledWidth, guiTexture.pixelInset.height);
 			
-			multiplier2 = newHeight * 2;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, multiplier2);
+			scaledHeight = newHeight * 2;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, scaledHeight);
 		}
 		
 		else if (Screen.width == 2732) {
-			multiplier3 = newWidth * 2.7f;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, multiplier3, guiTexture.pixelInset.height);
+			scaledWidth = newWidth * 2.7f;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, scaledWidth, guiTexture.pixelInset.height);
 			
-			multiplier4 = newHeight * 2.7f;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, multiplier4);
+			scaledHeight = newHeight * 2.7f;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, scaledHeight);
 		}
 		
 		if (Screen.width == 1136) {
-			multiplier5 = newWidth * 1.14f;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, multiplier5, guiTexture.pixelInset.height);
+			scaledWidth = newWidth * 1.14f;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, scaledWidth, guiTexture.pixelInset.height);
 			
-			multiplier6 = newHeight * 1.14f;
-			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, multiplier6);
+			scaledHeight = newHeight * 1.14f;
+			guiTexture.pixelInset = new Rect(guiTexture.pixelInset.x, guiTexture.pixelInset.y, guiTexture.pixelInset.width, scaledHeight);
 		}
 	}
 }
