@@ -17,16 +17,14 @@ public class Weapons_note : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool boolTrue = true;
-		
-		if (Fov_note.fov_note_gone == boolTrue){
+		if (Fov_note.fov_note_gone){
 			StartCoroutine("Delay");
-			if (weapons_note_show == boolTrue){
+			if (weapons_note_show){
 				StartCoroutine("WeaponsNoteTurnOff");
 			}
 		}
 		
-		if (Input.GetMouseButtonDown(0) && ( guiTexture as GUITexture ).HitTest(Input.mousePosition)){
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 			( GetComponent( "GUITexture" ) as GUITexture ).enabled = false;
 			StopCoroutine("Delay");
 		}
@@ -39,7 +37,7 @@ public class Weapons_note : MonoBehaviour {
 			
 			( GetComponent( "GUITexture" ) as GUITexture ).enabled = true;
 			
-			( guiTexture as GUITexture ).texture = weapons_note;
+			guiTexture.texture = weapons_note;
 			
 			yield return null;
 	

@@ -54,34 +54,32 @@ public class hud_ladder : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
 		stupne.x = transform.eulerAngles.x;
-		float num;
-		float num2;
-		num = 40;
-		num2 = -50;
+		float maxAngle;
+		float minAngle;
+		maxAngle = 40;
+		minAngle = -50;
 		if (stupne.x < 90 || !(stupne.x <= 270))
 		{
 			if (!(stupne.x <= 180))
 			{
 				stupne.x = stupne.x - 360;
 			}
-			if (!(num <= 180))
+			if (!(maxAngle <= 180))
 			{
-				num -= 360;
+				maxAngle -= 360;
 			}
-			if (!(num2 <= 180))
+			if (!(minAngle <= 180))
 			{
-				num2 -= 360;
+				minAngle -= 360;
 			}
 		}
-		stupne.x = Mathf.Clamp(stupne.x, num2, num);
+		stupne.x = Mathf.Clamp(stupne.x, minAngle, maxAngle);
 		if (!(stupne.x >= 0))
 		{
 			stupne.x = stupne.x + 360;
 		}
-		if (Flir_script.inCockpit == boolean)
+		if (Flir_script.inCockpit)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
@@ -98,14 +96,14 @@ public class hud_ladder : MonoBehaviour
 				{
 					renderer.material.color = Color.yellow;
 				}
-				renderer.material.SetTextureScale("_MainTex", new Vector2((float)1, 0.2f));
+				renderer.material.SetTextureScale("_MainTex", new Vector2(1, 0.2f));
 				offset = 0.8f + stupne.x * scrollSpeed;
 				prevOffset = offset;
 				if (!(offset > 1f))
 				{
 					offset = 2.599f + stupne.x * scrollSpeed;
 				}
-				renderer.material.SetTextureOffset("_MainTex", new Vector2((float)0, -offset));
+				renderer.material.SetTextureOffset("_MainTex", new Vector2(0, -offset));
 			}
 			else
 			{

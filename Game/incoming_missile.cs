@@ -64,11 +64,9 @@ public class incoming_missile : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (raketomet_rotation.fired == boolean || raketomet_rotation_short.fired == boolean || raketomet_rotation_short_2.fired == boolean)
+		if (raketomet_rotation.fired || raketomet_rotation_short.fired || raketomet_rotation_short_2.fired)
 		{
-			if (showNote == boolean)
+			if (showNote)
 			{
 				guiTexture.enabled = true;
 			}
@@ -87,18 +85,16 @@ public class incoming_missile : MonoBehaviour
 	{
 		guiTexture.enabled = true;
 		guiTexture.texture = incoming_GUI;
-		yield return new WaitForSeconds((float)10);
+		yield return new WaitForSeconds(10);
 		showNote = false;
 		guiTexture.enabled = false;
 	}
 
 	public virtual IEnumerator SearchForRocket()
 	{
-		bool boolean;
-		boolean = true;
-		if (rocket == boolean)
+		if (rocket)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			rocketClone = GameObject.Find("rocket(Clone)");
 			rocketCloneBetterAim = GameObject.Find("rocket better aim(Clone)");
 			rocketCloneBetterAimShort = GameObject.Find("rocket better aim short(Clone)");

@@ -16,16 +16,14 @@ public class ladder_rotation : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (Flir_script.inCockpit == boolean)
+		if (Flir_script.inCockpit)
 		{
-			float f;
-			f = -player.transform.eulerAngles.z;
-			Vector3 vector;
-			vector = transform.eulerAngles;
-			vector.z = f;
-			transform.eulerAngles = vector;
+			float roll;
+			roll = -player.transform.eulerAngles.z;
+			Vector3 angles;
+			angles = transform.eulerAngles;
+			angles.z = roll;
+			transform.eulerAngles = angles;
 		}
 	}
 }

@@ -48,18 +48,16 @@ public class machine_gun_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean;
-		boolean = true;
-		if (machine_gun_radius_2.inRadius == boolean)
+		if (machine_gun_radius_2.inRadius)
 		{
 			if (!helicopter_script.crashedHelicopter)
 			{
 				damp = 0.3f;
-				if ((bool)(UnityEngine.Object)player)
+				if (player)
 				{
 					rocket_target = player.transform;
 				}
-				if ((bool)(UnityEngine.Object)rocket_target)
+				if (rocket_target)
 				{
 					transform.LookAt(player.transform.position);
 					Shoot();
@@ -70,18 +68,16 @@ public class machine_gun_2 : MonoBehaviour
 
 	public virtual IEnumerator Delay()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		fired = true;
 		yield return null;
 	}
 
 	public virtual IEnumerator FireAgain()
 	{
-		bool boolean;
-		boolean = true;
 		yield return StartCoroutine(Delay());
-		yield return new WaitForSeconds((float)4);
-		if (fired == boolean)
+		yield return new WaitForSeconds(4);
+		if (fired)
 		{
 			audio.Stop();
 			fired = false;
@@ -99,7 +95,7 @@ public class machine_gun_2 : MonoBehaviour
 				nextFire = Time.time + fireRate;
 				Transform bullet;
 				bullet = (Transform)UnityEngine.Object.Instantiate(rocketPrefab, GameObject.Find("GUNspawnPoint_2").transform.position, transform.rotation);
-				bullet.rigidbody.AddForce(transform.forward * (float)2000);
+				bullet.rigidbody.AddForce(transform.forward * 2000);
 				UnityEngine.Object.Instantiate(machine_gun_effect, GameObject.Find("GUNspawnPoint_2").transform.position, GameObject.Find("GUNspawnPoint_2").transform.rotation);
 			}
 			if (!burst)
