@@ -21,10 +21,9 @@ public class raketomet_rotation_short : MonoBehaviour {
 	}
 
 	void Update () {
-		bool helicopter = true;
 		Quaternion rot = new Quaternion();
 
-		if(rocket_radius_short.inRadius == helicopter) {
+		if(rocket_radius_short.inRadius) {
 			
 			if(helicopter_script.crashedHelicopter == false) {
 			
@@ -42,10 +41,9 @@ public class raketomet_rotation_short : MonoBehaviour {
 	}
 	
 	IEnumerator  Delay (){
-		bool helicopter = true;
 		
 		
-		if(fired == helicopter) {
+		if(fired) {
 			yield return new WaitForSeconds(30);
 			fired = false;
 		}

@@ -21,10 +21,9 @@ public class raketomet_rotation_short_2 : MonoBehaviour {
 	
 
 	void Update () {
-		bool helicopter = true;
 		Quaternion rot = new Quaternion();
 		
-		if(rocket_radius_short_2.inRadius == helicopter) {
+		if(rocket_radius_short_2.inRadius) {
 			
 			if(helicopter_script.crashedHelicopter == false) {
 				
@@ -41,10 +40,9 @@ public class raketomet_rotation_short_2 : MonoBehaviour {
 	}
 	
 	IEnumerator  Delay (){
-		bool helicopter = true;
 		
 		
-		if(fired == helicopter) {
+		if(fired) {
 			yield return new WaitForSeconds(30);
 			fired = false;
 		}

@@ -21,7 +21,6 @@ public class rocket_destroy : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool crash = true;
 		
 		target = raketomet_rotation.rocket_target;
 		
@@ -33,18 +32,18 @@ public class rocket_destroy : MonoBehaviour {
 		transform.position += transform.forward * Speed* Time.deltaTime;
 		
 		
-		if(Apache_2_collider.ApacheHit == crash) {
+		if(Apache_2_collider.ApacheHit) {
 		}
 		
 		
 		
-		if(Apache_2_collider.ApacheHit == crash) {
+		if(Apache_2_collider.ApacheHit) {
 			Destroy(gameObject);
 			
 			
 		}
 		
-		if(helicopter_script.crashedHelicopter == crash) {
+		if(helicopter_script.crashedHelicopter) {
 			helicopter_script.rotor_Velocity = 0;
 		}
 		

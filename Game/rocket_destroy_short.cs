@@ -22,7 +22,6 @@ public class rocket_destroy_short : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool crash = true;
 		
 		target = raketomet_rotation_short.rocket_target;
 		
@@ -33,7 +32,7 @@ public class rocket_destroy_short : MonoBehaviour {
 		
 		transform.position += transform.forward * Speed* Time.deltaTime;
 		
-		if(helicopter_script.crashedHelicopter == crash) {
+		if(helicopter_script.crashedHelicopter) {
 			helicopter_script.rotor_Velocity = 0;
 			Rotor_Destruction_Script.health = 0;
 			

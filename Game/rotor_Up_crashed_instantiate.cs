@@ -11,9 +11,8 @@ public class rotor_Up_crashed_instantiate : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool crashed = true;
 		
-		if(Rotor_Destruction_Script.main_Rotor_Crashed == crashed) {
+		if(Rotor_Destruction_Script.main_Rotor_Crashed) {
 			audio.Play();
 			renderer.enabled = true;
 			Rotor_Destruction_Script.main_Rotor_Crashed = false;

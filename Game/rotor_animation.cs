@@ -12,13 +12,12 @@ public class rotor_animation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		bool engineOffCondition = true;
 
-		if(engine_button.engineOff == engineOffCondition) {
-						if(engine_button.starting == engineOffCondition) {
+		if(engine_button.engineOff) {
+						if(engine_button.starting) {
 				
 						}
-				} else if(engine_button.rotationTurningOff == engineOffCondition) {
+				} else if(engine_button.rotationTurningOff) {
 				
 				}
 	

@@ -19,10 +19,9 @@ public class rpg_rotation : MonoBehaviour {
 	}
 
 	void Update () {
-		bool helicopter = true;
 		Quaternion rot = new Quaternion();
 
-		if(rpg_radius.inRadius == helicopter) {
+		if(rpg_radius.inRadius) {
 			
 			if(helicopter_script.crashedHelicopter == false) {
 
@@ -71,10 +70,9 @@ public class rpg_rotation : MonoBehaviour {
 	}
 	
 	IEnumerator  Delay (){
-		bool helicopter = true;
 
 
-		if(fired == helicopter) {
+		if(fired) {
 			yield return new WaitForSeconds(30);
 			fired = false;
 		}

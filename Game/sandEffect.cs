@@ -15,14 +15,13 @@ public class sandEffect : MonoBehaviour {
 	
 	
 	void  Update (){
-		bool yep = true;
 
-        if(Pause_script.pauseValue == false && bez_nakladu == yep) {
+        if(Pause_script.pauseValue == false && bez_nakladu) {
 			
 			
 			Physics.Raycast(transform.position- Vector3.up, -Vector3.up, out groundHit);
 			
-			if(Flir_script.inThird == yep) {
+			if(Flir_script.inThird) {
 				if(helicopter_script.rotor_Velocity > 0.2f) {
 					if(groundHit.collider != null && groundHit.distance < 10) {
 						if(helicopter_script.crashedHelicopter == false) {

@@ -11,8 +11,7 @@ public class tank_particle_stop : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool b = true;
-		if(check == b) StartCoroutine_Auto (StopEmit ());
+		if(check) StartCoroutine_Auto (StopEmit ());
 	}
 	
 	public virtual IEnumerator StopEmit ()

@@ -22,8 +22,7 @@ public class temp_scene_menu : MonoBehaviour {
 
     public virtual void Awake()
     {
-        bool val = true;
-        if (Resolution_script.lowRes == val || Screen.width < 1000) {
+        if (Resolution_script.lowRes || Screen.width < 1000) {
             if (PlayerPrefs.GetInt("freeflight") == 1)
             scene = "Main_menu_LO";
                     else

@@ -15,11 +15,10 @@ public class tilt_note : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool val = true;
-		if (Tutorial.tutorialOn == val) {
-			if (accelerometer_note.accel_note_gone == val) {
+		if (Tutorial.tutorialOn) {
+			if (accelerometer_note.accel_note_gone) {
 				StartCoroutine(Delay());			
-				if (tilt_note_show == val)
+				if (tilt_note_show)
 					StartCoroutine(TiltNoteTurnOff());
 			}
 		}		

@@ -15,11 +15,10 @@ public class tilt_note_side : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool val = true;
-		if (Tutorial.tutorialOn == val) {
-			if (tilt_note.tilt_note_gone == val) {
+		if (Tutorial.tutorialOn) {
+			if (tilt_note.tilt_note_gone) {
 				StartCoroutine(Delay());			
-				if (tilt_side_note_show == val)
+				if (tilt_side_note_show)
 					StartCoroutine(TiltSideNoteTurnOff());
 			}
 		}		

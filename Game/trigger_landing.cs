@@ -21,11 +21,10 @@ public class trigger_landing : MonoBehaviour {
 	
 	
 	public virtual void OnTriggerEnter(Collider other) {
-		bool val = true;
 		if (other.gameObject.name == "Collider" || other == coll) {
 			if (target_waypoint.missionNr == 6 ||   target_waypoint.missionNr == 15 || target_waypoint.missionNr == 21) {
 				if (!helicopter_script.crashedHelicopter)
-					if (trigger_landing_in.splneno == val)
+					if (trigger_landing_in.splneno)
 					    StartCoroutine(Vyloz());
 			}
 			else if (!helicopter_script.crashedHelicopter) {

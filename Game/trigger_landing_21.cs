@@ -18,11 +18,10 @@ public class trigger_landing_21 : MonoBehaviour {
 	
 	
 	public virtual void OnTriggerEnter(Collider other) {
-		bool val = true;
 		if (other.gameObject.name == "Collider" || other == coll) {
 			if (target_waypoint.missionNr == 21) {
 				if (!helicopter_script.crashedHelicopter)
-					if (trigger_landing_in_21.splneno == val)
+					if (trigger_landing_in_21.splneno)
 					    StartCoroutine(Vyloz());
 			}
 			else if (!helicopter_script.crashedHelicopter) {

@@ -28,16 +28,15 @@ public class trigger_landing_30 : MonoBehaviour {
 }
 	
 void OnTriggerEnter (Collider other) {
-	bool initialize = true;
 	if (other.gameObject.name=="Collider" | other == coll){
 		if (target_waypoint.missionNr==6 || target_waypoint.missionNr==15|| target_waypoint.missionNr==21) {
 			if (helicopter_script.crashedHelicopter==false ) {
-				if (trigger_landing_in.splneno==initialize) 
+				if (trigger_landing_in.splneno) 
 					StartCoroutine (Vyloz());
 			}
 		}
 		else {
-			if (trigger_landing_in_30.splneno==initialize && helicopter_script.crashedHelicopter==false) {
+			if (trigger_landing_in_30.splneno && helicopter_script.crashedHelicopter==false) {
 				splneno = true;
 				StartCoroutine (Vyloz());
 				target_waypoint.waypoint3_reached = true;

@@ -31,8 +31,7 @@ public class trigger_landing_in_30 : MonoBehaviour  {
 	    void Update () {
 		
 
-		bool check = true;
-		if (trigger_landing_30.splneno == check){
+		if (trigger_landing_30.splneno){
 		
 		SIT_soldier1.active = false;
 		SIT_soldier2.active = false;

@@ -29,11 +29,10 @@ public class uh60_gun : MonoBehaviour
 
 void Update ()
 {
-	bool check = true;
 	
 	
 	
-	if (GUI_gun_UH60.shooting == check)
+	if (GUI_gun_UH60.shooting)
 	{
 
 		
@@ -41,7 +40,7 @@ void Update ()
 		
 		if (weapon_Fire_Timer >= weapon_Fire_Delay && bullet_amount > 0){
 			Transform clone;
-			if (Flir_script.inFlir == check) {
+			if (Flir_script.inFlir) {
 			clone = Instantiate(bulletPrefab, GameObject.Find("spawnPoint").transform.position, minigun.transform.rotation) as Transform;
 	        clone.rigidbody.AddForce(transform.forward * 1500);
 			    
