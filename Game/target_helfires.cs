@@ -47,10 +47,9 @@ public class target_helfires : MonoBehaviour
 	
 	public virtual object Update ()
 	{
-		bool b = true;
 		
 		//IN FLIR
-		if(Flir_script.inFlir == b)
+		if(Flir_script.inFlir)
 		{
 			
 			mytargets = GameObject.FindGameObjectsWithTag("Enemy");
@@ -124,7 +123,7 @@ public class target_helfires : MonoBehaviour
 				        }
 				}
 				//**only reason for this is to catch false locked, other wise it only checks one now** 
-			if(!Laser_only && tempLocked == b && !locked)
+			if(!Laser_only && tempLocked && !locked)
 			{
 					if (Physics.Raycast(FlirCamera.transform.position, 
 							FlirCamera.transform.forward, out hit) && hit.collider.gameObject != null) {
@@ -146,7 +145,7 @@ public class target_helfires : MonoBehaviour
 		}
 	
 	//IN COCKPIT
-	if(Flir_script.inCockpit == b)
+	if(Flir_script.inCockpit)
 		{
 			
 			mytargets = GameObject.FindGameObjectsWithTag("Enemy");
@@ -169,7 +168,7 @@ public class target_helfires : MonoBehaviour
 			
 			//**only reason for this is to catch false locked, otherwise it only checks one
 													
-			if(tempLocked == b && !locked)
+			if(tempLocked && !locked)
 				{
 					//raycast from here
 						if (Physics.Raycast(FlirCockpitCamera.transform.position, 
@@ -198,16 +197,15 @@ public class target_helfires : MonoBehaviour
 
 public virtual void OnGUI () 
 {
-	bool b = true;
 
    	//GUI stuff for cockpit first then FLIR 
-	if(Flir_script.inCockpit == b && !Map_script.showMap && !Pause_script.pauseValue && locked == b)
+	if(Flir_script.inCockpit && !Map_script.showMap && !Pause_script.pauseValue && locked)
 	{
 		if(!(screenPos.x <= 0) && !(screenPos.y <= 0) && !(screenPos.z <= 0))
        {
-           if (GUI_Hud.greenHud == b)
+           if (GUI_Hud.greenHud)
            {
-               if(Resolution_script.lowRes == b)
+               if(Resolution_script.lowRes)
                 GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          15, 15), aTexture, ScaleMode.ScaleToFit, true, 0);
 		        else
@@ -216,7 +214,7 @@ public virtual void OnGUI ()
            }
            else if(!GUI_Hud.greenHud) 
            {
-            if(Resolution_script.lowRes == b)
+            if(Resolution_script.lowRes)
                 GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          15, 15), bTexture, ScaleMode.ScaleToFit, true, 0);
            else
@@ -225,13 +223,13 @@ public virtual void OnGUI ()
            }
 		}
 	}
-	else if(Flir_script.inFlir == b && !Map_script.showMap && locked == b && !Laser_only)
+	else if(Flir_script.inFlir && !Map_script.showMap && locked && !Laser_only)
 	{
 		if(!(screenPos.x <= 0) && !(screenPos.y <= 0) && !(screenPos.z <= 0))
        {
-           if (GUI_Hud.greenHud == b)
+           if (GUI_Hud.greenHud)
            {
-               if(Resolution_script.lowRes == b)
+               if(Resolution_script.lowRes)
 			    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          25, 25), cTexture, ScaleMode.ScaleToFit, true, 0);
                else
@@ -240,7 +238,7 @@ public virtual void OnGUI ()
            }
                else
            {
-               if (Resolution_script.lowRes == b)
+               if (Resolution_script.lowRes)
                    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          25, 25), dTexture, ScaleMode.ScaleToFit, true, 0);
                else
@@ -250,13 +248,13 @@ public virtual void OnGUI ()
 	  }
 	}
 	//used with GUI_target_switch script - > Map1's APACHE***
-	else if(Laser_only == b && Flir_script.inFlir == b && !Map_script.showMap && locked == b)
+	else if(Laser_only && Flir_script.inFlir && !Map_script.showMap && locked)
 		{
 		if(!(screenPos.x <= 0) && !(screenPos.y <= 0) && !(screenPos.z <= 0))
            {
-               if (GUI_Hud.greenHud == b)
+               if (GUI_Hud.greenHud)
                {
-                   if(Resolution_script.lowRes == b)
+                   if(Resolution_script.lowRes)
                     GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
                    else
@@ -265,7 +263,7 @@ public virtual void OnGUI ()
                }
                else
                {
-                   if(Resolution_script.lowRes == b)
+                   if(Resolution_script.lowRes)
      			    GUI.DrawTexture(new Rect(screenPos.x + xOffset, Screen.height - screenPos.y - yOffset,
                                          50, 50), dTexture, ScaleMode.ScaleToFit, true, 0);
                    else
@@ -279,8 +277,7 @@ public virtual void OnGUI ()
 				
 	public virtual void Search ()
 	{
-		bool b = true;
-		if(locked == b)
+		if(locked)
 		{
 			guiTexture.enabled = true;
 			
@@ -292,9 +289,9 @@ public virtual void OnGUI ()
 				locked = false;
 
 			//use FLIR screenpoints
-			if(locked && Flir_script.inFlir == b)
+			if(locked && Flir_script.inFlir)
 				screenPos = FlirCamera.WorldToScreenPoint(targetPos.position);
-			if(locked && Flir_script.inCockpit == b)
+			if(locked && Flir_script.inCockpit)
 				screenPos = CockpitCamera.WorldToScreenPoint(targetPos.position);	
 		}
 		

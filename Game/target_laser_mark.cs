@@ -28,8 +28,7 @@ public class target_laser_mark : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool b = true;
-		if(Laser_only == b)
+		if(Laser_only)
 		{
 			if(targetPos1 != null)
 				screenPos1 = FlirCamera.WorldToScreenPoint(targetPos1.position);
@@ -42,14 +41,13 @@ public class target_laser_mark : MonoBehaviour
 				
 	public virtual void OnGUI ()
 	{
-		bool b = true;
-		if(Laser_only == b && Flir_script.inFlir == b)
+		if(Laser_only && Flir_script.inFlir)
 	{
-		if(GUI_target_switch.target1_marked == b && targetPos1 != null)
+		if(GUI_target_switch.target1_marked && targetPos1 != null)
 		{
 			if(!(screenPos1.x <= 0) && !(screenPos1.y <= 0) && !(screenPos1.z <= 0))
 			{ //used in laser_only
-				if(Resolution_script.lowRes == b)
+				if(Resolution_script.lowRes)
 				GUI.DrawTexture(new Rect(screenPos1.x + xOffset, Screen.height - screenPos1.y - yOffset,
                                          50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
 				else
@@ -58,11 +56,11 @@ public class target_laser_mark : MonoBehaviour
 			}
 		}
 		//as above
-		if(GUI_target_switch.target2_marked == b && targetPos2 != null)
+		if(GUI_target_switch.target2_marked && targetPos2 != null)
 		{
 			if(!(screenPos2.x <= 0) && !(screenPos2.y <= 0) && !(screenPos2.z <= 0))
 			{
-				if(Resolution_script.lowRes == b)
+				if(Resolution_script.lowRes)
 				GUI.DrawTexture(new Rect(screenPos2.x + xOffset, Screen.height - screenPos2.y - yOffset,
                                          50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
 				else
@@ -71,11 +69,11 @@ public class target_laser_mark : MonoBehaviour
 			}
 		}
 		//as above
-		if(GUI_target_switch.target3_marked == b && targetPos3 != null)
+		if(GUI_target_switch.target3_marked && targetPos3 != null)
 		{
 			if(!(screenPos3.x <= 0) && !(screenPos3.y <= 0) && !(screenPos3.z <= 0))
 			{
-				if(Resolution_script.lowRes == b)
+				if(Resolution_script.lowRes)
 				GUI.DrawTexture(new Rect(screenPos3.x + xOffset, Screen.height - screenPos3.y - yOffset,
                                          50, 50), cTexture, ScaleMode.ScaleToFit, true, 0);
 				else

@@ -1347,11 +1347,11 @@ public class target_waypoint : MonoBehaviour
     /// has ended.
     /// </summary>
     void OnGUI()
-    {    bool reached = true;
+    {
         // This if covers the whole if/else-if below, so neither view draws after the mission ends.
         // Both views test the pause, so neither draws while the game is paused.
         if(!Mission_complete.missionComplete && !Mission_failed.missionFailed)
-        if(Flir_script.inThird==reached && !Pause_script.pauseValue)
+        if(Flir_script.inThird && !Pause_script.pauseValue)
         {
         
         // Draws only when x, y and z are all positive. z above 0 keeps points behind the camera
@@ -1364,7 +1364,7 @@ public class target_waypoint : MonoBehaviour
             else if(HUD_color.hudColor==2) GUI.DrawTexture(new Rect(screenPos.x, Screen.height-screenPos.y-yOffset, 30, 30), bTexture, ScaleMode.ScaleToFit, true, 0);
                             else GUI.DrawTexture(new Rect(screenPos.x, Screen.height-screenPos.y-yOffset, 30, 30), cTexture, ScaleMode.ScaleToFit, true, 0);}
         }
-        else if(Flir_script.inCockpit==reached && !Pause_script.pauseValue)
+        else if(Flir_script.inCockpit && !Pause_script.pauseValue)
         {
          // Same visibility test and texture choice as the third-person branch. The 30 by 30
          // rectangle starts at the point's x and spans from 20 pixels above it to 10 below.

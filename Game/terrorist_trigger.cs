@@ -24,7 +24,6 @@ public class terrorist_trigger : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerEnter(Collider other) {
-		bool val = true;
 		if (other.gameObject.name == "machine_gun_bullet(Clone)" || other.gameObject.name == "machine_gun_bullet" 
 			|| other.gameObject.name == "machine_gun_bullet_UH60(Clone)" || other.gameObject.name == "machine_gun_bullet_UH60"
 			|| other.gameObject.name == "missile(Clone)" || other.gameObject.name == "missile" || other.gameObject.name == "hydra(Clone)"
@@ -32,9 +31,9 @@ public class terrorist_trigger : MonoBehaviour {
 			|| other.gameObject.name == "missile_artillery(Clone)" || other.gameObject.name == "missile_artillery" 
 			|| other.gameObject.name == "srapnel" || other.gameObject.name == "srapnel(Clone)") {			
 			if (anim) {
-				if (zalehavaci == val) {
+				if (zalehavaci) {
 				anim.SetBool("down", true);
-				if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val) {
+				if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {
 					iTween.Pause(transform.parent.gameObject);
 					anim.SetBool("walk", false);					
 				}				
@@ -42,7 +41,7 @@ public class terrorist_trigger : MonoBehaviour {
 				}
 				else {
 					anim.SetBool("run", true);
-					if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val)
+					if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk)
 						anim.SetBool("walk", false);
 					
 					StartCoroutine(Delay_Run());
@@ -54,18 +53,16 @@ public class terrorist_trigger : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool val = true;
-		if (transform.parent.gameObject.rigidbody == null && Does_have_iMove == val)			
+		if (transform.parent.gameObject.rigidbody == null && Does_have_iMove)			
 				iMove_Script.Stop();
 	}
 	
 	public virtual IEnumerator Delay () {
-		bool val = true;
-		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val) {			
-			if (Does_have_iMove == val)
+		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {			
+			if (Does_have_iMove)
 				iMove_Script.speed = 0;
 			yield return new WaitForSeconds(doba_zalehnuti);
-			if (Does_have_iMove == val)
+			if (Does_have_iMove)
 				iMove_Script.speed = default_speed;
 			anim.SetBool("down", false);
 			anim.SetBool("stand", true);
@@ -82,22 +79,21 @@ public class terrorist_trigger : MonoBehaviour {
 			yield return null;
 			anim.SetBool("stand", false);
 		}
-		if (Does_have_iMove == val)
+		if (Does_have_iMove)
 			iMove_Script.StartMove();
 	}
 	
 	public virtual IEnumerator Delay_Run () {
-		bool val = true;
-		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk == val) {			
-			if (Does_have_iMove == val)
+		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {			
+			if (Does_have_iMove)
 				iMove_Script.speed = default_speed*2.5f;
-			if (Does_have_iMove == val)
+			if (Does_have_iMove)
 				iMove_Script.StartMove();
-			if (Does_have_iMove == val && iMove_Script.New_pathContainer != null) {
+			if (Does_have_iMove && iMove_Script.New_pathContainer != null) {
 				iMove_Script.SetPath(iMove_Script.New_pathContainer);
 			}
 			yield return new WaitForSeconds(doba_utikani);
-			if (Does_have_iMove == val)
+			if (Does_have_iMove)
 				iMove_Script.speed = default_speed;
 			anim.SetBool("run", false);
 			anim.SetBool("stand", true);
@@ -114,7 +110,7 @@ public class terrorist_trigger : MonoBehaviour {
 			yield return null;
 			anim.SetBool("stand", false);
 		}
-		if (Does_have_iMove == val)
+		if (Does_have_iMove)
 			iMove_Script.StartMove();
 	}
 }
