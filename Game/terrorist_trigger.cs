@@ -14,11 +14,11 @@ public class terrorist_trigger : MonoBehaviour {
 	public bool Does_have_iMove = true;
 	
 	public virtual void Awake() {
-		if (transform.parent.gameObject.GetComponent(typeof(iMove)) == null)
+		if (transform.parent.gameObject.GetComponent<iMove>() == null)
 			Does_have_iMove = false;
 		else {
 			Does_have_iMove = true;
-			iMove_Script = (iMove)transform.parent.gameObject.GetComponent(typeof(iMove));
+			iMove_Script = transform.parent.gameObject.GetComponent<iMove>();
 			default_speed = iMove_Script.speed;
 		}
 	}
@@ -33,7 +33,7 @@ public class terrorist_trigger : MonoBehaviour {
 			if (anim) {
 				if (zalehavaci) {
 				anim.SetBool("down", true);
-				if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {
+				if (transform.parent.gameObject.GetComponent<Destruction_terrorist>().walk) {
 					iTween.Pause(transform.parent.gameObject);
 					anim.SetBool("walk", false);					
 				}				
@@ -41,7 +41,7 @@ public class terrorist_trigger : MonoBehaviour {
 				}
 				else {
 					anim.SetBool("run", true);
-					if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk)
+					if (transform.parent.gameObject.GetComponent<Destruction_terrorist>().walk)
 						anim.SetBool("walk", false);
 					
 					StartCoroutine(Delay_Run());
@@ -58,7 +58,7 @@ public class terrorist_trigger : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator Delay () {
-		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {			
+		if (transform.parent.gameObject.GetComponent<Destruction_terrorist>().walk) {			
 			if (Does_have_iMove)
 				iMove_Script.speed = 0;
 			yield return new WaitForSeconds(doba_zalehnuti);
@@ -84,7 +84,7 @@ public class terrorist_trigger : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator Delay_Run () {
-		if (((Destruction_terrorist)transform.parent.gameObject.GetComponent(typeof(Destruction_terrorist))).walk) {			
+		if (transform.parent.gameObject.GetComponent<Destruction_terrorist>().walk) {			
 			if (Does_have_iMove)
 				iMove_Script.speed = default_speed*2.5f;
 			if (Does_have_iMove)
