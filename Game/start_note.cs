@@ -7,9 +7,8 @@ public class start_note : MonoBehaviour {
 	public Texture2D gui;
 	
 	public virtual void Start () {
-		int z = 11; 
 		Vector3 temp = transform.position;
-		temp.z = z; 
+		temp.z = 11; 
 		transform.position = temp;
 		
 	 	if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen 
@@ -17,120 +16,96 @@ public class start_note : MonoBehaviour {
 		{	//IPad Air
 		if(Screen.width == 2732) 
 		{
-			float x =-1013.84f;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -1013.84f;
 			guiTexture.pixelInset = pixRect;
-			float y =346.84f;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 346.84f;
 			guiTexture.pixelInset = pixRect1;
-			float width = 683.008f;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 683.008f;
 			guiTexture.pixelInset = pixRect2;
-			float height = 683.008f;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 683.008f;
 			guiTexture.pixelInset = pixRect3; 
 		}
 		else
 		{
-			int x =-760 ;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -760;
 			guiTexture.pixelInset = pixRect;
-			int y = 260;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 260;
 			guiTexture.pixelInset = pixRect1;
-			int width = 512;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 512;
 			guiTexture.pixelInset = pixRect2;
-			int height = 512;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 512;
 			guiTexture.pixelInset = pixRect3; 
 		}
 		}
 		
 	else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
 		{
-			float x =-591.5f;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -591.5f;
 			guiTexture.pixelInset = pixRect;
-			float y =202.8f;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 202.8f;
 			guiTexture.pixelInset = pixRect1;
-			float width = 432.64f;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 432.64f;
 			guiTexture.pixelInset = pixRect2;
-			float height = 432.64f;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 432.64f;
 			guiTexture.pixelInset = pixRect3; 
 		}
 	else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
 		{
-			float x =-409.5f;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -409.5f;
 			guiTexture.pixelInset = pixRect;
-			float y =140.4f;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 140.4f;
 			guiTexture.pixelInset = pixRect1;
-			float width = 299.52f;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 299.52f;
 			guiTexture.pixelInset = pixRect2;
-			float height = 299.52f;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 299.52f;
 			guiTexture.pixelInset = pixRect3; 
 		}
 		//for ipad mini... iphone 4 error in texture 
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
 		{
-			int x =-380 ;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -380;
 			guiTexture.pixelInset = pixRect;
-			int y = 130;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 130;
 			guiTexture.pixelInset = pixRect1;
-			int width = 256;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 256;
 			guiTexture.pixelInset = pixRect2;
-			int height = 256;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 256;
 			guiTexture.pixelInset = pixRect3; 
 		}
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136 )
 		{
-			int x =-350 ;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -350;
 			guiTexture.pixelInset = pixRect;
-			int y = 120;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 120;
 			guiTexture.pixelInset = pixRect1;
-			int width = 256;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 256;
 			guiTexture.pixelInset = pixRect2;
-			int height = 256;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 256;
 			guiTexture.pixelInset = pixRect3; 
 		}
 		
@@ -142,21 +117,17 @@ public class start_note : MonoBehaviour {
 			|| iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen 
 			|| Screen.width == 960)
 		{
-			int x =-350 ;
 			Rect pixRect = guiTexture.pixelInset;
-			pixRect.x = x;
+			pixRect.x = -350;
 			guiTexture.pixelInset = pixRect;
-			int y = 120;
 			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = y;
+			pixRect1.y = 120;
 			guiTexture.pixelInset = pixRect1;
-			int width = 256;
 			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = width;
+			pixRect2.width = 256;
 			guiTexture.pixelInset = pixRect2;
-			int height = 256;
 			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = height;
+			pixRect3.height = 256;
 			guiTexture.pixelInset = pixRect3; 
 			//() > centers the texture...tested to suit all iPhones
 			

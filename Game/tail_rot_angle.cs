@@ -9,9 +9,8 @@ public class tail_rot_angle : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		int z = 10;
 		Vector3 temp = transform.eulerAngles;
-		temp.z = z;
+		temp.z = 10;
 		transform.eulerAngles = temp;
 	}
 
