@@ -20,8 +20,8 @@ public class temp_scene : MonoBehaviour
     public virtual void OnGUI ()
     {
         GUI.skin = GUIskin;
-        float val = Mathf.Round (loadOp.progress * 100);
+        float percent = Mathf.Round (loadOp.progress * 100);
         counter++;
-        GUI.Label (new Rect (Screen.width / 2, (Screen.height) / 1.1f, 256, 256), Mathf.Round (val) + " %");
+        GUI.Label (new Rect (Screen.width / 2, (Screen.height) / 1.1f, 256, 256), Mathf.Round (percent) + " %");
     }
 }

@@ -191,14 +191,14 @@ switch(current_mode){
 
 }
 
-		float f = Mathf.Lerp(guiSpeedElement.position.y, hodnota, Time.deltaTime * 2);
+		float speedY = Mathf.Lerp(guiSpeedElement.position.y, hodnota, Time.deltaTime * 2);
 		
 		
-		Vector3 v = guiSpeedElement.position;
+		Vector3 speedPos = guiSpeedElement.position;
 		
-		v.y = f;
+		speedPos.y = speedY;
 		
-		guiSpeedElement.position = v;
+		guiSpeedElement.position = speedPos;
 		
 
 if (Flir_script.inFlir == true)
