@@ -214,8 +214,7 @@ if (Flir_script.inFlir == true)
 	
 		  	if (!engine_button.engineOff && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && Fuel.emptyFuel != true)  {					
 	
-Touch[] touches = Input.touches;
-foreach (Touch touch in touches) {
+foreach (Touch touch in Input.touches) {
  
     if (touch.phase == TouchPhase.Moved) {
     
