@@ -25,9 +25,9 @@ public class simulation_btn_Aircav : MonoBehaviour
             guiTexture.pixelInset = pixRect;
 
             float y = pixheight * 2;
-            Rect pixRect1 = guiTexture.pixelInset;
-            pixRect1.height = y;
-            guiTexture.pixelInset = pixRect1;
+            pixRect = guiTexture.pixelInset;
+            pixRect.height = y;
+            guiTexture.pixelInset = pixRect;
         }
         //ipad Air
         if (Screen.width == 2732)
@@ -38,9 +38,9 @@ public class simulation_btn_Aircav : MonoBehaviour
             guiTexture.pixelInset = pixRect;
 
             float y = pixheight * 2.7f;
-            Rect pixRect1 = guiTexture.pixelInset;
-            pixRect1.height = y;
-            guiTexture.pixelInset = pixRect1;
+            pixRect = guiTexture.pixelInset;
+            pixRect.height = y;
+            guiTexture.pixelInset = pixRect;
         }
         if (Screen.width==1136)
         {
@@ -50,9 +50,9 @@ public class simulation_btn_Aircav : MonoBehaviour
             guiTexture.pixelInset = pixRect;
 
             float y = pixheight * 1.14f;
-            Rect pixRect1 = guiTexture.pixelInset;
-            pixRect1.height = y;
-            guiTexture.pixelInset = pixRect1;
+            pixRect = guiTexture.pixelInset;
+            pixRect.height = y;
+            guiTexture.pixelInset = pixRect;
         }
     }
     public virtual void Awake()

@@ -19,30 +19,30 @@ public class start_note : MonoBehaviour {
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -1013.84f;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 346.84f;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 683.008f;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 683.008f;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 346.84f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 683.008f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 683.008f;
+			guiTexture.pixelInset = pixRect; 
 		}
 		else
 		{
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -760;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 260;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 512;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 512;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 260;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 512;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 512;
+			guiTexture.pixelInset = pixRect; 
 		}
 		}
 		
@@ -51,30 +51,30 @@ public class start_note : MonoBehaviour {
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -591.5f;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 202.8f;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 432.64f;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 432.64f;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 202.8f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 432.64f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 432.64f;
+			guiTexture.pixelInset = pixRect; 
 		}
 	else if(iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
 		{
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -409.5f;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 140.4f;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 299.52f;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 299.52f;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 140.4f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 299.52f;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 299.52f;
+			guiTexture.pixelInset = pixRect; 
 		}
 		//for ipad mini... iphone 4 error in texture 
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
@@ -82,15 +82,15 @@ public class start_note : MonoBehaviour {
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -380;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 130;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 256;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 256;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 130;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 256;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 256;
+			guiTexture.pixelInset = pixRect; 
 		}
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136 )
@@ -98,15 +98,15 @@ public class start_note : MonoBehaviour {
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -350;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 120;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 256;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 256;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 120;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 256;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 256;
+			guiTexture.pixelInset = pixRect; 
 		}
 		
 		//iPhone 4, 4s, iPod touch
@@ -120,15 +120,15 @@ public class start_note : MonoBehaviour {
 			Rect pixRect = guiTexture.pixelInset;
 			pixRect.x = -350;
 			guiTexture.pixelInset = pixRect;
-			Rect pixRect1 = guiTexture.pixelInset;
-			pixRect1.y = 120;
-			guiTexture.pixelInset = pixRect1;
-			Rect pixRect2 = guiTexture.pixelInset;
-			pixRect2.width = 256;
-			guiTexture.pixelInset = pixRect2;
-			Rect pixRect3 = guiTexture.pixelInset;
-			pixRect3.height = 256;
-			guiTexture.pixelInset = pixRect3; 
+			pixRect = guiTexture.pixelInset;
+			pixRect.y = 120;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.width = 256;
+			guiTexture.pixelInset = pixRect;
+			pixRect = guiTexture.pixelInset;
+			pixRect.height = 256;
+			guiTexture.pixelInset = pixRect; 
 			//() > centers the texture...tested to suit all iPhones
 			
 		}
