@@ -12,33 +12,33 @@ public class simulation_btn : MonoBehaviour {
 	// Use this for initialization
 	
 	void Start (){
-		float x = guiTexture.pixelInset.width;
-		float y = guiTexture.pixelInset.height;
+		float width = guiTexture.pixelInset.width;
+		float height = guiTexture.pixelInset.height;
 		Rect inset;
 		
 		if(Screen.width == 2048) {
 			inset = guiTexture.pixelInset;
-			inset.width = x * 2;
+			inset.width = width * 2;
 			guiTexture.pixelInset = inset;
 			inset = guiTexture.pixelInset;
-			inset.height = y * 2;
+			inset.height = height * 2;
 			guiTexture.pixelInset = inset;
 		} else if(Screen.width == 2732) {
 			inset = guiTexture.pixelInset;
-			inset.width = x * 2.7f;
+			inset.width = width * 2.7f;
 			guiTexture.pixelInset = inset;
 			inset = guiTexture.pixelInset;
-			inset.height = y * 2.7f;
+			inset.height = height * 2.7f;
 			guiTexture.pixelInset = inset;
 			
 		}
 		
 		if(Screen.width == 1136) {
 			inset = guiTexture.pixelInset;
-			inset.width = x * 1.14f;
+			inset.width = width * 1.14f;
 			guiTexture.pixelInset = inset;
 			inset = guiTexture.pixelInset;
-			inset.height = y * 1.14f;
+			inset.height = height * 1.14f;
 			guiTexture.pixelInset = inset;
 			
 		}

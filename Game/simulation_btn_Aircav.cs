@@ -19,39 +19,39 @@ public class simulation_btn_Aircav : MonoBehaviour
         pixheight = guiTexture.pixelInset.height;
         if (Screen.width == 2048)
         {
-            float x = pixwidth * 2;
+            float width = pixwidth * 2;
             Rect pixRect = guiTexture.pixelInset;
-            pixRect.width = x;
+            pixRect.width = width;
             guiTexture.pixelInset = pixRect;
 
-            float y = pixheight * 2;
+            float height = pixheight * 2;
             pixRect = guiTexture.pixelInset;
-            pixRect.height = y;
+            pixRect.height = height;
             guiTexture.pixelInset = pixRect;
         }
         //ipad Air
         if (Screen.width == 2732)
         {
-            float x = pixwidth*2.7f;
+            float width = pixwidth*2.7f;
             Rect pixRect = guiTexture.pixelInset;
-            pixRect.width = x;
+            pixRect.width = width;
             guiTexture.pixelInset = pixRect;
 
-            float y = pixheight * 2.7f;
+            float height = pixheight * 2.7f;
             pixRect = guiTexture.pixelInset;
-            pixRect.height = y;
+            pixRect.height = height;
             guiTexture.pixelInset = pixRect;
         }
         if (Screen.width==1136)
         {
-            float x = pixwidth * 1.14f;
+            float width = pixwidth * 1.14f;
             Rect pixRect = guiTexture.pixelInset;
-            pixRect.width = x;
+            pixRect.width = width;
             guiTexture.pixelInset = pixRect;
 
-            float y = pixheight * 1.14f;
+            float height = pixheight * 1.14f;
             pixRect = guiTexture.pixelInset;
-            pixRect.height = y;
+            pixRect.height = height;
             guiTexture.pixelInset = pixRect;
         }
     }
