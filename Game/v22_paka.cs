@@ -191,14 +191,14 @@ switch(current_mode){
 
 }
 
-		float f = Mathf.Lerp(guiSpeedElement.position.y, hodnota, Time.deltaTime * 2);
+		float speedY = Mathf.Lerp(guiSpeedElement.position.y, hodnota, Time.deltaTime * 2);
 		
 		
-		Vector3 v = guiSpeedElement.position;
+		Vector3 speedPos = guiSpeedElement.position;
 		
-		v.y = f;
+		speedPos.y = speedY;
 		
-		guiSpeedElement.position = v;
+		guiSpeedElement.position = speedPos;
 		
 
 if (Flir_script.inFlir == true)
@@ -214,8 +214,7 @@ if (Flir_script.inFlir == true)
 	
 		  	if (!engine_button.engineOff && !helicopter_script.crashedHelicopter && !Rotor_Destruction_Script.main_Rotor_Crashed && Fuel.emptyFuel != true)  {					
 	
-Touch[] touches = Input.touches;
-foreach (Touch touch in touches) {
+foreach (Touch touch in Input.touches) {
  
     if (touch.phase == TouchPhase.Moved) {
     
