@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 using Unibill;
@@ -13,8 +12,6 @@ using Unibill.Demo;
 [AddComponentMenu("Unibill/UnibillDemo")]
 public class UnibillDemo : MonoBehaviour {
 
-	private const string DLC_ID = "episode2";
-	
 	private ComboBox box;
 	private GUIContent[] comboBoxList;
 	private GUIStyle listStyle;
