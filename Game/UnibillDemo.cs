@@ -66,9 +66,9 @@ public class UnibillDemo : MonoBehaviour {
 		Unibiller.onPurchaseCompleteEvent += onPurchased;
 		Unibiller.onPurchaseDeferred += onDeferred;
 		Unibiller.onDownloadProgressedEvent += (item, progress) => Debug.Log(item + " " + progress + "");
-		Unibiller.onDownloadFailedEvent += (arg1, arg2) => Debug.LogError (arg2);
-		Unibiller.onDownloadCompletedEventString += (obj, dir) =>  {
-			Debug.Log ("Completed download: " + obj);
+		Unibiller.onDownloadFailedEvent += (item, error) => Debug.LogError (error);
+		Unibiller.onDownloadCompletedEventString += (item, dir) =>  {
+			Debug.Log ("Completed download: " + item);
 			foreach(FileInfo file in new DirectoryInfo(dir).GetFiles()) {
 				Debug.Log(file.Name);
 				if(file.Name.EndsWith("txt") && file.Length < 10000) {
