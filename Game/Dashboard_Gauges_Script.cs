@@ -35,7 +35,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour{
 	public float fX;
 	public float fXz;
 	public float fY;
-	public static float fYz;
+	public static float fuelPercent;
 	
 	
 	public static int vyskaInt;
@@ -110,9 +110,9 @@ public class Dashboard_Gauges_Script : MonoBehaviour{
 		fY = Fuel.timerGui;
 		fX = Fuel.Fuel_quantity / 100;
 		fXz = 1;
-		fYz = fY*fXz / fX;
+		fuelPercent = fY*fXz / fX;
 		
-		if(fYz == 20 || fYz == 10) if(!bingo){
+		if(fuelPercent == 20 || fuelPercent == 10) if(!bingo){
 			Instantiate(bingo_prefab);
 			bingo = true;
 		}
@@ -139,12 +139,12 @@ public class Dashboard_Gauges_Script : MonoBehaviour{
 						fY = Fuel.timerGui;
 						fX = Fuel.Fuel_quantity / 100;
 						fXz = 1;
-						fYz = fY*fXz / fX;
+						fuelPercent = fY*fXz / fX;
 					}else{
 						fY = Fuel.timerGui;
 						fX = Fuel.Fuel_quantity / 100;
 						fXz = 1;
-						fYz = fY*fXz / fX;
+						fuelPercent = fY*fXz / fX;
 					}
 				}
 				
@@ -155,12 +155,12 @@ public class Dashboard_Gauges_Script : MonoBehaviour{
 					fY = Fuel.timerGui;
 					fX = Fuel.Fuel_quantity / 100;
 					fXz = 1;
-					fYz = fY*fXz / fX;
+					fuelPercent = fY*fXz / fX;
 				}else{
 					fY = Fuel.timerGui;
 					fX = Fuel.Fuel_quantity / 100;
 					fXz = 1;
-					fYz = fY*fXz / fX;
+					fuelPercent = fY*fXz / fX;
 				}
 				
 			}

@@ -41,7 +41,7 @@ public class GUI_flir_change : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-	if(Flir_script.inFlir == true && gate.gearIsOn == true && helicopter_script.crashedHelicopter == false){
+	if(Flir_script.inFlir == true && gate.gateIsOn == true && helicopter_script.crashedHelicopter == false){
 		guiTexture.enabled = true;
 		if(Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)){
 			click = true;

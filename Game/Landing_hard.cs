@@ -50,7 +50,7 @@ public class Landing_hard : MonoBehaviour {
         // Landing
         if (collision.relativeVelocity.y <= 8 && collision.relativeVelocity.y > 3) {
             // Engine
-            if ((Dashboard_Gauges_Script.fYz < 99)) {
+            if ((Dashboard_Gauges_Script.fuelPercent < 99)) {
                 touched = true;
                 if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     Landing();
@@ -63,7 +63,7 @@ public class Landing_hard : MonoBehaviour {
         // Hard Landing
         else if (collision.relativeVelocity.y <= 3 && collision.relativeVelocity.y > 1) {
             // Engine
-            if ((Dashboard_Gauges_Script.fYz < 99)) {
+            if ((Dashboard_Gauges_Script.fuelPercent < 99)) {
                 touched = true;
                 if (takeoff_done && touched && (helicopter_script.crashedHelicopter == false)) {
                     LandingHard();
@@ -77,7 +77,7 @@ public class Landing_hard : MonoBehaviour {
         else if (collision.relativeVelocity.y <= 1) {
 
             // Engine
-            if ((Dashboard_Gauges_Script.fYz < 99)) {
+            if ((Dashboard_Gauges_Script.fuelPercent < 99)) {
                 touched = true;
                 if (takeoff_done && touched) {
                     LandingPerfect();

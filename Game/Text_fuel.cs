@@ -7,7 +7,7 @@ public class Text_fuel : MonoBehaviour
 	public TextMesh Text;
 
 	[NonSerialized]
-	public static string gunCount;
+	public static string fuelText;
 
 	public virtual void Start()
 	{
@@ -47,8 +47,8 @@ public class Text_fuel : MonoBehaviour
 				{
 					base.renderer.material.color = Color.yellow;
 				}
-				gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
-				Text.text = gunCount;
+				fuelText = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fuelPercent) + " %";
+				Text.text = fuelText;
 			}
 			else
 			{
@@ -58,8 +58,8 @@ public class Text_fuel : MonoBehaviour
 		else if (Flir_script.inThird)
 		{
 			base.renderer.material.color = new Color(0f, 1f, 0f, 2f);
-			gunCount = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fYz) + " %";
-			Text.text = gunCount;
+			fuelText = "FUEL" + ":  " + Mathf.Round(Dashboard_Gauges_Script.fuelPercent) + " %";
+			Text.text = fuelText;
 			base.renderer.enabled = true;
 		}
 	}

@@ -5,7 +5,7 @@ public class gate : MonoBehaviour {
 //Gate Button script == to be added to "Gate Button"
 public Texture2D gearOff;
 public Texture2D gearOn;
-public static bool gearIsOn = false;
+public static bool gateIsOn = false;
 public static bool goDown = false;
 public static bool goUp = false;
 public Animator anim;
@@ -116,7 +116,7 @@ public virtual void  Start (){
 }
 
 public virtual void  Awake (){
-gearIsOn = true;
+gateIsOn = true;
 goDown = false;
 goUp = false;
 guiTexture.enabled = true;
@@ -128,13 +128,13 @@ anim.SetBool("gateDown",false);
 public virtual void  Update (){
 	if (Flir_script.inFlir == false){
 		guiTexture.enabled = true;
-		if (gearIsOn){
+		if (gateIsOn){
 		guiTexture.texture = gearOn;		
 			if (Input.GetMouseButtonDown (0) && guiTexture.HitTest (Input.mousePosition)) {
 			audio.Play();
 			anim.SetBool("gateDown",false);
 			anim.SetBool("gateUp", true);	
-			gearIsOn = false;
+			gateIsOn = false;
 			sound_GearUp.Play();
 			}
 		}
@@ -145,7 +145,7 @@ public virtual void  Update (){
 			audio.Play();
 			anim.SetBool ("gateUp",false);
 			anim.SetBool ("gateDown", true);
-			gearIsOn = true;
+			gateIsOn = true;
 			sound_GearDown.Play();
 			}
 		}	

@@ -48,7 +48,7 @@ public class trigger_landing_in_31 : MonoBehaviour {
 		}
 	
 	void OnTriggerStay (Collider other) {
-		if (gate_v22.gearIsOn == false && splneno == false)
+		if (gate_v22.gateIsOn == false && splneno == false)
 		if (other.gameObject.name == "Collider" || other == coll ) {
 			
 				trigger_landing_in_31.splneno = true;
