@@ -56,8 +56,6 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 
 	public virtual void Awake (){
 		
-		bool enableSim = true;
-		
 		if(Application.loadedLevelName == "mission15" || 
 			Application.loadedLevelName == "LO_mission15" ||
 			Application.loadedLevelName == "mission16" || 
@@ -82,7 +80,7 @@ public class Rotor_Destruction_Script : MonoBehaviour {
 		
 			smoke.active = false;
 
-		if(GUI_rotor.simLevel == enableSim) {
+		if(GUI_rotor.simLevel) {
 
 			helicopter_script.main_Rotor_Active = true;
 			helicopter_script.tail_Rotor_Active = true;

@@ -234,83 +234,82 @@ public class target_waypoint : MonoBehaviour
     /// Each frame, chooses the target for the current mission and stores its screen position.
     /// Within a mission, branches are tested in the order of waypoints 2, 3, 4 and 5 where present,
     /// each needing both its waypoint_nr value and the previous reached flag. If none matches, a
-    /// fallback projects the first target. The local reached is true, so every "== reached" test is
-    /// the same as testing the flag itself.
+    /// fallback projects the first target.
     /// </summary>
     void Update()
-    {  bool reached = true;
+    {
       
 //mission0              
     if(!helicopter_script.crashedHelicopter)
     {if (missionNr == 0)
-          { if (waypoint1_reached == reached && waypoint_nr == 2)
+          { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // Inner camera choice: third-person wins when inThird and inCockpit are both true.
                 // If neither is true, nothing is assigned and screenPos keeps the previous frame's
                 // value.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
                 // Both conditions must hold. For example, waypoint_nr 3 while waypoint2_reached is
                 // still false skips this branch and the waypoint 4 branch, landing in the
                 // fallback.
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
                 // This is the last numbered branch here. In the fallback that follows,
                 // third-person view projects target only at waypoint_nr 1, while cockpit view
                 // projects target for any waypoint_nr. So waypoint_nr 5 in mission 0 shows the
                 // first target in the cockpit and assigns nothing in third-person view.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
         }
                                 
         // Mission 1 uses the same four-target rules as mission 0; the blocks share no code, so a
         // change to one has to be made in each mission that should behave alike.
         if (missionNr == 1)            
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // At waypoint_nr 2 with waypoint1_reached true, third-person view uses Camera.main
                 // and cockpit view uses CockpitCamera, both on target2.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
                       
@@ -318,64 +317,64 @@ public class target_waypoint : MonoBehaviour
  // Mission 2 follows the four-target rules with the unguarded fallback, so in cockpit view the
  // first target reappears whenever waypoint_nr and the reached flags disagree.
  if (missionNr == 2)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
            
             // Mission 3 uses the four-target rules; the Apache flag its level sets in Start is not
             // read anywhere in this block.
             if (missionNr == 3)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
                 // Example: waypoint_nr 4 with waypoint3_reached true in cockpit view. inThird is
                 // false, so CockpitCamera projects target4.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
@@ -384,62 +383,62 @@ public class target_waypoint : MonoBehaviour
             // false, third-person view assigns nothing and cockpit view falls back to the first
             // target.
             if (missionNr == 4)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
            // Mission 5 repeats the not-crashed condition in its own test; target selection follows
            // the four-target rules with the unguarded fallback.
            if(missionNr == 5&&(!helicopter_script.crashedHelicopter))
            { 
-           if (waypoint1_reached == reached && waypoint_nr == 2)
+           if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
             
            }
@@ -449,35 +448,35 @@ public class target_waypoint : MonoBehaviour
      // projecting target. Inside that test, the braces bind the crash check to the third-person
      // if, so the cockpit else belongs to the view test.
      if (missionNr == 6)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // With waypoint1_reached true and waypoint_nr 2, this branch is the only one that
                 // can assign; the guarded fallback below never runs in that state.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
            
@@ -485,37 +484,37 @@ public class target_waypoint : MonoBehaviour
             // branches. In each pair the braces keep the third-person if and its crash test
             // together, so the following else attaches to the view test and not to the crash test.
             if (missionNr == 7)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // Without these braces, the else below would attach to the crash test, and cockpit
                 // view would then be checked only when the helicopter had crashed.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);}
-                else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)
+                else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                    {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);}
-                else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)
+                else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);}
-                else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)            
+                else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
@@ -523,31 +522,31 @@ public class target_waypoint : MonoBehaviour
              // Mission 8 uses the plain four-target rules with no extra crash or reached tests
              // inside the block.
              if (missionNr == 8)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }  
@@ -556,53 +555,53 @@ public class target_waypoint : MonoBehaviour
             // and every other state uses the fallback, which in cockpit view projects target even
             // at waypoint_nr 3 or higher.
             if (missionNr == 9)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // This is the only numbered branch for mission 9, so target3 to target5 need not
                 // be assigned in its level.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
             
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }  
            
            // Mission 10 uses the four-target rules with the unguarded fallback.
            if (missionNr == 10)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
                 // Example: waypoint_nr 3 with waypoint2_reached true but waypoint1_reached false
                 // still matches here, because this branch tests only the flag just before it.
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }  
@@ -610,31 +609,31 @@ public class target_waypoint : MonoBehaviour
            // Mission 11 uses the four-target rules; only the earliest branch whose waypoint_nr and
            // flag both match is taken on each frame.
            if (missionNr == 11)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }      
@@ -642,31 +641,31 @@ public class target_waypoint : MonoBehaviour
            
             // Mission 12 uses the four-target rules with the unguarded fallback.
             if (missionNr == 12)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }    
@@ -674,62 +673,62 @@ public class target_waypoint : MonoBehaviour
            // Mission 13 uses the four-target rules; a waypoint_nr above 4 in third-person view
            // leaves screenPos unchanged.
            if (missionNr == 13)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }  
            
             // Mission 14 uses the four-target rules with the unguarded fallback.
             if (missionNr == 14)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }   
@@ -738,35 +737,35 @@ public class target_waypoint : MonoBehaviour
              // waypoint1_reached is true, an unmatched frame projects nothing, so a stale
              // screenPos stays on screen.
              if (missionNr == 15)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // Example: waypoint_nr 2 with waypoint1_reached true in third-person view projects
                 // target2 through Camera.main.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
            
@@ -774,97 +773,97 @@ public class target_waypoint : MonoBehaviour
             // waypoint1_reached true the guarded fallback also skips, so that frame assigns
             // nothing.
             if (missionNr == 16)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
                 // This is the last numbered branch for mission 16; target4 and target5 are not
                 // read by this block.
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
             
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
              
            }   
            
             // Mission 17 uses four targets with the guarded fallback.
             if (missionNr == 17)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
                 // Example: waypoint_nr 4 and waypoint3_reached true, in cockpit view, projects
                 // target4 with CockpitCamera; the guarded fallback is not reached.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }  
            
            // Mission 18 uses four targets with the guarded fallback.
            if (missionNr == 18)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }    
@@ -872,33 +871,33 @@ public class target_waypoint : MonoBehaviour
             // Mission 19 uses four targets with the guarded fallback; with waypoint1_reached false
             // and waypoint_nr 1, third-person view shows target through Camera.main.
             if (missionNr == 19)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
@@ -906,225 +905,225 @@ public class target_waypoint : MonoBehaviour
             // Mission 20 has five targets: an extra branch shows target5 when waypoint4_reached is
             // true and waypoint_nr is 5. The fallback is guarded by waypoint1_reached==false.
             if (missionNr == 20)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
-            else if (waypoint4_reached == reached && waypoint_nr == 5)
+            else if (waypoint4_reached && waypoint_nr == 5)
             {
                 // Example: waypoint_nr 5 with waypoint4_reached true in cockpit view. The earlier
                 // branches fail on waypoint_nr, so this one projects target5 through
                 // CockpitCamera.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target5.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target5.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            
             // Mission 21 uses four targets with the guarded fallback.
             if (missionNr == 21)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
                 // A waypoint_nr of 5 in mission 21 matches nothing, and because waypoint1_reached
                 // is true by then, the fallback also skips and screenPos is left unchanged.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            // Mission 22 has three targets with the guarded fallback, the same shape as mission 16.
            if (missionNr == 22)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
                 // waypoint_nr 2 with waypoint1_reached true selects target2; the camera follows
                 // the same third-person-first order as every other block.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
             
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            
             // Mission 23 has five targets with the guarded fallback.
             if (missionNr == 23)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
-            else if (waypoint4_reached == reached && waypoint_nr == 5)
+            else if (waypoint4_reached && waypoint_nr == 5)
             {
                 // Reached only when waypoint_nr is 5 and waypoint4_reached is true; target5 must
                 // be set on this component for mission 23.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target5.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target5.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            // Mission 24 has four targets with the guarded fallback; its Start block also clears
            // the GUI_target_switch flags, which this block does not read.
            if (missionNr == 24)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
                 // Example: waypoint_nr 4 with waypoint3_reached true, in third-person view,
                 // projects target4 through Camera.main.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            // Mission 25 has five targets with the guarded fallback.
            if (missionNr == 25)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
-            else if (waypoint4_reached == reached && waypoint_nr == 5)
+            else if (waypoint4_reached && waypoint_nr == 5)
             {
                 // This is the fifth-target branch for mission 25; it is checked only after the
                 // waypoint 2, 3 and 4 tests have failed.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target5.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target5.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
@@ -1132,42 +1131,42 @@ public class target_waypoint : MonoBehaviour
             // Mission 26 has five targets with the guarded fallback, the same shape as missions 23
             // and 25.
             if (missionNr == 26)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
-            else if (waypoint4_reached == reached && waypoint_nr == 5)
+            else if (waypoint4_reached && waypoint_nr == 5)
             {
                 // Example: waypoint_nr 5 and waypoint4_reached true in third-person view project
                 // target5 with Camera.main.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target5.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target5.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            }
@@ -1175,93 +1174,93 @@ public class target_waypoint : MonoBehaviour
             // Mission 27 has four targets with the unguarded fallback, so cockpit view shows
             // target whenever the numbered branches fail, as in missions 0 to 4.
             if (missionNr == 27)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
 
            } 
             
             // Mission 28 uses four targets with the unguarded fallback.
             if (missionNr == 28)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
            }
            // Mission 29 uses four targets with the unguarded fallback.
            if (missionNr == 29)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
         
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
 
            } 
@@ -1269,73 +1268,73 @@ public class target_waypoint : MonoBehaviour
            
            // Mission 30 uses four targets with the unguarded fallback.
            if (missionNr == 30)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
             else 
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);
-            else if (Flir_script.inCockpit == reached)                                 
+            else if (Flir_script.inCockpit)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position);
               
            } 
            // Mission 31 has five targets with the guarded fallback. The second closing brace that
            // ends this block also closes the not-crashed guard opened before mission 0.
            if (missionNr == 31)
-           { if (waypoint1_reached == reached && waypoint_nr == 2)
+           { if (waypoint1_reached && waypoint_nr == 2)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target2.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target2.position);
             }
-            else if (waypoint2_reached == reached && waypoint_nr == 3)
+            else if (waypoint2_reached && waypoint_nr == 3)
             {
-                if (Flir_script.inThird == reached)            
+                if (Flir_script.inThird)            
                     screenPos = Camera.main.WorldToScreenPoint(target3.position);
-                else if (Flir_script.inCockpit == reached)
+                else if (Flir_script.inCockpit)
                     screenPos = CockpitCamera.WorldToScreenPoint(target3.position);
             }
-            else if (waypoint3_reached == reached && waypoint_nr == 4)
+            else if (waypoint3_reached && waypoint_nr == 4)
             {
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target4.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target4.position);
             }
-            else if (waypoint4_reached == reached && waypoint_nr == 5)
+            else if (waypoint4_reached && waypoint_nr == 5)
             {
                 // Example: waypoint_nr 5 with waypoint4_reached true, in cockpit view, projects
                 // target5 through CockpitCamera.
-                if (Flir_script.inThird == reached)
+                if (Flir_script.inThird)
                     screenPos = Camera.main.WorldToScreenPoint(target5.position);
-                else if (Flir_script.inCockpit == reached)            
+                else if (Flir_script.inCockpit)            
                     screenPos = CockpitCamera.WorldToScreenPoint(target5.position);
             }
             else 
             if (waypoint1_reached==false)
-            if (Flir_script.inThird==reached && waypoint_nr == 1)
+            if (Flir_script.inThird && waypoint_nr == 1)
                 {if(!helicopter_script.crashedHelicopter)
                     screenPos = Camera.main.WorldToScreenPoint(target.position);}
-            else if (Flir_script.inCockpit == reached && !helicopter_script.crashedHelicopter)                                 
+            else if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)                                 
                     screenPos = CockpitCamera.WorldToScreenPoint(target.position); 
            } }
     
